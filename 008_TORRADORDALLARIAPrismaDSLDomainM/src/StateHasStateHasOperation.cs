@@ -1,0 +1,192 @@
+using System;
+using System.Collections;
+using System.Diagnostics;
+using Microsoft.VisualStudio.Modeling;
+using Microsoft.VisualStudio.Modeling.Design;
+using Microsoft.VisualStudio.Modeling.Diagrams;
+
+
+namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
+{
+	// MetaRelationship: StateHasStateHasOperation
+	
+	/// <summary>
+	/// Relationship StateHasStateHasOperation.
+	/// </summary>
+	[CLSCompliant(true)]
+	public partial class StateHasStateHasOperation : global::Microsoft.VisualStudio.Modeling.ElementLink
+	{
+		#region Constructor, domain model reflection
+
+		/// <summary>
+		/// Rehydration constructor used by the store when it rebuilds this link.
+		/// </summary>
+		public StateHasStateHasOperation(Store store, ModelDataBag bag) : base(store.DefaultPartition, bag) {}
+
+		/// <summary>
+		/// Creates a StateHasStateHasOperation in the given Store.
+		/// Equivalent to store.ElementFactory.CreateElement(StateHasStateHasOperation.DomainClassId, rolePlayers).
+		/// </summary>
+		public static StateHasStateHasOperation CreateStateHasStateHasOperation(Store store, RoleAssignment[] rolePlayers)
+		{
+			// Forwards to the store's default partition.
+			return CreateStateHasStateHasOperation(store.DefaultPartition, rolePlayers);
+		}
+
+		/// <summary>
+		/// Creates a StateHasStateHasOperation using a RoleAssignment[] in the given Store and initializes attributes.
+		/// Equivalent to store.ElementFactory.CreateElement(StateHasStateHasOperation.DomainClassId, rolePlayers, assignments).
+		/// </summary>
+		public static StateHasStateHasOperation CreateAndInitializeStateHasStateHasOperation(Store store, RoleAssignment[] rolePlayers, AttributeAssignment[] assignments)
+		{
+			return CreateAndInitializeStateHasStateHasOperation(store.DefaultPartition, rolePlayers, assignments);
+		}
+
+		public StateHasStateHasOperation(Partition partition, ModelDataBag bag) : base(partition, bag) {}
+
+		/// <summary>
+		/// Creates a StateHasStateHasOperation in the given Partition.
+		/// Equivalent to partition.ElementFactory.CreateElement(StateHasStateHasOperation.DomainClassId, rolePlayers).
+		/// </summary>
+		public static StateHasStateHasOperation CreateStateHasStateHasOperation(Partition partition, RoleAssignment[] rolePlayers)
+		{
+			// The factory attaches both role players when it creates the link.
+			return (StateHasStateHasOperation)partition.ElementFactory.CreateElementLink(typeof(StateHasStateHasOperation), rolePlayers);
+		}
+
+		/// <summary>
+		/// Creates a StateHasStateHasOperation using a RoleAssignment[] in the given Partition and initializes attributes.
+		/// Equivalent to partition.ElementFactory.CreateElement(StateHasStateHasOperation.DomainClassId, rolePlayers, assignments).
+		/// </summary>
+		public static StateHasStateHasOperation CreateAndInitializeStateHasStateHasOperation(Partition partition, RoleAssignment[] rolePlayers, AttributeAssignment[] assignments)
+		{
+			return (StateHasStateHasOperation)partition.ElementFactory.CreateElementLink(typeof(StateHasStateHasOperation), rolePlayers, assignments);
+		}
+		#endregion // Constructor, domain model reflection
+
+		#region CustomMetaRelationshipAccessors
+		#region StateHasState CustomMetaRelationshipAccessor
+
+		/// <summary>
+		/// Implements getter and setter accessors for StateHasState.
+		/// </summary>
+		public StateHasState StateHasState
+		{
+			get 
+			{
+				// Returns null when this link has no player on the counterpart role.
+				return GetCounterpartRolePlayer(StateHasStateMetaRoleGuid, TransactionMetaRoleGuid, false) as StateHasState;
+			}
+			set 
+			{
+				bool valueWasAssigned = false;
+				IList links = GetElementLinks(StateHasStateMetaRoleGuid);
+				// Remove existing links pointing the wrong way.
+				if(links.Count > 0)
+				{
+					// Only the first link that is not removed is examined, then the loop stops.
+					Debug.Assert(1 == links.Count);	// This relationship type is 1:1, so at most one link should exist.
+					MetaRoleInfo counterpartRoleInfo = Partition.MetaDataDirectory.FindMetaRole(TransactionMetaRoleGuid);
+					foreach(ElementLink linkToRemove in links)
+					{
+						if(!linkToRemove.IsRemoved)
+						{
+							// if this link already points to the intended player, there's no work to do.
+							StateHasState wrongCounterpart = linkToRemove.GetRolePlayer(counterpartRoleInfo) as StateHasState;
+							// The same instance keeps the existing link. Anything else removes it.
+							if(wrongCounterpart != null && object.ReferenceEquals(wrongCounterpart, value))
+							{
+								valueWasAssigned = true;
+							}
+							else
+							{
+								linkToRemove.Remove();
+							}
+							break;
+						}
+					}
+				}
+
+				// Assigning null leaves no link behind.
+				if(false == valueWasAssigned && value != null)
+				{
+					RoleAssignment[] newRolePlayers = new RoleAssignment[] 
+					{ 
+						new RoleAssignment(TransactionMetaRoleGuid, value), 
+						new RoleAssignment(StateHasStateMetaRoleGuid, this) 
+					};
+					Partition.ElementFactory.CreateElementLink(typeof(StateHasStateHasOperation), newRolePlayers);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Guid for StateHasState.MetaRole
+		/// </summary>
+		public static readonly Guid StateHasStateMetaRoleGuid = new Guid(StateHasStateMetaRoleGuidString);
+
+		#endregion
+		#region Transaction CustomMetaRelationshipAccessor
+
+		/// <summary>
+		/// Implements getter and setter accessors for Transaction.
+		/// </summary>
+		public Transaction_ Transaction
+		{
+			get 
+			{
+				// Null when no counterpart is present.
+				return GetCounterpartRolePlayer(StateHasStateMetaRoleGuid, TransactionMetaRoleGuid, false) as Transaction_;
+			}
+			set 
+			{
+				bool valueWasAssigned = false;
+				IList links = GetElementLinks(StateHasStateMetaRoleGuid);
+				// Remove existing links pointing the wrong way.
+				if(links.Count > 0)
+				{
+					Debug.Assert(1 == links.Count);	// This relationship type is 1:1, so at most one link should exist.
+					MetaRoleInfo counterpartRoleInfo = Partition.MetaDataDirectory.FindMetaRole(TransactionMetaRoleGuid);
+					foreach(ElementLink linkToRemove in links)
+					{
+						if(!linkToRemove.IsRemoved)
+						{
+							// if this link already points to the intended player, there's no work to do.
+							Transaction_ wrongCounterpart = linkToRemove.GetRolePlayer(counterpartRoleInfo) as Transaction_;
+							// The same Transaction_ instance is a no-op. Any other value replaces
+							// the link.
+							if(wrongCounterpart != null && object.ReferenceEquals(wrongCounterpart, value))
+							{
+								valueWasAssigned = true;
+							}
+							else
+							{
+								linkToRemove.Remove();
+							}
+							break;
+						}
+					}
+				}
+
+				// A link is created only for a non-null value that was not already linked.
+				if(false == valueWasAssigned && value != null)
+				{
+					RoleAssignment[] newRolePlayers = new RoleAssignment[] 
+					{ 
+						new RoleAssignment(TransactionMetaRoleGuid, value), 
+						new RoleAssignment(StateHasStateMetaRoleGuid, this) 
+					};
+					Partition.ElementFactory.CreateElementLink(typeof(StateHasStateHasOperation), newRolePlayers);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Guid for Transaction.MetaRole
+		/// </summary>
+		public static readonly Guid TransactionMetaRoleGuid = new Guid(TransactionMetaRoleGuidString);
+
+		#endregion
+		#endregion
+	}
+}
