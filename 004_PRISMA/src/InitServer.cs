@@ -8,7 +8,6 @@ namespace PRISMA
 	using System.Runtime.Remoting.Channels.Tcp;	
 	using System.Runtime.Serialization.Formatters;
 
-	using PRISMA.Communications;
 	using PRISMA.Middleware;
 
 	class InitServer

@@ -55,6 +55,46 @@ namespace PRISMA
 	}//HeapEntry
 
 	/// <summary>
+	/// Keeps its entries sorted by priority key: the smallest key under CompareTo is the head,
+	/// and entries of equal keys leave in arrival order. Enumerating it gives the items.
+	/// </summary>
+	[ Serializable ]
+	internal class QueueForPriority: IEnumerable
+	{
+		private ArrayList entries=new ArrayList();
+
+		public int Count{
+			get{return entries.Count;}
+		}
+
+		public void Enqueue(object item, System.IComparable priority){
+			int i=entries.Count;
+			while(i>0 && priority.CompareTo(((HeapEntry)entries[i-1]).Priority)<0)
+				i--;
+			entries.Insert(i,new HeapEntry(item,priority));
+		}
+
+		public object Peek(){
+			if(entries.Count==0)
+				throw new InvalidOperationException("The queue is empty");
+			return ((HeapEntry)entries[0]).Item;
+		}
+
+		public object Dequeue(){
+			object item=Peek();
+			entries.RemoveAt(0);
+			return item;
+		}
+
+		public IEnumerator GetEnumerator(){
+			ArrayList items=new ArrayList(entries.Count);
+			foreach(HeapEntry entry in entries)
+				items.Add(entry.Item);
+			return items.GetEnumerator();
+		}
+	}
+
+	/// <summary>
 	/// A FIFO bucket that holds every pending item of one priority value.
 	/// </summary>
 	internal class ClassQueueWithName

@@ -57,6 +57,7 @@ namespace PRISMA.Aspects{
         public AspectBase(string aspectName){
             middlewareRef=null;
             playedRoleList=new PlayedRoleCollection();
+            stateList=new ArrayList();
             serviceIn=true;
             // The state name is set before any queue exists, so the dequeue loop always has a
             // state key to look up.

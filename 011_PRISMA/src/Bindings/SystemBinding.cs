@@ -9,7 +9,6 @@ using PRISMA.Components.Ports;
 using PRISMA.Components;
 using PRISMA.Middleware;
 using PRISMA.Exceptions;
-using PRISMA.Management;
 
 
 

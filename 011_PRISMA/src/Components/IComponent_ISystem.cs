@@ -51,6 +51,12 @@ namespace PRISMA.Components
 	}
 
 	/// <summary>
+	/// A connector is a component that coordinates others through its CoordinationAspect.
+	/// </summary>
+	public interface IConnector:IComponent{
+	}
+
+	/// <summary>
 	/// A system is itself a component that also has internal ports and holds components,
 	/// connectors, attachments and bindings.
 	/// </summary>

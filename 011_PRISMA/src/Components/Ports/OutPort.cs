@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using PRISMA.Middleware;
 
 
 namespace PRISMA.Components.Ports

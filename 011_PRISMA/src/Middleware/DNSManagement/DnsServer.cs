@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 
-using PRISMA.Utils;
 
 namespace PRISMA.Middleware.DNSManagement
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using PRISMA.Components;
 using PRISMA.Components.Ports;
-using PRISMA.Connectors;
 using PRISMA.Attachments;
 using System.Reflection;
 using PRISMA.Aspects;

@@ -39,6 +39,20 @@ namespace PRISMA.Middleware.MiddlewaresListManagement {
     /// <summary>  N A M E    O F    T H E    file where the known middlewares are in.  </summary> 
     private string filePath;
 
+    public MiddlewaresListManagementServices(MiddlewareSystem core){
+        this.core = core;
+        this.mwURL = new LOC(core.MiddlewareURL);
+        this.middlewaresList = new SortedList();
+        this.addedUrls = new ArrayList();
+        this.deletedUrls = new ArrayList();
+        this.timeout = 10000;
+        this.leaderSleepTime = 2000;
+        this.notifierSleepTime = 2000;
+        this.filePath = "middleware.txt";
+        this.leader = new LOC();
+        this.notifierThread = new Thread(new ThreadStart(NotifyThread));
+    }
+
     public ArrayList KnownMiddlewaresList{
 	    get{
         ArrayList list = new ArrayList();
