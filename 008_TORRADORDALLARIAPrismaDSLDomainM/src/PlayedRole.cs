@@ -80,7 +80,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 			/// <summary>
 			/// SetValue implementation for AspectInterface.
 			/// </summary>
-			protected sealed override bool SetValue(PlayedRole element, string value, CommandFactory commandFactory, bool allowDuplicates, out string oldValue)
+			protected sealed override bool SetValue(PlayedRole element, string value, CommandFactory commandFactory, bool allowDuplicates, ref string oldValue)
 			{
 				// The old value is reported even when nothing changes, so callers always receive
 				// it.
