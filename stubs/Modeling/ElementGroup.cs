@@ -16,7 +16,6 @@ namespace Microsoft.VisualStudio.Modeling
 
 		public Partition Partition { get; private set; }
 		public Store Store { get { return Partition.Store; } }
-		public IList<ModelElement> Elements { get { return elements.AsReadOnly(); } }
 
 		public void Add(ModelElement element) { if (!elements.Contains(element)) elements.Add(element); }
 
@@ -53,9 +52,6 @@ namespace Microsoft.VisualStudio.Modeling
 		internal readonly List<ProtoElement> rootProtoElements = new List<ProtoElement>();
 		internal readonly List<ProtoElement> protoElements = new List<ProtoElement>();
 		internal readonly List<ProtoLink> protoLinks = new List<ProtoLink>();
-		public IList<ProtoElement> RootProtoElements { get { return rootProtoElements.AsReadOnly(); } }
-		public IList<ProtoElement> ProtoElements { get { return protoElements.AsReadOnly(); } }
-		public IList<ProtoLink> ProtoLinks { get { return protoLinks.AsReadOnly(); } }
 	}
 
 	/// <summary>The class, id and attribute values of an element in a prototype.</summary>
@@ -71,7 +67,7 @@ namespace Microsoft.VisualStudio.Modeling
 				values.Add(new KeyValuePair<Guid, object>(a.Id, a.GetValue(element)));
 		}
 		public Guid MetaClassId { get; private set; }
-		public Guid ElementId { get; private set; }
+		internal Guid ElementId { get; private set; }
 	}
 
 	[Serializable]
@@ -96,7 +92,7 @@ namespace Microsoft.VisualStudio.Modeling
 		/// <summary>Whether the prototype's root may be merged into target.</summary>
 		public static bool CanMerge(ModelElement target, ElementGroupPrototype prototype)
 		{
-			return prototype.RootProtoElements.Count > 0 && target.CanMerge(prototype.RootProtoElements[0], prototype);
+			return prototype.rootProtoElements.Count > 0 && target.CanMerge(prototype.rootProtoElements[0], prototype);
 		}
 
 		/// <summary>Creates copies of the prototype's elements and links and relates the roots to target.</summary>

@@ -80,7 +80,6 @@ namespace Microsoft.VisualStudio.Modeling
 	public sealed class StringDomainAttribute : Attribute
 	{
 		public string DefaultString { get; set; }
-		public int MaxLength { get; set; }
 	}
 
 	[AttributeUsage(AttributeTargets.Property)]
@@ -94,8 +93,6 @@ namespace Microsoft.VisualStudio.Modeling
 	public sealed class IntegerDomainAttribute : Attribute
 	{
 		public int DefaultInt { get; set; }
-		public int MinValue { get; set; }
-		public int MaxValue { get; set; }
 	}
 
 	[AttributeUsage(AttributeTargets.Property)]
@@ -141,7 +138,7 @@ namespace Microsoft.VisualStudio.Modeling
 		public Type ImplementationClass { get; private set; }
 		public MetaClassInfo BaseMetaClass { get; internal set; }
 		/// <summary>The attributes of this class and of its bases.</summary>
-		public IList<MetaAttributeInfo> AllMetaAttributes
+		internal IList<MetaAttributeInfo> AllMetaAttributes
 		{
 			get
 			{
@@ -150,7 +147,7 @@ namespace Microsoft.VisualStudio.Modeling
 				return all;
 			}
 		}
-		public bool IsDerivedFrom(MetaClassInfo other)
+		internal bool IsDerivedFrom(MetaClassInfo other)
 		{
 			for (MetaClassInfo c = this; c != null; c = c.BaseMetaClass) if (c == other) return true;
 			return false;
@@ -168,28 +165,19 @@ namespace Microsoft.VisualStudio.Modeling
 
 	public sealed class MetaRoleInfo
 	{
-		internal MetaRoleInfo(Guid id, string name, MetaRelationshipInfo relationship, PropertyInfo property, MetaRoleAttribute role)
+		internal MetaRoleInfo(Guid id, string name, MetaRelationshipInfo relationship, MetaRoleAttribute role)
 		{
 			Id = id; Name = name; MetaRelationship = relationship;
-			RolePlayerType = property != null ? property.PropertyType : typeof(ModelElement);
 			if (role == null) role = new MetaRoleAttribute();
-			Cardinality = role.Cardinality; IsOrdered = role.IsOrdered; IsOptional = role.IsOptional;
-			IsAggregate = role.IsAggregate; IsNavigableFrom = role.IsNavigableFrom;
 			PropagateRemove = role.PropagateRemove; PropagateCopy = role.PropagateCopy;
 		}
 		public Guid Id { get; private set; }
 		public string Name { get; private set; }
 		public MetaRelationshipInfo MetaRelationship { get; private set; }
-		public Type RolePlayerType { get; private set; }
-		public Cardinality Cardinality { get; private set; }
-		public bool IsOrdered { get; private set; }
-		public bool IsOptional { get; private set; }
-		public bool IsAggregate { get; private set; }
-		public bool IsNavigableFrom { get; private set; }
 		public bool PropagateRemove { get; private set; }
 		public bool PropagateCopy { get; private set; }
 		/// <summary>The other role of the relationship.</summary>
-		public MetaRoleInfo OppositeMetaRole
+		internal MetaRoleInfo OppositeMetaRole
 		{
 			get
 			{
@@ -233,7 +221,7 @@ namespace Microsoft.VisualStudio.Modeling
 		private readonly Dictionary<Guid, MetaAttributeInfo> attributes = new Dictionary<Guid, MetaAttributeInfo>();
 
 		public MetaClassInfo FindMetaClass(Guid id) { MetaClassInfo c; classes.TryGetValue(id, out c); return c; }
-		public MetaClassInfo FindMetaClass(Type type)
+		internal MetaClassInfo FindMetaClass(Type type)
 		{
 			for (Type t = type; t != null; t = t.BaseType)
 			{
@@ -242,10 +230,8 @@ namespace Microsoft.VisualStudio.Modeling
 			}
 			return null;
 		}
-		public MetaRelationshipInfo FindMetaRelationship(Guid id) { return FindMetaClass(id) as MetaRelationshipInfo; }
 		public MetaRoleInfo FindMetaRole(Guid id) { MetaRoleInfo r; roles.TryGetValue(id, out r); return r; }
-		public MetaAttributeInfo FindMetaAttribute(Guid id) { MetaAttributeInfo a; attributes.TryGetValue(id, out a); return a; }
-		public ICollection<MetaClassInfo> MetaClasses { get { return classes.Values; } }
+		internal MetaAttributeInfo FindMetaAttribute(Guid id) { MetaAttributeInfo a; attributes.TryGetValue(id, out a); return a; }
 
 		/// <summary>Registers the classes and relationships of a domain model's type list.</summary>
 		internal void Load(IEnumerable<Type> types, MetaFieldInfo[] fields, MetaRolePlayerInfo[] rolePlayers)
@@ -301,7 +287,7 @@ namespace Microsoft.VisualStudio.Modeling
 		private void AddRole(Guid id, string name, MetaRelationshipInfo rel, PropertyInfo p, MetaRoleAttribute ra)
 		{
 			if (roles.ContainsKey(id)) return;
-			MetaRoleInfo role = new MetaRoleInfo(id, name, rel, p, ra);
+			MetaRoleInfo role = new MetaRoleInfo(id, name, rel, ra);
 			rel.roles.Add(role);
 			roles[id] = role;
 		}

@@ -57,7 +57,7 @@ namespace Microsoft.VisualStudio.Modeling
 		public IList GetElementLinks(MetaRoleInfo metaRole) { return GetElementLinks(metaRole.Id); }
 
 		/// <summary>Every link this element plays any role in.</summary>
-		public IList GetElementLinks()
+		internal IList GetElementLinks()
 		{
 			ArrayList all = new ArrayList();
 			foreach (List<ElementLink> list in roleLinks.Values) all.AddRange(list);
@@ -97,7 +97,7 @@ namespace Microsoft.VisualStudio.Modeling
 		/// <summary>Relates a merged element to this one; the domain classes add it to their collections.</summary>
 		public virtual void MergeRelate(ModelElement sourceElement, ElementGroup elementGroup) { }
 
-		public bool CanMerge(ProtoElementBase rootElement, ElementGroupPrototype elementGroupPrototype)
+		internal bool CanMerge(ProtoElementBase rootElement, ElementGroupPrototype elementGroupPrototype)
 		{
 			return CanAddChildElement(elementGroupPrototype, rootElement);
 		}
@@ -186,9 +186,6 @@ namespace Microsoft.VisualStudio.Modeling
 				return result;
 			}
 		}
-
-		/// <summary>Every player of this link, one per role.</summary>
-		public IList<ModelElement> LinkedElements { get { return new List<ModelElement>(players.Values); } }
 
 		/// <summary>Moves this end of the link to another player.</summary>
 		public void SetRolePlayer(Guid metaRoleId, ModelElement rolePlayer)

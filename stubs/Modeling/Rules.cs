@@ -119,7 +119,7 @@ namespace Microsoft.VisualStudio.Modeling
 	}
 
 	/// <summary>The rules of a store, by the type they are on.</summary>
-	public sealed class RuleManager
+	internal sealed class RuleManager
 	{
 		private readonly List<Rule> rules = new List<Rule>();
 
@@ -137,12 +137,6 @@ namespace Microsoft.VisualStudio.Modeling
 			while (i < rules.Count && rules[i].Priority <= rule.Priority) i++;
 			rules.Insert(i, rule);
 		}
-
-		public IList<Rule> Rules { get { return rules.AsReadOnly(); } }
-
-		public void EnableRule(Type ruleType) { SetEnabled(ruleType, true); }
-		public void DisableRule(Type ruleType) { SetEnabled(ruleType, false); }
-		private void SetEnabled(Type ruleType, bool enabled) { foreach (Rule r in rules) if (r.GetType() == ruleType) r.IsEnabled = enabled; }
 
 		/// <summary>Fires (Inline) or queues the rules on the element's type for this event.</summary>
 		internal void Raise(Transaction t, ModelElementEventArgs args)

@@ -9,7 +9,7 @@ using System.Resources;
 namespace Microsoft.VisualStudio.Modeling
 {
 	/// <summary>Holds the elements of one model, its metadata, transactions and rules.</summary>
-	public class Store : IDisposable
+	public class Store
 	{
 		private readonly List<SubStore> subStores = new List<SubStore>();
 		private readonly Dictionary<Type, ElementFactoryCreator> creators = new Dictionary<Type, ElementFactoryCreator>();
@@ -32,19 +32,16 @@ namespace Microsoft.VisualStudio.Modeling
 		public Partition DefaultPartition { get; private set; }
 		public MetaDataDirectory MetaDataDirectory { get; private set; }
 		public TransactionManager TransactionManager { get; private set; }
-		public RuleManager RuleManager { get; private set; }
+		internal RuleManager RuleManager { get; private set; }
 		public ElementDirectory ElementDirectory { get { return DefaultPartition.ElementDirectory; } }
 		public ElementFactory ElementFactory { get { return DefaultPartition.ElementFactory; } }
-		public IList<SubStore> SubStores { get { return subStores.AsReadOnly(); } }
-		public bool Disposed { get; private set; }
-
-		public SubStore FindSubStore(Guid metaModelId)
+		private SubStore FindSubStore(Guid metaModelId)
 		{
 			foreach (SubStore s in subStores) if (s.MetaModelId == metaModelId) return s;
 			return null;
 		}
 
-		public SubStore LoadSubStore(Type subStoreType)
+		private SubStore LoadSubStore(Type subStoreType)
 		{
 			SubStore loaded = null;
 			foreach (SubStore s in subStores) if (s.GetType() == subStoreType) loaded = s;
@@ -100,7 +97,7 @@ namespace Microsoft.VisualStudio.Modeling
 		}
 
 		/// <summary>The closure filter of every loaded domain model, chained.</summary>
-		public IElementVisitorFilter GetClosureFilter(ClosureType type, ICollection rootElements)
+		internal IElementVisitorFilter GetClosureFilter(ClosureType type, ICollection rootElements)
 		{
 			Utilities.ChainingElementVisitorFilter chain = new Utilities.ChainingElementVisitorFilter();
 			for (int i = subStores.Count - 1; i >= 0; i--)
@@ -111,7 +108,6 @@ namespace Microsoft.VisualStudio.Modeling
 			return chain;
 		}
 
-		public void Dispose() { Disposed = true; }
 	}
 
 	/// <summary>A part of a store; the stand-in keeps every element in the default partition.</summary>
@@ -188,28 +184,21 @@ namespace Microsoft.VisualStudio.Modeling
 		internal void Add(ModelElement e) { elements.Add(e); byId[e.Id] = e; }
 		internal void Remove(ModelElement e) { elements.Remove(e); byId.Remove(e.Id); }
 
-		public IList AllElements { get { return new ArrayList(elements); } }
-		public ModelElement FindElement(Guid id) { ModelElement e; byId.TryGetValue(id, out e); return e; }
-		public ModelElement GetElement(Guid id)
+		internal IList AllElements { get { return new ArrayList(elements); } }
+		internal ModelElement GetElement(Guid id)
 		{
-			ModelElement e = FindElement(id);
-			if (e == null) throw new ArgumentException("No element with id " + id);
+			ModelElement e;
+			if (!byId.TryGetValue(id, out e)) throw new ArgumentException("No element with id " + id);
 			return e;
 		}
 
 		/// <summary>The elements of the class with this id and of its subclasses.</summary>
 		public IList GetElements(Guid metaClassId) { return GetElements(Partition.MetaDataDirectory.FindMetaClass(metaClassId)); }
-		public IList GetElements(MetaClassInfo metaClass)
+		internal IList GetElements(MetaClassInfo metaClass)
 		{
 			ArrayList result = new ArrayList();
 			if (metaClass != null)
 				foreach (ModelElement e in elements) if (e.MetaClass != null && e.MetaClass.IsDerivedFrom(metaClass)) result.Add(e);
-			return result;
-		}
-		public IList GetElements(Type type)
-		{
-			ArrayList result = new ArrayList();
-			foreach (ModelElement e in elements) if (type.IsInstanceOfType(e)) result.Add(e);
 			return result;
 		}
 	}

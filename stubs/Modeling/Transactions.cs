@@ -17,15 +17,6 @@ namespace Microsoft.VisualStudio.Modeling
 		public static CommandFactory CommandFactory { get { return commandFactory; } }
 		public bool InTransaction { get { return open.Count > 0; } }
 		public Transaction CurrentTransaction { get { return open.Count > 0 ? open.Peek() : null; } }
-		public Transaction TopLevelTransaction
-		{
-			get
-			{
-				Transaction t = CurrentTransaction;
-				while (t != null && t.Parent != null) t = t.Parent;
-				return t;
-			}
-		}
 
 		public Transaction BeginTransaction() { return BeginTransaction(string.Empty, false); }
 		public Transaction BeginTransaction(string name) { return BeginTransaction(name, false); }
@@ -67,11 +58,8 @@ namespace Microsoft.VisualStudio.Modeling
 		public Store Store { get { return TransactionManager.Store; } }
 		public Transaction Parent { get; private set; }
 		public string Name { get; private set; }
-		public bool IsSerializing { get; private set; }
+		internal bool IsSerializing { get; private set; }
 		public bool IsActive { get; private set; }
-		public bool IsNested { get { return Parent != null; } }
-		public bool HasPendingChanges { get { return undo.Count > 0; } }
-		public Transaction TopLevelTransaction { get { Transaction t = this; while (t.Parent != null) t = t.Parent; return t; } }
 
 		internal void Log(Action undoAction) { undo.Add(undoAction); }
 

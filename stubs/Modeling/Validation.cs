@@ -58,7 +58,7 @@ namespace Microsoft.VisualStudio.Modeling.Validation
 		public ValidationMessageType Type { get; private set; }
 		public string Description { get; private set; }
 		public string Code { get; private set; }
-		public ModelElement[] ReferencedModelElements { get; private set; }
+		internal ModelElement[] ReferencedModelElements { get; private set; }
 		public override string ToString() { return Type + " " + Code + ": " + Description; }
 	}
 
@@ -72,11 +72,9 @@ namespace Microsoft.VisualStudio.Modeling.Validation
 		}
 		public ValidationCategory Categories { get; private set; }
 		public string CustomCategory { get; private set; }
-		public IList<ValidationMessage> CurrentViolations { get { return messages.AsReadOnly(); } }
+		internal IList<ValidationMessage> CurrentViolations { get { return messages.AsReadOnly(); } }
 
 		public void LogError(string description, string code, params ModelElement[] elements) { Log(ValidationMessageType.Error, description, code, elements); }
-		public void LogWarning(string description, string code, params ModelElement[] elements) { Log(ValidationMessageType.Warning, description, code, elements); }
-		public void LogMessage(string description, string code, params ModelElement[] elements) { Log(ValidationMessageType.Message, description, code, elements); }
 
 		protected virtual void Log(ValidationMessageType type, string description, string code, ModelElement[] elements)
 		{
@@ -89,7 +87,6 @@ namespace Microsoft.VisualStudio.Modeling.Validation
 	{
 		private readonly List<ValidationMessage> messages = new List<ValidationMessage>();
 
-		public IList<ValidationMessage> ValidationMessages { get { return messages.AsReadOnly(); } }
 		public IList<ValidationMessage> ErrorMessages { get { return messages.FindAll(m => m.Type == ValidationMessageType.Error).AsReadOnly(); } }
 
 		public bool Validate(Store store, ValidationCategory categories) { return Run(store.ElementDirectory.AllElements, categories, null); }
@@ -101,9 +98,6 @@ namespace Microsoft.VisualStudio.Modeling.Validation
 		public bool ValidateCustom(IEnumerable elements, params string[] customCategories) { return Run(elements, ValidationCategory.None, customCategories); }
 
 		public void ClearMessages() { messages.Clear(); }
-
-		/// <summary>Shows one message (a host shows it in its error list); the controller keeps them all.</summary>
-		protected virtual void OnValidationMessage(ValidationMessage message) { }
 
 		/// <returns>true when no error was logged.</returns>
 		private bool Run(IEnumerable elements, ValidationCategory categories, string[] customCategories)
@@ -126,7 +120,7 @@ namespace Microsoft.VisualStudio.Modeling.Validation
 					}
 				}
 			}
-			foreach (ValidationMessage m in context.CurrentViolations) { messages.Add(m); OnValidationMessage(m); }
+			foreach (ValidationMessage m in context.CurrentViolations) messages.Add(m);
 			return ErrorMessages.Count == 0;
 		}
 

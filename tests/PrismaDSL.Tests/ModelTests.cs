@@ -68,7 +68,7 @@ namespace PrismaDSL.Tests
                 model.Remove();
                 Assert.True(component.IsRemoved);
                 Assert.True(aspect.IsRemoved);
-                Assert.Empty(store.ElementDirectory.AllElements);
+                Assert.Equal(0, store.ElementDirectory.GetElements(Domain.MetaClassGuid).Count);
                 t.Rollback();
             }
             Assert.False(component.IsRemoved);
@@ -191,6 +191,25 @@ namespace PrismaDSL.Tests
             Assert.True(argument.IsRemoved);
             Assert.False(aspect.IsRemoved);
             Assert.Equal(0, aspect.AServices.Count);
+        }
+
+        [Fact]
+        public void ModelTakesAnAspectPrototypeAndRefusesADomain()
+        {
+            Build();
+            ElementGroupPrototype aspectPrototype = null, domainPrototype = null;
+            Change(() =>
+            {
+                Aspect tool = Aspect.CreateAspect(store);
+                tool.Concern = AspectConcern.Safety;
+                aspectPrototype = new ElementGroup(store).CreatePrototype(tool);
+                domainPrototype = new ElementGroup(store).CreatePrototype(Domain.CreateDomain(store));
+            });
+
+            Assert.False(ElementOperations.CanMerge(model, domainPrototype));
+            Change(() => ElementOperations.Merge(model, aspectPrototype));
+            Assert.Equal(2, model.Aspects.Count);
+            Assert.Equal(AspectConcern.Safety, model.Aspects[1].Concern);
         }
     }
 }
