@@ -17,6 +17,7 @@ namespace Microsoft.VisualStudio.Modeling
 		ZeroToMany = 2,
 		ZeroMany = ZeroToMany,
 		Many = int.MaxValue,
+		Unbounded = Many,
 	}
 
 	[AttributeUsage(AttributeTargets.Class | AttributeTargets.Property | AttributeTargets.Field, AllowMultiple = false)]
@@ -93,6 +94,11 @@ namespace Microsoft.VisualStudio.Modeling
 	public sealed class IntegerDomainAttribute : Attribute
 	{
 		public int DefaultInt { get; set; }
+	}
+
+	[AttributeUsage(AttributeTargets.Property)]
+	public sealed class LongDomainAttribute : Attribute
+	{
 	}
 
 	[AttributeUsage(AttributeTargets.Property)]

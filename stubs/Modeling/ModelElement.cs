@@ -57,7 +57,7 @@ namespace Microsoft.VisualStudio.Modeling
 		public IList GetElementLinks(MetaRoleInfo metaRole) { return GetElementLinks(metaRole.Id); }
 
 		/// <summary>Every link this element plays any role in.</summary>
-		internal IList GetElementLinks()
+		public IList GetElementLinks()
 		{
 			ArrayList all = new ArrayList();
 			foreach (List<ElementLink> list in roleLinks.Values) all.AddRange(list);
