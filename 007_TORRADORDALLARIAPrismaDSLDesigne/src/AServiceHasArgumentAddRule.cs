@@ -50,7 +50,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 							{
 								// isShared reports through doit3 whether a service with this name
 								// exists in other interfaces.
-								IServiceModifier.isShared(aOandArgument.Service, out doit3);
+								IServiceModifier.isShared(aOandArgument.Service, ref doit3);
 								if (doit3)//if the service is shared
 								{
 									// Switched off before the dialog is shown, so the nested

@@ -193,7 +193,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 					                    + " already in architectural element."; 
 					return false;
 				} 	
-			    if ((auxAspect.Concern).Equals(AspectConcern.COORDINATION)) 
+			    if ((auxAspect.Concern).Equals(AspectConcern.Coordination)) 
 				{
 					connectionWarning = "The component " + aux.Name + " has not coordination aspect.";
 					return false;
@@ -214,7 +214,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 					connectionWarning = "The connector " + aux.Name + " has not two aspects with types " + auxAspect.Concern + "."; 
 					return false;
 				} 
-			    if ((auxAspect.Concern).Equals(AspectConcern.FUNCTIONAL)) 
+			    if ((auxAspect.Concern).Equals(AspectConcern.Functional)) 
 				{
 					connectionWarning = "The connector " + aux.Name + " has not functional aspect.";
 					return false;
@@ -234,7 +234,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 					connectionWarning = "The system " + aux.Name + " has not two aspects with type " + auxAspect.Concern + "."; 
 					return false;
 				} 	
-			    if ((auxAspect.Concern).Equals(AspectConcern.COORDINATION)) 
+			    if ((auxAspect.Concern).Equals(AspectConcern.Coordination)) 
 				{
 					connectionWarning = "The system " + aux.Name + " has not coordination aspect.";
 					return false;

@@ -22,7 +22,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
             ArchitecturalModelHasArchitecturalElements link = e.ModelElement as ArchitecturalModelHasArchitecturalElements;
             if (link.ArchitecturalElements != null && link.ArchitecturalModel != null)
             { // Check for null because the EmbeddedLinkTo relationship is not mandatory
-                Diagram.FixUpDiagram(link.ArchitecturalModel, link.ArchitecturalElements);
+                Microsoft.VisualStudio.Modeling.Diagrams.Diagram.FixUpDiagram(link.ArchitecturalModel, link.ArchitecturalElements);
             }
         }
     }

@@ -21,7 +21,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
             ArchitecturalModelHasAspect link = e.ModelElement as ArchitecturalModelHasAspect;
             if (link.Aspects != null && link.ArchitecturalModel != null)
             { // Check for null because the EmbeddedLinkTo relationship is not mandatory
-                Diagram.FixUpDiagram(link.ArchitecturalModel, link.Aspects);
+                Microsoft.VisualStudio.Modeling.Diagrams.Diagram.FixUpDiagram(link.ArchitecturalModel, link.Aspects);
             }
         }
     }

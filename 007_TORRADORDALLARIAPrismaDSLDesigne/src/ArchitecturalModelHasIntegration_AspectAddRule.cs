@@ -22,7 +22,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
             ArchitecturalModelHasIntegration_Aspect link = e.ModelElement as ArchitecturalModelHasIntegration_Aspect;
             if (link.Integration_Aspects != null && link.ArchitecturalModel != null)
             { // Check for null because the EmbeddedLinkTo relationship is not mandatory
-                Diagram.FixUpDiagram(link.ArchitecturalModel, link.Integration_Aspects);
+                Microsoft.VisualStudio.Modeling.Diagrams.Diagram.FixUpDiagram(link.ArchitecturalModel, link.Integration_Aspects);
             }
         }
     }

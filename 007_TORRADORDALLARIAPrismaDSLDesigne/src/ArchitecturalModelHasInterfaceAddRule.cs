@@ -22,7 +22,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
             ArchitecturalModelHasInterface link = e.ModelElement as ArchitecturalModelHasInterface;
             if (link.Interfaces != null && link.ArchitecturalModel != null)
             { // Check for null because the EmbeddedLinkTo relationship is not mandatory
-                Diagram.FixUpDiagram(link.ArchitecturalModel, link.Interfaces);
+                Microsoft.VisualStudio.Modeling.Diagrams.Diagram.FixUpDiagram(link.ArchitecturalModel, link.Interfaces);
             }
         }
     }

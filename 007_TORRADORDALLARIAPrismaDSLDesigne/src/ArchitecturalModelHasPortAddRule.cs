@@ -22,7 +22,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
             ArchitecturalModelHasPort link = e.ModelElement as ArchitecturalModelHasPort;
             if (link.Ports != null && link.ArchitecturalModel != null)
             { // Check for null because the EmbeddedLinkTo relationship is not mandatory
-                Diagram.FixUpDiagram(link.ArchitecturalModel, link.Ports);
+                Microsoft.VisualStudio.Modeling.Diagrams.Diagram.FixUpDiagram(link.ArchitecturalModel, link.Ports);
             }
         }
     }

@@ -49,7 +49,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                         {
                             // The shared check only runs when InvolvedArguments.getAsk() is true;
                             // otherwise the rule changes nothing and no dialog is shown.
-                            IServiceModifier.isShared(arg.Service, out isShared);
+                            IServiceModifier.isShared(arg.Service, ref isShared);
                             if (isShared)
                             {
                                 confirmation = MessageBox.Show(nameArgument + " service is also in other interfaces. Do you want to transform this service?", "Service Argument", MessageBoxButtons.YesNo, MessageBoxIcon.Question);

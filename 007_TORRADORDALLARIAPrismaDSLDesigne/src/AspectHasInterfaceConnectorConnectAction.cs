@@ -11,7 +11,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 	public class AspectHasInterfaceConnectorConnectAction : ConnectorConnectAction
 	{
 		#region Constructors and Factory
-		public AspectHasInterfaceConnectorConnectAction(Diagram diagram, bool permitClick)
+		public AspectHasInterfaceConnectorConnectAction(Microsoft.VisualStudio.Modeling.Diagrams.Diagram diagram, bool permitClick)
             : base(diagram, permitClick)
 		{
 		}

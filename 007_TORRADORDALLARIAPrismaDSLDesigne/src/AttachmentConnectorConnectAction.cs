@@ -11,7 +11,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 	public class AttachmentConnectorConnectAction : ConnectorConnectAction
 	{
 		#region Constructors and Factory
-		public AttachmentConnectorConnectAction(Diagram diagram, bool permitClick)
+		public AttachmentConnectorConnectAction(Microsoft.VisualStudio.Modeling.Diagrams.Diagram diagram, bool permitClick)
             : base(diagram, permitClick)
 		{
 		}

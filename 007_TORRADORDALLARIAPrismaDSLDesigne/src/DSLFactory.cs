@@ -235,7 +235,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 				// Resolves the template-relative file name to a full path before it is embedded as
 				// a literal in the generated load call, since the generated code runs without the
 				// template's location.
-				requiresArguments["fileName"] = Host.ResolveFileName(requiresArguments["fileName"]);
+				requiresArguments["fileName"] = Host.ResolvePath(requiresArguments["fileName"]);
 			}
 		}
 		
@@ -263,7 +263,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 			// The generated template code calls PrismaDSLFileLoader and uses ArchitecturalModel,
 			// so the assemblies defining them must be referenced by the compiled template.
 			referencedAssemblies.Add(this.GetType().Assembly.Location);
-			referencedAssemblies.Add(typeof(PrismaDSL).Assembly.Location);
+			referencedAssemblies.Add(typeof(DomainModel.PrismaDSL).Assembly.Location);
 			
 			return referencedAssemblies.ToArray();
 		}

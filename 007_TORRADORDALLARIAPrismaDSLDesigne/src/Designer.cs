@@ -1,6 +1,7 @@
 using System;
 using Microsoft.VisualStudio.Modeling;
 using Microsoft.VisualStudio.Modeling.Diagrams;
+using Microsoft.VisualStudio.Modeling.Utilities;
 using TORRADOR.DALLARIA.PrismaDSL.DomainModel;
 
 namespace  TORRADOR.DALLARIA.PrismaDSL.Designer

@@ -157,7 +157,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 			if (connectorShapeFound && elementLink.ParentShape.ModelElement != null
 				&& elementLink.NestedChildShapes.ModelElement != null)
 			{
-				Diagram.FixUpDiagram(elementLink.ParentShape.ModelElement, elementLink.NestedChildShapes.ModelElement);
+				Microsoft.VisualStudio.Modeling.Diagrams.Diagram.FixUpDiagram(elementLink.ParentShape.ModelElement, elementLink.NestedChildShapes.ModelElement);
 			}
 		}
 	}
@@ -200,7 +200,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 						// TopLevelCommit means this runs once, when the outermost transaction
 						// commits, so both role players already exist when the connector is
 						// created.
-						Diagram.FixUpDiagram(modelElement, link);
+						Microsoft.VisualStudio.Modeling.Diagrams.Diagram.FixUpDiagram(modelElement, link);
 					}
 				}
 			}
@@ -241,7 +241,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 					ArchitecturalModel modelElement = retrievedElements[0] as ArchitecturalModel;
 					if (modelElement != null)
 					{
-						Diagram.FixUpDiagram(modelElement, link);
+						Microsoft.VisualStudio.Modeling.Diagrams.Diagram.FixUpDiagram(modelElement, link);
 					}
 				}
 			}
@@ -282,7 +282,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 					ArchitecturalModel modelElement = retrievedElements[0] as ArchitecturalModel;
 					if (modelElement != null)
 					{
-						Diagram.FixUpDiagram(modelElement, link);
+						Microsoft.VisualStudio.Modeling.Diagrams.Diagram.FixUpDiagram(modelElement, link);
 					}
 				}
 			}
@@ -323,7 +323,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 					ArchitecturalModel modelElement = retrievedElements[0] as ArchitecturalModel;
 					if (modelElement != null)
 					{
-						Diagram.FixUpDiagram(modelElement, link);
+						Microsoft.VisualStudio.Modeling.Diagrams.Diagram.FixUpDiagram(modelElement, link);
 					}
 				}
 			}
@@ -364,7 +364,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 					ArchitecturalModel modelElement = retrievedElements[0] as ArchitecturalModel;
 					if (modelElement != null)
 					{
-						Diagram.FixUpDiagram(modelElement, link);
+						Microsoft.VisualStudio.Modeling.Diagrams.Diagram.FixUpDiagram(modelElement, link);
 					}
 				}
 			}
@@ -405,7 +405,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 					ArchitecturalModel modelElement = retrievedElements[0] as ArchitecturalModel;
 					if (modelElement != null)
 					{
-						Diagram.FixUpDiagram(modelElement, link);
+						Microsoft.VisualStudio.Modeling.Diagrams.Diagram.FixUpDiagram(modelElement, link);
 					}
 				}
 			}
@@ -446,7 +446,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 					ArchitecturalModel modelElement = retrievedElements[0] as ArchitecturalModel;
 					if (modelElement != null)
 					{
-						Diagram.FixUpDiagram(modelElement, link);
+						Microsoft.VisualStudio.Modeling.Diagrams.Diagram.FixUpDiagram(modelElement, link);
 					}
 				}
 			}
@@ -487,7 +487,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 					ArchitecturalModel modelElement = retrievedElements[0] as ArchitecturalModel;
 					if (modelElement != null)
 					{
-						Diagram.FixUpDiagram(modelElement, link);
+						Microsoft.VisualStudio.Modeling.Diagrams.Diagram.FixUpDiagram(modelElement, link);
 					}
 				}
 			}
@@ -528,7 +528,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 					ArchitecturalModel modelElement = retrievedElements[0] as ArchitecturalModel;
 					if (modelElement != null)
 					{
-						Diagram.FixUpDiagram(modelElement, link);
+						Microsoft.VisualStudio.Modeling.Diagrams.Diagram.FixUpDiagram(modelElement, link);
 					}
 				}
 			}

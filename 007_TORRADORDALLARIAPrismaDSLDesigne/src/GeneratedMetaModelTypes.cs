@@ -31,7 +31,6 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 		internal static Type StateHasStateAspectPlayedRolePropertyChangesRule = typeof(TORRADOR.DALLARIA.PrismaDSL.Designer.StateHasStateAspectPlayedRolePropertyChangesRule);
 		internal static Type StateHasStateAspectTransactionPropertyChangesRule = typeof(TORRADOR.DALLARIA.PrismaDSL.Designer.StateHasStateAspectTransactionPropertyChangesRule);
 		internal static Type ArchitecturalElementHasWeavingRolePlayerChangeRule = typeof(TORRADOR.DALLARIA.PrismaDSL.Designer.ArchitecturalElementHasWeavingRolePlayerChangeRule);
-		internal static Type WeavingChangeRule = typeof(TORRADOR.DALLARIA.PrismaDSL.Designer.WeavingChangeRule);
 		internal static Type BindingChangeRule = typeof(TORRADOR.DALLARIA.PrismaDSL.Designer.BindingChangeRule);
 		internal static Type BindingAddRule2 = typeof(TORRADOR.DALLARIA.PrismaDSL.Designer.BindingAddRule2);
 		internal static Type ArchitectureElementHasPort2RolePlayerChangeRule = typeof(TORRADOR.DALLARIA.PrismaDSL.Designer.ArchitectureElementHasPort2RolePlayerChangeRule);
@@ -72,8 +71,6 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 		internal static Type ArchitectureElementHasPortRolePlayerChangeRule = typeof(TORRADOR.DALLARIA.PrismaDSL.Designer.ArchitectureElementHasPortRolePlayerChangeRule);
 		internal static Type ArchitectureElementHasPortAddRule = typeof(TORRADOR.DALLARIA.PrismaDSL.Designer.ArchitectureElementHasPortAddRule);
 		internal static Type AspectShapeChangesRule = typeof(TORRADOR.DALLARIA.PrismaDSL.Designer.AspectShapeChangesRule);
-		internal static Type AspectConcernChangedRule = typeof(TORRADOR.DALLARIA.PrismaDSL.Designer.AspectConcernChangedRule);
-		internal static Type AspectShapeAddRule = typeof(TORRADOR.DALLARIA.PrismaDSL.Designer.AspectShapeAddRule);
 		internal static Type WeavingHasAspectSourceRolePlayerChangeRule = typeof(TORRADOR.DALLARIA.PrismaDSL.Designer.WeavingHasAspectSourceRolePlayerChangeRule);
 		internal static Type WeavingHasAspectSourceRolePlayer2ChangeRule = typeof(TORRADOR.DALLARIA.PrismaDSL.Designer.WeavingHasAspectSourceRolePlayer2ChangeRule);
 		internal static Type WeavingHasAspectSource2AddRule = typeof(TORRADOR.DALLARIA.PrismaDSL.Designer.WeavingHasAspectSource2AddRule);
@@ -147,7 +144,5 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 		internal static Type SystemShapeAddRule = typeof(TORRADOR.DALLARIA.PrismaDSL.Designer.SystemShapeAddRule);
 		internal static Type ArchitecturalElementHasPortRemovingRule = typeof(TORRADOR.DALLARIA.PrismaDSL.Designer.ArchitecturalElementHasPortRemovingRule);
 		internal static Type AspectChangeRule = typeof(TORRADOR.DALLARIA.PrismaDSL.Designer.AspectChangeRule);
-		internal static Type FinalStateShapeAddRule = typeof(TORRADOR.DALLARIA.PrismaDSL.Designer.FinalStateShapeAddRule);
-		internal static Type StateHasStatePropertyChangesRule = typeof(TORRADOR.DALLARIA.PrismaDSL.Designer.StateHasStatePropertyChangesRule);
 	}
 }

@@ -4,7 +4,6 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
     using Microsoft.VisualStudio.Modeling;
     using Microsoft.VisualStudio.Modeling.Diagrams;
     using Microsoft.VisualStudio.Modeling.Shell;
-    using Diagram = Microsoft.VisualStudio.Modeling.Utilities.Diagram;
     using Shape = Microsoft.VisualStudio.Modeling.Utilities.Shape;
 	
 	// Shape references
@@ -22,7 +21,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
     [MetaClass("c6c475d3-59c3-4ca4-be2f-9164f4134141")]
     [System.ComponentModel.ToolboxItemFilter("PrismaDSLDiagram", System.ComponentModel.ToolboxItemFilterType.Require)]
 	[Serializable]
-    public partial class PrismaDSLDiagram : Diagram
+    public partial class PrismaDSLDiagram : Microsoft.VisualStudio.Modeling.Utilities.Diagram
     {
         #region Constructor
 

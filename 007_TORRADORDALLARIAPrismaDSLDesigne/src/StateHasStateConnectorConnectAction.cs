@@ -11,7 +11,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 	public class StateHasStateConnectorConnectAction : ConnectorConnectAction
 	{
 		#region Constructors and Factory
-		public StateHasStateConnectorConnectAction(Diagram diagram, bool permitClick)
+		public StateHasStateConnectorConnectAction(Microsoft.VisualStudio.Modeling.Diagrams.Diagram diagram, bool permitClick)
             : base(diagram, permitClick)
 		{
 		}

@@ -19,6 +19,8 @@ namespace Microsoft.VisualStudio.Modeling
 		DoNotCare,
 		/// <summary>Visit.</summary>
 		Yes,
+		/// <summary>Do not visit.</summary>
+		No,
 		/// <summary>Do not visit, whatever later filters say.</summary>
 		DoNotDoFurtherProcessing,
 	}
@@ -115,6 +117,7 @@ namespace Microsoft.VisualStudio.Modeling
 			for (int i = 0; i < doomed.Count; i++)
 				foreach (ElementLink link in doomed[i].GetElementLinks())
 					if (!doomed.Contains(link)) doomed.Add(link);
+			foreach (ModelElement e in doomed) e.IsRemoving = true;
 			foreach (ModelElement e in doomed) store.RuleManager.Raise(t, new ElementRemovingEventArgs(e));
 			foreach (ModelElement e in doomed)
 			{
@@ -125,6 +128,7 @@ namespace Microsoft.VisualStudio.Modeling
 				ModelElement removed = e;
 				e.Partition.ElementDirectory.Remove(e);
 				e.IsRemoved = true;
+				e.IsRemoving = false;
 				t.Log(() => { removed.IsRemoved = false; removed.Partition.ElementDirectory.Add(removed); });
 			}
 			foreach (ModelElement e in doomed) store.RuleManager.Raise(t, new ElementRemovedEventArgs(e));

@@ -188,13 +188,18 @@ namespace Microsoft.VisualStudio.Modeling
 		public override string ToString() { return Name; }
 	}
 
-	public sealed class MetaAttributeInfo
+	/// <summary>What every piece of metadata has: its id.</summary>
+	public abstract class MetaDataInfo
+	{
+		public Guid Id { get; protected set; }
+	}
+
+	public sealed class MetaAttributeInfo : MetaDataInfo
 	{
 		internal MetaAttributeInfo(Guid id, string name, MetaClassInfo owner, PropertyInfo property, ModelElementFieldHandler handler)
 		{
 			Id = id; Name = name; MetaClass = owner; Property = property; FieldHandler = handler;
 		}
-		public Guid Id { get; private set; }
 		public string Name { get; private set; }
 		public MetaClassInfo MetaClass { get; private set; }
 		public PropertyInfo Property { get; private set; }
@@ -221,7 +226,7 @@ namespace Microsoft.VisualStudio.Modeling
 		private readonly Dictionary<Guid, MetaAttributeInfo> attributes = new Dictionary<Guid, MetaAttributeInfo>();
 
 		public MetaClassInfo FindMetaClass(Guid id) { MetaClassInfo c; classes.TryGetValue(id, out c); return c; }
-		internal MetaClassInfo FindMetaClass(Type type)
+		public MetaClassInfo FindMetaClass(Type type)
 		{
 			for (Type t = type; t != null; t = t.BaseType)
 			{

@@ -16,7 +16,7 @@ namespace Microsoft.VisualStudio.Modeling
 
 	[Serializable]
 	[MetaObject(ModelElement.MetaClassGuidString, "ModelElement")]
-	public abstract class ModelElement
+	public abstract partial class ModelElement
 	{
 		public const string MetaClassGuidString = "1a2f3b61-6c1e-4c0e-9a51-000000000001";
 		/// <summary>The links this element plays a role in, by role id, in their order.</summary>
@@ -36,6 +36,8 @@ namespace Microsoft.VisualStudio.Modeling
 		public TransactionManager TransactionManager { get { return Store.TransactionManager; } }
 		public MetaClassInfo MetaClass { get { return Store.MetaDataDirectory.FindMetaClass(GetType()); } }
 		public bool IsRemoved { get; internal set; }
+		/// <summary>True while the element's removal is under way (its removing rules run).</summary>
+		public bool IsRemoving { get; internal set; }
 
 		/// <summary>Called once a new element (not a loaded one) is in the store.</summary>
 		public virtual void OnInitialized() { }
@@ -57,7 +59,7 @@ namespace Microsoft.VisualStudio.Modeling
 		public IList GetElementLinks(MetaRoleInfo metaRole) { return GetElementLinks(metaRole.Id); }
 
 		/// <summary>Every link this element plays any role in.</summary>
-		internal IList GetElementLinks()
+		public IList GetElementLinks()
 		{
 			ArrayList all = new ArrayList();
 			foreach (List<ElementLink> list in roleLinks.Values) all.AddRange(list);

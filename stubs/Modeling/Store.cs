@@ -194,7 +194,7 @@ namespace Microsoft.VisualStudio.Modeling
 
 		/// <summary>The elements of the class with this id and of its subclasses.</summary>
 		public IList GetElements(Guid metaClassId) { return GetElements(Partition.MetaDataDirectory.FindMetaClass(metaClassId)); }
-		internal IList GetElements(MetaClassInfo metaClass)
+		public IList GetElements(MetaClassInfo metaClass)
 		{
 			ArrayList result = new ArrayList();
 			if (metaClass != null)

@@ -28,7 +28,7 @@ namespace Microsoft.VisualStudio.Modeling.Diagnostics
 				List<ModelElement> links = new List<ModelElement>();
 				foreach (ModelElement e in store.ElementDirectory.AllElements)
 				{
-					if (e is ElementLink) continue;
+					if (e is ElementLink || e is PresentationElement) continue;
 					WriteElement(w, e);
 					foreach (ElementLink l in e.GetElementLinks()) if (!links.Contains(l)) links.Add(l);
 				}

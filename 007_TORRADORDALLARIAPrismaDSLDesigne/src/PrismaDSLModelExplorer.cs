@@ -1,0 +1,30 @@
+using System;
+using System.Runtime.InteropServices;
+using Microsoft.VisualStudio.EnterpriseTools.Shell;
+using TORRADOR.DALLARIA.PrismaDSL.Designer.Diagram;
+
+namespace TORRADOR.DALLARIA.PrismaDSL.Designer
+{
+	/// <summary>
+	/// The model explorer tool window of the designer: shows the tree of TreeContainer.
+	/// </summary>
+	[Guid(GuidList.guidModelExplorerToolWindowString)]
+	[CLSCompliant(false)]
+	public sealed class PrismaDSLModelExplorer : ModelExplorerToolWindow
+	{
+		public PrismaDSLModelExplorer(IServiceProvider serviceProvider)
+			: base(serviceProvider)
+		{
+		}
+
+		public override string WindowTitle
+		{
+			get { return Designer_Resource.ModelExplorerTitle; }
+		}
+
+		protected override ModelExplorerTreeContainer CreateTreeContainer()
+		{
+			return new TreeContainer(this);
+		}
+	}
+}
