@@ -38,6 +38,7 @@ namespace Microsoft.VisualStudio.Modeling
 			if (!SetValue(element, value, commandFactory, allowDuplicates, ref oldValue)) return;
 			TValue undo = oldValue;
 			t.Log(() => { TValue ignored = default(TValue); SetValue(element, undo, commandFactory, true, ref ignored); });
+			if (element.IsCreating) return;
 			MetaAttributeInfo attribute = element.Store.MetaDataDirectory.FindMetaAttribute(Id);
 			element.Store.RuleManager.Raise(t, new ElementAttributeChangedEventArgs(element, attribute, oldValue, value));
 		}

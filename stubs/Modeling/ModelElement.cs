@@ -38,6 +38,8 @@ namespace Microsoft.VisualStudio.Modeling
 		public bool IsRemoved { get; internal set; }
 		/// <summary>True while the element's removal is under way (its removing rules run).</summary>
 		public bool IsRemoving { get; internal set; }
+		/// <summary>True while the factory builds the element: values set then raise no change (its add is raised after).</summary>
+		internal bool IsCreating { get; set; }
 
 		/// <summary>Called once a new element (not a loaded one) is in the store.</summary>
 		public virtual void OnInitialized() { }

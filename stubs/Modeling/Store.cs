@@ -77,6 +77,8 @@ namespace Microsoft.VisualStudio.Modeling
 		{
 			foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
 			{
+				// Only assemblies built on this one can hold a domain model (others may not even load their types).
+				if (a != typeof(SubStore).Assembly && !Array.Exists(a.GetReferencedAssemblies(), r => r.Name == typeof(SubStore).Assembly.GetName().Name)) continue;
 				Type[] types;
 				try { types = a.GetTypes(); } catch (ReflectionTypeLoadException e) { types = e.Types; }
 				foreach (Type t in types)
@@ -267,6 +269,7 @@ namespace Microsoft.VisualStudio.Modeling
 				: (ModelElement)Activator.CreateInstance(type, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { Partition, bag }, null);
 			Partition.ElementDirectory.Add(element);
 			t.Log(() => { Partition.ElementDirectory.Remove(element); element.IsRemoved = true; });
+			element.IsCreating = true;
 			if (rolePlayers != null)
 			{
 				ElementLink link = (ElementLink)element;
@@ -281,6 +284,7 @@ namespace Microsoft.VisualStudio.Modeling
 				if (named != null && string.IsNullOrEmpty(named.Name)) named.Name = named.GenerateName(named.RootName);
 				element.OnInitialized();
 			}
+			element.IsCreating = false;
 			store.RuleManager.Raise(t, new ElementAddedEventArgs(element));
 			return element;
 		}

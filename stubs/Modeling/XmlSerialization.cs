@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Xml;
 
 namespace Microsoft.VisualStudio.Modeling.Diagnostics
@@ -34,7 +35,15 @@ namespace Microsoft.VisualStudio.Modeling.Diagnostics
 				}
 				for (int i = 0; i < links.Count; i++)
 					foreach (ElementLink l in links[i].GetElementLinks()) if (!links.Contains(l)) links.Add(l);
-				foreach (ModelElement l in links) WriteElement(w, l);
+				// A link is written after the links that play its roles, so that loading finds them.
+				List<ModelElement> written = new List<ModelElement>();
+				while (written.Count < links.Count)
+					foreach (ElementLink l in links)
+						if (!written.Contains(l) && l.Roles.OfType<ModelElement>().All(p => !(p is ElementLink) || written.Contains(p) || !links.Contains(p)))
+						{
+							WriteElement(w, l);
+							written.Add(l);
+						}
 				w.WriteEndElement();
 			}
 		}

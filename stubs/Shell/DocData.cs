@@ -204,14 +204,20 @@ namespace Microsoft.VisualStudio.EnterpriseTools.Shell
 		}
 
 		/// <summary>What a drop of a toolbox item on the diagram does: its prototype merges into the diagram's element.</summary>
-		public ElementGroup Drop(ModelingToolboxItem item)
+		/// <returns>The new element made from the prototype's root (null when the rules undid it).</returns>
+		public ModelElement Drop(ModelingToolboxItem item)
 		{
-			using (Transaction t = Diagram.Store.TransactionManager.BeginTransaction("Drop " + item.Id))
+			Store store = Diagram.Store;
+			List<ModelElement> before = new List<ModelElement>();
+			foreach (ModelElement e in store.ElementDirectory.AllElements) before.Add(e);
+			using (Transaction t = store.TransactionManager.BeginTransaction("Drop " + item.Id))
 			{
-				ElementGroup group = ElementOperations.Merge(Diagram.ModelElement, item.Prototype);
+				ElementOperations.Merge(Diagram.ModelElement, item.Prototype);
 				t.Commit();
-				return group;
 			}
+			foreach (ModelElement e in store.ElementDirectory.AllElements)
+				if (!before.Contains(e) && !e.IsRemoved && e.MetaClass.Id == item.Prototype.rootProtoElements[0].MetaClassId) return e;
+			return null;
 		}
 
 		/// <summary>What a drag with a connection tool from one shape to another does; a refused connection gives its warning.</summary>
@@ -255,7 +261,9 @@ namespace Microsoft.VisualStudio.EnterpriseTools.Shell
 	{
 		private readonly List<ValidationMessage> entries = new List<ValidationMessage>();
 		public IList<ValidationMessage> Entries { get { return entries.AsReadOnly(); } }
-		internal void Replace(IEnumerable<ValidationMessage> messages) { entries.Clear(); entries.AddRange(messages); }
+		/// <summary>How many times the list was refilled.</summary>
+		public int Updates { get; private set; }
+		internal void Replace(IEnumerable<ValidationMessage> messages) { entries.Clear(); entries.AddRange(messages); Updates++; }
 	}
 
 	/// <summary>Shows a validation controller's messages in the host's error list.</summary>
