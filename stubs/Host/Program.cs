@@ -9,11 +9,12 @@
 // Commands: a menu command by its handler's name without "OnMenu" (VerificateModel, Validate,
 // InterfaceVerification, OneAspectVerification, ViewModelExplorer, ...), select=<element name> (empty:
 // the diagram), drop=<toolbox item id>[:<new name>], connect=<toolbox item id>:<source>:<target>,
-// rename=<name>:<new name>, remove=<name>, save[=<file>], reopen (close and open the saved file).
+// rename=<name>:<new name>, set=<name>.<property>:<value>, add=<name>.<collection>:<new name>[:<class>], remove=<name>, save[=<file>], reopen (close and open the saved file).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.Design;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
@@ -91,12 +92,17 @@ namespace Microsoft.VisualStudio.Host
 			return d != null && d.InvokeHandler != null ? d.InvokeHandler.Method.Name.Replace("OnMenu", string.Empty) : c.CommandID.ToString();
 		}
 
+		/// <summary>The element of that name; "owner/name" picks the one linked to the element named owner.</summary>
 		public NamedElement Find(string name)
 		{
+			string[] path = name.Split('/');
+			ModelElement owner = path.Length > 1 ? Find(path[0]) : null;
 			foreach (ModelElement e in Store.ElementDirectory.GetElements(new Guid(ModelElement.MetaClassGuidString)))
 			{
 				NamedElement n = e as NamedElement;
-				if (n != null && !(e is PresentationElement) && n.Name == name) return n;
+				if (n == null || e is PresentationElement || n.Name != path[path.Length - 1]) continue;
+				if (owner == null) return n;
+				foreach (ElementLink l in n.GetElementLinks()) if (l.Roles.Contains(owner)) return n;
 			}
 			throw new ArgumentException("No element named " + name);
 		}
@@ -137,6 +143,43 @@ namespace Microsoft.VisualStudio.Host
 					{
 						string[] p = arg.Split(':');
 						Rename(Find(p[0]), p[1]);
+						break;
+					}
+				case "set":
+					{
+						// What the properties window does: element.Property:value (an element's name for a reference).
+						int dot = arg.IndexOf('.'), colon = arg.IndexOf(':');
+						NamedElement element = Find(arg.Substring(0, dot));
+						PropertyInfo property = element.GetType().GetProperty(arg.Substring(dot + 1, colon - dot - 1));
+						string text = arg.Substring(colon + 1);
+						object value = typeof(ModelElement).IsAssignableFrom(property.PropertyType) ? Find(text)
+							: System.ComponentModel.TypeDescriptor.GetConverter(property.PropertyType).ConvertFromInvariantString(text);
+						using (Transaction t = Store.TransactionManager.BeginTransaction("Set " + property.Name))
+						{
+							property.SetValue(element, value, null);
+							t.Commit();
+						}
+						output.WriteLine(element.Name + "." + property.Name + " = " + property.GetValue(element, null));
+						break;
+					}
+				case "add":
+					{
+						// What a compartment's (or the explorer's) Add does: element.Collection:name[:class].
+						string[] p = arg.Split(':');
+						int dot = p[0].IndexOf('.');
+						NamedElement owner = Find(p[0].Substring(0, dot));
+						object collection = owner.GetType().GetProperty(p[0].Substring(dot + 1)).GetValue(owner, null);
+						Type itemType = p.Length > 2 ? owner.GetType().Assembly.GetTypes().First(t => t.Name == p[2])
+							: collection.GetType().GetProperty("Item", new Type[] { typeof(int) }).PropertyType;
+						NamedElement item;
+						using (Transaction t = Store.TransactionManager.BeginTransaction("Add " + itemType.Name))
+						{
+							item = (NamedElement)Store.ElementFactory.CreateElement(itemType);
+							item.Name = p[1];
+							collection.GetType().GetMethod("Add", new Type[] { itemType.BaseType == null ? itemType : collection.GetType().GetProperty("Item", new Type[] { typeof(int) }).PropertyType }).Invoke(collection, new object[] { item });
+							t.Commit();
+						}
+						output.WriteLine(item.IsRemoved ? "Not added: " + p[1] : "Added " + item.Name + " to " + owner.Name);
 						break;
 					}
 				case "remove":

@@ -73,6 +73,7 @@ namespace Microsoft.VisualStudio.Modeling
 				RuleCall call = localCommitRules.Count > 0 ? localCommitRules.Dequeue() : topLevelCommitRules.Dequeue();
 				call.Fire();
 			}
+			if (!IsActive) return; // a rule rolled the transaction back
 			TransactionManager.End(this);
 			IsActive = false;
 			if (Parent == null) return;
