@@ -26,7 +26,7 @@ using Package = Microsoft.VisualStudio.Modeling.Utilities.Package;
 
 namespace Microsoft.VisualStudio.Host
 {
-	public sealed class VisualStudioHost : IServiceProvider, IUIService
+	public sealed class VisualStudioHost : IServiceProvider, IUIService, IDisposable
 	{
 		private readonly ServiceContainer services = new ServiceContainer();
 		private readonly ErrorList errorList = new ErrorList();
@@ -256,9 +256,11 @@ namespace Microsoft.VisualStudio.Host
 		}
 
 		/// <summary>Message boxes shown straight through Windows Forms: their text is noted and the box closed as the user would.</summary>
+		private Timer timer;
+
 		public void WatchMessageBoxes()
 		{
-			Timer timer = new Timer { Interval = 100 };
+			timer = new Timer { Interval = 100 };
 			timer.Tick += delegate
 			{
 				foreach (Form f in new List<Form>(Application.OpenForms.Cast()))
@@ -272,6 +274,13 @@ namespace Microsoft.VisualStudio.Host
 				}
 			};
 			timer.Start();
+		}
+
+		public void Dispose()
+		{
+			if (timer != null) timer.Dispose();
+			if (View != null) View.Dispose();
+			if (Package != null) Package.Dispose();
 		}
 
 		private void Note(string text)

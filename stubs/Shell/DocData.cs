@@ -193,7 +193,11 @@ namespace Microsoft.VisualStudio.EnterpriseTools.Shell
 			using (Transaction t = store.TransactionManager.BeginTransaction("Toolbox prototype"))
 			{
 				ShapeElement shape = (ShapeElement)store.ElementFactory.CreateElement(item.ShapeType);
-				return shape.InitializeToolboxItem(item);
+				ElementGroupPrototype prototype = shape.InitializeToolboxItem(item);
+				// Each drop names its element afresh, as a new element is named.
+				if (prototype != null)
+					foreach (ProtoElement root in prototype.rootProtoElements) root.values.RemoveAll(v => v.Key == NamedElement.NameMetaAttributeGuid);
+				return prototype;
 			}
 		}
 
