@@ -124,7 +124,7 @@ namespace Microsoft.VisualStudio.Modeling
 				if (e.IsRemoved) continue;
 				ElementLink link = e as ElementLink;
 				if (link != null)
-					foreach (MetaRoleInfo role in link.MetaRelationship.MetaRoles) link.Detach(role);
+					foreach (MetaRoleInfo role in link.MetaRelationship.MetaRoles) link.Detach(role, true);
 				ModelElement removed = e;
 				e.Partition.ElementDirectory.Remove(e);
 				e.IsRemoved = true;

@@ -219,12 +219,13 @@ namespace Microsoft.VisualStudio.Modeling
 			t.Log(() => { list.Remove(this); players.Remove(role.Id); });
 		}
 
-		/// <summary>Takes this link out of its player's list for the role; returns where it stood.</summary>
-		internal int Detach(MetaRoleInfo role)
+		/// <summary>Takes this link out of its player's list for the role; returns where it stood.
+		/// A removed link (keepPlayer) still names its players, for the rules that read them.</summary>
+		internal int Detach(MetaRoleInfo role, bool keepPlayer = false)
 		{
 			Transaction t = TransactionManager.RequireTransaction();
 			ModelElement player = GetRolePlayer(role.Id);
-			players.Remove(role.Id);
+			if (!keepPlayer) players.Remove(role.Id);
 			if (player == null) return -1;
 			List<ElementLink> list = player.LinksOf(role.Id, true);
 			int index = list.IndexOf(this);

@@ -75,6 +75,21 @@ namespace PrismaDSL.Designer.Tests
         }
 
         [Fact]
+        public void RenamingAndRemovingInterfaceServiceReachTheAspect()
+        {
+            host.Open(Path.Combine(dir, "New.prisma"));
+            Run("drop=PrismaDSLDiagramAspectShape:A", "drop=PrismaDSLDiagramInterfaceShape:I",
+                "connect=AspectHasInterfaceConnectorToolBoxItemId:A:I", "add=I.IServices:withdrawal", "add=withdrawal.Arguments:amount",
+                "rename=I/withdrawal:draw", "rename=draw/amount:quantity");
+            Aspect aspect = (Aspect)host.Find("A");
+            AService copy = aspect.AServices.Cast<AService>().Single(s => s.Name == "draw");
+            Assert.Equal(new[] { "quantity" }, copy.Arguments.Cast<NamedElement>().Select(a => a.Name));
+
+            Run("remove=I/draw");
+            Assert.DoesNotContain(aspect.AServices.Cast<AService>(), s => s.Name == "draw");
+        }
+
+        [Fact]
         public void EachDropNamesItsElementAfresh()
         {
             host.Open(Path.Combine(dir, "New.prisma"));
