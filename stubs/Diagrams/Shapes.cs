@@ -53,11 +53,11 @@ namespace Microsoft.VisualStudio.Modeling
 namespace Microsoft.VisualStudio.Modeling.Diagrams
 {
 	/// <summary>The design surface model: shape, diagram and nesting types loaded into each designer's store.</summary>
-	[MetaObject(CoreDesignSurfaceModel.MetaModelGuidString, "CoreDesignSurface")]
-	public sealed class CoreDesignSurfaceModel : SubStore
+	[MetaObject(CoreDesignSurface.MetaModelGuidString, "CoreDesignSurface")]
+	public sealed class CoreDesignSurface : SubStore
 	{
 		public const string MetaModelGuidString = "91d59b16-e488-4a28-8d51-59273ad5bf2e";
-		public CoreDesignSurfaceModel(Partition partition) : base(partition, new Guid(MetaModelGuidString)) { }
+		public CoreDesignSurface(Partition partition) : base(partition, new Guid(MetaModelGuidString)) { }
 		protected override Type[] AllGeneratedMetaModelTypes()
 		{
 			return new Type[] { typeof(PresentationElement), typeof(ShapeElement), typeof(NodeShape), typeof(LinkShape), typeof(BinaryLinkShape),
@@ -272,7 +272,7 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 
 	/// <summary>The nesting of a shape in its parent shape (or diagram).</summary>
 	[MetaObject(ParentShapeContainsNestedChildShapes.MetaClassGuidString, "ParentShapeContainsNestedChildShapes")]
-	[MetaRelationship(CoreDesignSurfaceModel.MetaModelGuidString)]
+	[MetaRelationship(CoreDesignSurface.MetaModelGuidString)]
 	public sealed class ParentShapeContainsNestedChildShapes : ElementLink
 	{
 		public const string MetaClassGuidString = "91d59b16-0000-4a28-8d51-000000000010";
