@@ -16,7 +16,7 @@ namespace Microsoft.VisualStudio.Modeling
 
 	[Serializable]
 	[MetaObject(ModelElement.MetaClassGuidString, "ModelElement")]
-	public abstract class ModelElement
+	public abstract partial class ModelElement
 	{
 		public const string MetaClassGuidString = "1a2f3b61-6c1e-4c0e-9a51-000000000001";
 		/// <summary>The links this element plays a role in, by role id, in their order.</summary>
@@ -36,6 +36,10 @@ namespace Microsoft.VisualStudio.Modeling
 		public TransactionManager TransactionManager { get { return Store.TransactionManager; } }
 		public MetaClassInfo MetaClass { get { return Store.MetaDataDirectory.FindMetaClass(GetType()); } }
 		public bool IsRemoved { get; internal set; }
+		/// <summary>True while the element's removal is under way (its removing rules run).</summary>
+		public bool IsRemoving { get; internal set; }
+		/// <summary>True while the factory builds the element: values set then raise no change (its add is raised after).</summary>
+		internal bool IsCreating { get; set; }
 
 		/// <summary>Called once a new element (not a loaded one) is in the store.</summary>
 		public virtual void OnInitialized() { }
@@ -215,12 +219,13 @@ namespace Microsoft.VisualStudio.Modeling
 			t.Log(() => { list.Remove(this); players.Remove(role.Id); });
 		}
 
-		/// <summary>Takes this link out of its player's list for the role; returns where it stood.</summary>
-		internal int Detach(MetaRoleInfo role)
+		/// <summary>Takes this link out of its player's list for the role; returns where it stood.
+		/// A removed link (keepPlayer) still names its players, for the rules that read them.</summary>
+		internal int Detach(MetaRoleInfo role, bool keepPlayer = false)
 		{
 			Transaction t = TransactionManager.RequireTransaction();
 			ModelElement player = GetRolePlayer(role.Id);
-			players.Remove(role.Id);
+			if (!keepPlayer) players.Remove(role.Id);
 			if (player == null) return -1;
 			List<ElementLink> list = player.LinksOf(role.Id, true);
 			int index = list.IndexOf(this);
