@@ -24,7 +24,7 @@ namespace PRISMA.Tests
 		{
 			for (int i = 0; i < 100 && Regex.Matches(server.Text, Regex.Escape(text)).Count < times; i++)
 				Thread.Sleep(100);
-			Assert.Equal(times, Regex.Matches(server.Text, Regex.Escape(text)).Count);
+			Assert.True(Regex.Matches(server.Text, Regex.Escape(text)).Count == times, text + " in:\n" + server.Text);
 		}
 
 		static I_ElementManagementServices Connect()

@@ -662,7 +662,7 @@ namespace PRISMA.Middleware.TransactionManagerLayer
 
 			try
 			{
-				core.ElementManagementLayer.NewAttachment (componentName,
+				attachmentNames = core.ElementManagementLayer.NewAttachment (componentName,
 					portName, comPath, connectorName, roleName, conPath);
 
 				// Add two architectural operations to the current transaction.
