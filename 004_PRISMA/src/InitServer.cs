@@ -47,7 +47,9 @@ namespace PRISMA
 				MiddlewareSystem Coreserver = MiddlewareSystem.GetInstance();
 				RemotingServices.Marshal(Coreserver.M2MLayer, Middleware2MiddlewareLayer.serverName);
 
-				AppDomain.CurrentDomain.AppendPrivatePath(AppDomain.CurrentDomain.BaseDirectory + "Assemblies\\");
+				// Mono hands this folder to the compiler of the undo code as /lib:"...", where a
+				// trailing backslash would escape the closing quote.
+				AppDomain.CurrentDomain.AppendPrivatePath(AppDomain.CurrentDomain.BaseDirectory + "Assemblies/");
 
 				if (args.Length > 0)
 				{

@@ -101,6 +101,8 @@ namespace PRISMA.Tests
 				Assert.Equal(new[] { "Attachment[SystemBank.Account2]Port2[SystemBank.Account]Port2", "Attachment[SystemBank.Account]Port2[SystemBank.Account2]Port2" }, attachments);
 				em.StartAttachment(attachments[0]);
 				em.StartAttachment(attachments[1]);
+				// Each attachment runs on a thread of its own, which must be up before it is stopped.
+				Thread.Sleep(1000);
 				em.RemoveAttachment(attachments[0]);
 
 				// A secure removal stops the component and removes what joins it.

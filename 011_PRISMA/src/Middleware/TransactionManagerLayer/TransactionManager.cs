@@ -33,8 +33,9 @@ namespace PRISMA.Middleware.TransactionManagerLayer
 			string txID);
 		/// <summary>
 		/// The file in which transactions are stored.
+		/// Built with Path.Combine: under Mono, File.Exists does not read a backslash as a separator.
 		/// </summary>
-		protected static string LoggingFile = "log\\transactionsLog.txt";
+		protected static string LoggingFile = Path.Combine ("log", "transactionsLog.txt");
 
 		/// <summary>
 		/// Generates a unique ID to the Transaction Context and returns the string
