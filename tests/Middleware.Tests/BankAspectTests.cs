@@ -6,6 +6,7 @@ using PRISMA.Aspects;
 using PRISMA.Components;
 using PRISMA.Exceptions;
 using PRISMA.Middleware;
+using PRISMA.Middleware.TransactionManagerLayer;
 using Xunit;
 
 namespace PRISMA.Tests
@@ -101,6 +102,65 @@ namespace PRISMA.Tests
 			core.TransactionMngr.EndTransaction(tx);
 			Assert.Equal("", Aspect.GetAspectMemento("").ParentContextID);
 			Assert.Equal(before - 20.0, Balance);
+		}
+
+		[Fact]
+		public void ACallOfAnotherTransactionWaitsUntilTheActiveOneEnds()
+		{
+			double before = Balance;
+			TransactionManager tm = core.TransactionMngr;
+			string first = tm.CreateTransactionalContext(), second = tm.CreateTransactionalContext();
+			Withdraw(10.0, first);
+			AsyncResult waiting = account.InPorts["Port2"].RedirectService("withdrawal", second, 5.0);
+			Thread.Sleep(500);
+			Assert.False(waiting.HasResult());
+			Assert.Equal(before - 10.0, Balance);
+
+			tm.EndTransaction(first);
+			for (int i = 0; i < 100 && !waiting.HasResult(); i++)
+				Thread.Sleep(50);
+			Assert.Equal(second, Aspect.GetAspectMemento("").ParentContextID);
+			tm.EndTransaction(second);
+			Assert.Equal(before - 15.0, Balance);
+		}
+
+		[Fact]
+		public void TransactionsOfUnknownOrFailedContextsAreRefused()
+		{
+			TransactionManager tm = core.TransactionMngr;
+			Assert.Equal("Transactional Context nothing not found", Assert.Throws<Exception>(() => tm.Commit("nothing")).Message);
+			Assert.Equal("Context ID not found", Assert.Throws<Exception>(() => tm.EndTransaction("nothing")).Message);
+			string tx = tm.CreateTransactionalContext();
+			tm.CheckTransaction(tx);
+			tm.SetConsistecy(tx, false);
+			Assert.Equal("The transaction within " + tx + " has failed.", Assert.Throws<Exception>(() => tm.CheckTransaction(tx)).Message);
+		}
+
+		[Fact]
+		public void ServicesRunThroughTheirDelegateTypeAndOthersAreRefused()
+		{
+			Assert.Equal("withdrawalDelegate", Delegates.CreateDelegate(Aspect, "withdrawal").GetType().Name);
+			Assert.Equal("The GetAspectMementoDelegate Type is not found in " + Aspect.GetType().Assembly.FullName,
+				Assert.Throws<Exception>(() => Delegates.CreateDelegate(Aspect, "GetAspectMemento")).Message);
+			AsyncResult result = account.InPorts["Port2"].RedirectService("deposit", "", 1.0);
+			Assert.Equal("deposit is not implemented by this Component", Assert.Throws<Exception>(() => result.GetParameters()).Message);
+		}
+
+		[Fact]
+		public void ElementsAreRefusedForOtherTypesTakenNamesAndUnknownPorts()
+		{
+			var em = core.ElementManagementLayer;
+			Assert.Contains("is not a valid Component, Connector or System PRISMA type",
+				Assert.Throws<Exception>(() => em.NewComponent(typeof(string), "tcp://localhost", "Text", "Text")).Message);
+			Assert.Contains("Account component instance already exists",
+				Assert.Throws<Exception>(() => em.NewComponent(account.GetType(), "tcp://localhost", "Account", "Account", 1.0)).Message);
+
+			em.NewComponent(account.GetType().Assembly.GetType("CuentaBancaria.SystemBank"), "tcp://localhost", "Bank", "Bank");
+			ISystem bank = (ISystem)em.GetComponent("Bank");
+			Assert.Equal("Error - Port9 does not exist in Bank system",
+				Assert.Throws<Exception>(() => bank.AddBinding("Port9", "Account", "Port2", "tcp://localhost")).Message);
+			Assert.Equal("Error - Bank.Account is not a valid component or connector in Bank system",
+				Assert.Throws<Exception>(() => bank.AddBinding("Port2", "Account", "Port2", "tcp://localhost")).Message);
 		}
 	}
 }
