@@ -13,7 +13,7 @@ namespace PRISMA.Tests
 		public void ContextsCommitAndRollBackWithTheUndoOfArchitecturalOperations()
 		{
 			string tx, sub, other;
-			using (ServerProcess server = new ServerProcess())
+			using (ServerProcess server = new ServerProcess("App.config"))
 			{
 				TransactionManager tm = (TransactionManager)Middleware2MiddlewareLayer.GetConnectionToMiddleware("tcp://localhost").TransactionMgr;
 				tx = tm.CreateTransactionalContext();
@@ -24,7 +24,10 @@ namespace PRISMA.Tests
 				tm.PruebaArquitectura(tx);
 				tm.RollBack(tx);
 
+				// An architectural operation inside a transaction that commits.
 				other = tm.CreateTransactionalContext();
+				Assert.Equal(new[] { "Attachment[SystemBank.Account]Port2[SystemBank]Port2", "Attachment[SystemBank]Port2[SystemBank.Account]Port2" },
+					tm.NewAttachment("SystemBank.Account", "Port2", "tcp://localhost", "SystemBank", "Port2", "tcp://localhost", other));
 				tm.EndTransaction(other);
 			}
 			string log = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "log", "transactionsLog.txt"));
