@@ -33,8 +33,9 @@ namespace PRISMA.Middleware.TransactionManagerLayer
 			string txID);
 		/// <summary>
 		/// The file in which transactions are stored.
+		/// Built with Path.Combine: under Mono, File.Exists does not read a backslash as a separator.
 		/// </summary>
-		protected static string LoggingFile = "log\\transactionsLog.txt";
+		protected static string LoggingFile = Path.Combine ("log", "transactionsLog.txt");
 
 		/// <summary>
 		/// Generates a unique ID to the Transaction Context and returns the string
@@ -662,7 +663,7 @@ namespace PRISMA.Middleware.TransactionManagerLayer
 
 			try
 			{
-				core.ElementManagementLayer.NewAttachment (componentName,
+				attachmentNames = core.ElementManagementLayer.NewAttachment (componentName,
 					portName, comPath, connectorName, roleName, conPath);
 
 				// Add two architectural operations to the current transaction.
