@@ -46,6 +46,8 @@ namespace PRISMA
 						
 				MiddlewareSystem Coreserver = MiddlewareSystem.GetInstance();
 				RemotingServices.Marshal(Coreserver.M2MLayer, Middleware2MiddlewareLayer.serverName);
+				// Join the middlewares known in middleware.txt, or lead a network of its own.
+				Coreserver.MWListManagement.SetInitialLeader(Coreserver.MWListManagement.ReadMWFile());
 
 				AppDomain.CurrentDomain.AppendPrivatePath(AppDomain.CurrentDomain.BaseDirectory + "Assemblies\\");
 

@@ -314,7 +314,7 @@ namespace PRISMA.Middleware.MiddlewaresListManagement {
     /// This method is used to remove a middleware from the PRISMA middleware network from now.
     /// </summary>
     public void RemoveMiddlewareURL(string middlewareURL) {
-        middlewareURL= GetWellFormedURLFrom(middlewareURL);
+        middlewareURL= "tcp://" + GetWellFormedURLFrom(middlewareURL);
         LOC tmp = new LOC(middlewareURL);
         if (middlewaresList.Contains(tmp)) {
               middlewaresList.RemoveAt(middlewaresList.IndexOfKey(tmp));
@@ -375,7 +375,7 @@ namespace PRISMA.Middleware.MiddlewaresListManagement {
                try{ 
                  if(isRunningPRISMAMiddleware(uri,timetowait)){
                    Middleware2MiddlewareLayer remoteMW = Middleware2MiddlewareLayer.GetConnectionToMiddleware(uri);
-                   this.SetLeader(remoteMW.MWListManagement.GetLeader());
+                   this.BecomeNotifier(remoteMW.MWListManagement.GetLeader());
                    break;
                  }
                  initialMWList.Remove(uri);

@@ -201,7 +201,7 @@ namespace PRISMA.Middleware.TypeManagement
 			downloadedAssemblyFile.Write(fileStream, 0, total);
 			downloadedAssemblyFile.Close();
 			// At this time there is a valid assembly that can be used to load MOBJ.
-            return Assembly.LoadWithPartialName(assemblyName);
+            return Assembly.LoadFrom(transferedAssemblyFile);
 		}
 		
 		/// <summary>
