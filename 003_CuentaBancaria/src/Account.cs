@@ -14,6 +14,8 @@ namespace CuentaBancaria
             : base(name)
         {
             AddAspect(new BankInteraction(initialMoney));
+            // Its distribution aspect lets the account move to another middleware.
+            AddAspect(new PRISMA.Aspects.Types.DistributionAspect("AccountDistribution"));
             InPorts.Add("Port2", "ITransaction", "bank");
             OutPorts.Add("Port2", "ITransaction", "bank");
         }

@@ -62,7 +62,7 @@ namespace PRISMA.Tests
 				foreach (string name in new[] { "SystemBank", "SystemBank.Port2", "SystemBank.Account", "SystemBank.Account.Port2" })
 					Assert.True(names.Contains(name), name);
 				Assert.True(em.IsComponent("SystemBank.Account"));
-				Assert.Empty(em.GetPropertiesComponent("SystemBank.Account"));
+				Assert.Contains(em.GetPropertiesComponent("SystemBank.Account").ToArray(), p => ((string)p).StartsWith("BaseDistributionAspect_Location = tcp://"));
 				Assert.Equal(new ArrayList { "withdrawal" }, em.GetServicesInport("SystemBank.Account", "Port2"));
 				string[] paramNames; Type[] paramTypes; int required;
 				em.GetParametersService("SystemBank", "Port2", "withdrawal", out paramNames, out paramTypes, out required);

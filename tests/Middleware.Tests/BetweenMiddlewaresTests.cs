@@ -94,5 +94,28 @@ namespace PRISMA.Tests
 				Assert.Equal(File.ReadAllBytes(probe), File.ReadAllBytes(Path.Combine(net.Dir(1), "Assemblies", "MwProbe.dll")));
 			}
 		}
+
+		[Fact]
+		public void MoveTakesTheBankAccountToTheOtherMiddlewareWhereItAnswersItsService()
+		{
+			const string Refused = "BankInteraction aspect cannot process withdrawal because the precondition is not satisfied";
+			using (MiddlewareNetwork net = new MiddlewareNetwork(2))
+			{
+				net.Start(1, "App.config");
+				net.Knows(2, Mw1);
+				net.Start(2);
+				MiddlewareNetwork.Wait(() => net.Call(1, "list") == Mw1 + " " + Mw2, 10, "middleware1 knows middleware2");
+				Assert.Equal(Mw1, net.Call(2, "location SystemBank.Account"));
+
+				Assert.Equal("ok", net.Call(1, "move " + Mw2 + " SystemBank.Account"));
+				Assert.Equal("False", net.Call(1, "has SystemBank.Account"));
+				Assert.Equal("True", net.Call(2, "has SystemBank.Account"));
+				Assert.Equal(Mw2, net.Call(1, "location SystemBank.Account"));
+
+				// A withdrawal sent through SystemBank on middleware1 reaches the account on middleware2.
+				MiddlewareNetwork.Wait(() => net.Call(1, "invoke SystemBank Port2 withdrawal -5") == "ok" && net.Text(2).Contains(Refused), 15, "the account answers on middleware2");
+				Assert.DoesNotContain(Refused, net.Text(1));
+			}
+		}
 	}
 }

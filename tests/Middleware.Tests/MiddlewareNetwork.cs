@@ -16,6 +16,7 @@ namespace PRISMA.Tests
 		readonly string prefix = "pmw" + Process.GetCurrentProcess().Id + "x";
 		readonly int count;
 		readonly Process[] servers;
+		readonly StringWriter[] output;
 		Process client;
 		public readonly string Root = Path.Combine(Path.GetTempPath(), "prisma-mw2mw-" + Guid.NewGuid().ToString("N"));
 
@@ -23,14 +24,15 @@ namespace PRISMA.Tests
 		{
 			this.count = count;
 			servers = new Process[count + 1];
+			output = new StringWriter[count + 1];
 			Process up = Script("up " + prefix + " " + count, null, false);
 			up.WaitForExit();
 			Assert.True(up.ExitCode == 0, "netns.sh could not make the namespaces: " + up.StandardError.ReadToEnd());
 			for (int i = 1; i <= count; i++)
 			{
-				Directory.CreateDirectory(Path.Combine(Dir(i), "log"));
-				Directory.CreateDirectory(Path.Combine(Dir(i), "Assemblies"));
-				foreach (string f in new[] { "PRISMA-Server.exe", "PRISMA.dll", "App.config" })
+				foreach (string d in new[] { "log", "Assemblies", "data" })
+					Directory.CreateDirectory(Path.Combine(Dir(i), d));
+				foreach (string f in new[] { "PRISMA-Server.exe", "PRISMA.dll", "App.config", "Assemblies/ArchitecturalElement.dll", "data/ModelTypesExtractor.xml" })
 					File.Copy(Path.Combine(bin, f), Path.Combine(Dir(i), f));
 			}
 			client = Script("run " + prefix + " 1 mono MwClient.exe", bin, false);
@@ -47,14 +49,20 @@ namespace PRISMA.Tests
 			File.WriteAllText(Path.Combine(Dir(i), "middleware.txt"), xml + "</knownMWlist>\n");
 		}
 
-		public void Start(int i)
+		/// <summary>Starts middleware i, with PRISMA-Server.exe's arguments if any.</summary>
+		public void Start(int i, string args = "")
 		{
-			Process p = servers[i] = Script("run " + prefix + " " + i + " mono PRISMA-Server.exe", Dir(i), true);
-			string line, text = "";
+			Process p = servers[i] = Script("run " + prefix + " " + i + " mono PRISMA-Server.exe " + args, Dir(i), true);
+			StringWriter text = output[i] = new StringWriter();
+			string line;
 			while ((line = p.StandardOutput.ReadLine()) != null && !line.StartsWith("PRISMA Middleware is running"))
-				text += line + "\n";
+				text.WriteLine(line);
 			Assert.True(line != null, "middleware" + i + " stopped: " + text);
+			new Thread(() => { string l; while ((l = p.StandardOutput.ReadLine()) != null) lock (text) text.WriteLine(l); }) { IsBackground = true }.Start();
 		}
+
+		/// <summary>What middleware i has printed.</summary>
+		public string Text(int i) { lock (output[i]) return output[i].ToString(); }
 
 		public void Stop(int i)
 		{

@@ -40,7 +40,7 @@ namespace PRISMA.Tests
 						case "properties": answer = string.Join(" ", (string[])mw.ElementManagementLayer.GetPropertiesComponent(a[2]).ToArray(typeof(string))); break;
 						case "invoke":
 							object[] args = new object[a.Length - 5];
-							for (int i = 5; i < a.Length; i++) args[i - 5] = int.Parse(a[i]);
+							for (int i = 5; i < a.Length; i++) args[i - 5] = double.Parse(a[i]);
 							mw.ElementManagementLayer.InvokeService(a[2], a[3], a[4], args); break;
 						default: answer = "error: unknown operation " + a[1]; break;
 					}

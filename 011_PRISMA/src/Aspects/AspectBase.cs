@@ -365,6 +365,8 @@ namespace PRISMA.Aspects{
             if(StateName==null)StateName="DEFAULT";
              foreach(string state in stateList)
                  queuecallaspect.AddStatePriorityQueue(state);
+             // The current state needs a queue too, even with no prioritized service in it.
+             queuecallaspect.AddStatePriorityQueue(StateName);
         }
 
         #endregion
