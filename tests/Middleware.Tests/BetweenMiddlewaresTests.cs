@@ -41,6 +41,7 @@ namespace PRISMA.Tests
 			using (MiddlewareNetwork net = new MiddlewareNetwork(2))
 			{
 				net.Start(1);
+				Assert.Equal("error: Exception There is not a PRISMA Middleware running in that URL", net.Call(1, "add " + Mw2));
 				net.Start(2);
 				Assert.Equal(Mw2, net.Call(2, "list"));
 				Assert.Equal("ok", net.Call(2, "add " + Mw1));
@@ -91,6 +92,7 @@ namespace PRISMA.Tests
 				Assert.False(File.Exists(Path.Combine(net.Dir(1), "Assemblies", "MwProbe.dll")));
 
 				Assert.Equal("PRISMA.Tests.Probe", net.Call(1, "type Probe"));
+				Assert.Equal("error: Exception \"Nothing\" type has not been found in any middleware", net.Call(1, "type Nothing"));
 				Assert.Equal(File.ReadAllBytes(probe), File.ReadAllBytes(Path.Combine(net.Dir(1), "Assemblies", "MwProbe.dll")));
 			}
 		}
@@ -106,6 +108,9 @@ namespace PRISMA.Tests
 				net.Start(2);
 				MiddlewareNetwork.Wait(() => net.Call(1, "list") == Mw1 + " " + Mw2, 10, "middleware1 knows middleware2");
 				Assert.Equal(Mw1, net.Call(2, "location SystemBank.Account"));
+				// Only a component with a distribution aspect moves.
+				Assert.StartsWith("error:", net.Call(1, "move " + Mw2 + " SystemBank"));
+				Assert.Equal("True", net.Call(1, "has SystemBank"));
 
 				Assert.Equal("ok", net.Call(1, "move " + Mw2 + " SystemBank.Account"));
 				Assert.Equal("False", net.Call(1, "has SystemBank.Account"));

@@ -27,6 +27,8 @@ namespace PRISMA.Tests
 			output = new StringWriter[count + 1];
 			Process up = Script("up " + prefix + " " + count, null, false);
 			up.WaitForExit();
+			if (up.ExitCode != 0)
+				Script("down " + prefix + " " + count, null, false).WaitForExit();
 			Assert.True(up.ExitCode == 0, "netns.sh could not make the namespaces: " + up.StandardError.ReadToEnd());
 			for (int i = 1; i <= count; i++)
 			{
