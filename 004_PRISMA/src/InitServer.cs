@@ -49,7 +49,9 @@ namespace PRISMA
 				// Join the middlewares known in middleware.txt, or lead a network of its own.
 				Coreserver.MWListManagement.SetInitialLeader(Coreserver.MWListManagement.ReadMWFile());
 
-				AppDomain.CurrentDomain.AppendPrivatePath(AppDomain.CurrentDomain.BaseDirectory + "Assemblies\\");
+				// Mono hands this folder to the compiler of the undo code as /lib:"...", where a
+				// trailing backslash would escape the closing quote.
+				AppDomain.CurrentDomain.AppendPrivatePath(AppDomain.CurrentDomain.BaseDirectory + "Assemblies/");
 
 				if (args.Length > 0)
 				{
