@@ -46,6 +46,8 @@ namespace PRISMA
 						
 				MiddlewareSystem Coreserver = MiddlewareSystem.GetInstance();
 				RemotingServices.Marshal(Coreserver.M2MLayer, Middleware2MiddlewareLayer.serverName);
+				// Join the middlewares known in middleware.txt, or lead a network of its own.
+				Coreserver.MWListManagement.SetInitialLeader(Coreserver.MWListManagement.ReadMWFile());
 
 				// Mono hands this folder to the compiler of the undo code as /lib:"...", where a
 				// trailing backslash would escape the closing quote.

@@ -25,6 +25,8 @@ namespace PRISMA.Tests
 			// The transaction manager writes log\transactionsLog.txt of the current folder.
 			Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
 			core = MiddlewareSystem.GetInstance();
+			// A started server knows itself, where the account's distribution aspect finds its location.
+			core.MWListManagement.SetInicialMWList(new System.Collections.ArrayList());
 			Type type = Assembly.LoadFile(Path.GetFullPath("Assemblies/ArchitecturalElement.dll")).GetType("CuentaBancaria.Account");
 			core.ElementManagementLayer.NewComponent(type, "tcp://localhost", "Account", "Account", 100.0);
 			core.ElementManagementLayer.StartComponentInstance("Account");
