@@ -11,9 +11,6 @@ namespace PRISMA
 	using System.Security.Cryptography;
 
 	using PRISMA.Middleware;
-	using PRISMA.Middleware.PRISMAMessages;
-	using PRISMA.Middleware.PRISMAMessages.ReconfigurationMessages;
-	using PRISMA.Middleware.MWShellParser;
 	
 	/// <summary>
 	/// Middleware emulator graphical interface.
