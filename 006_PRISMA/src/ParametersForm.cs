@@ -139,9 +139,8 @@ namespace PRISMA
 								catch (FormatException)
 								{
 									errorFound = true;
-									// Controls[y-1] assumes the label sits just before its input,
-									// but AddFormControl adds the input first and the label after.
-									errorMessage = "Field " + ((Label)Controls[y-1]).Text + " must be a " + ((TextBox)Controls[y]).Tag.ToString() + " value.";
+									// AddFormControl adds the input first and its label after it.
+									errorMessage = "Field " + ((Label)Controls[y+1]).Text + " must be a " + ((TextBox)Controls[y]).Tag.ToString() + " value.";
 									break;							
 								}
 							}
@@ -162,6 +161,8 @@ namespace PRISMA
 				parentParameter.SetParameters(args);
 				DialogResult  = DialogResult.OK;
 			}
+			else
+				MessageBox.Show(errorMessage);
 			
 		}
 

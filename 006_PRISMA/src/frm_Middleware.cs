@@ -374,7 +374,7 @@ namespace PRISMA
 			else
 			{
 				AddMessageDelegate adm = new AddMessageDelegate(this.AddMessage);
-				this.tb_mensajes.Invoke(adm, new object[] {(string) args[0]});
+				this.tb_mensajes.BeginInvoke(adm, new object[] {(string) args[0]});
 			}	
 		}
 

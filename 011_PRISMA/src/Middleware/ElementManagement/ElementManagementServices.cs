@@ -80,6 +80,8 @@ namespace PRISMA.Middleware.ElementManagement
                     else
                         core.ElementManagementLayer.NewComponent(pType, "tcp://localhost", (string)args[0], args);
                     core.ElementManagementLayer.StartComponentInstance((string)args[0]);
+                    // The arguments are those GetPRISMAParams asked for its first type: that one is the system.
+                    break;
 
                 }
             }
