@@ -44,6 +44,10 @@ namespace PRISMA.Tests
 				type = type.BaseType;
 			try { type.GetMethod(handler, Any | BindingFlags.DeclaredOnly).Invoke(o, new object[] { sender, EventArgs.Empty }); }
 			catch (TargetInvocationException e) { throw e.InnerException; }
+			Exception inDialog = failure;
+			failure = null;
+			if (inDialog != null)
+				throw inDialog;
 		}
 
 		public static void WaitUntil(Func<bool> done, string what)
@@ -55,6 +59,9 @@ namespace PRISMA.Tests
 			}
 			Assert.True(done(), what);
 		}
+
+		/// <summary>What went wrong while answering a dialog: the dialog is closed and the handler that opened it throws it.</summary>
+		static Exception failure;
 
 		static readonly System.Collections.ArrayList waiting = new System.Collections.ArrayList();
 
@@ -78,7 +85,8 @@ namespace PRISMA.Tests
 					if (f.Visible && match(f))
 					{
 						timer.Stop();
-						act(f);
+						try { act(f); }
+						catch (Exception e) { failure = e; f.Close(); }
 						return;
 					}
 			};
