@@ -37,6 +37,25 @@ namespace PRISMA.Tests
 		}
 
 		[Fact]
+		public void ProgramStartsItsWindowOnTheLocalMiddleware()
+		{
+			using (ServerProcess server = Server())
+			{
+				System.Diagnostics.ProcessStartInfo info = new System.Diagnostics.ProcessStartInfo("mono", "PRISMA-Framework.exe");
+				info.WorkingDirectory = Dir;
+				info.UseShellExecute = false;
+				using (System.Diagnostics.Process framework = System.Diagnostics.Process.Start(info))
+				{
+					// The window's constructor has the middleware elect its leader, once the form's resources are read.
+					Forms.WaitUntil(() => server.Text.Contains("has become leader."), server.Text);
+					Thread.Sleep(1000);
+					Assert.False(framework.HasExited);
+					framework.Kill();
+				}
+			}
+		}
+
+		[Fact]
 		public void WindowConnectsToTheLocalMiddlewareAndShowsItsMessages()
 		{
 			using (ServerProcess server = Server())
