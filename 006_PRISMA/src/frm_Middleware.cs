@@ -11,9 +11,6 @@ namespace PRISMA
 	using System.Security.Cryptography;
 
 	using PRISMA.Middleware;
-	using PRISMA.Middleware.PRISMAMessages;
-	using PRISMA.Middleware.PRISMAMessages.ReconfigurationMessages;
-	using PRISMA.Middleware.MWShellParser;
 	
 	/// <summary>
 	/// Middleware emulator graphical interface.
@@ -377,7 +374,7 @@ namespace PRISMA
 			else
 			{
 				AddMessageDelegate adm = new AddMessageDelegate(this.AddMessage);
-				this.tb_mensajes.Invoke(adm, new object[] {(string) args[0]});
+				this.tb_mensajes.BeginInvoke(adm, new object[] {(string) args[0]});
 			}	
 		}
 
