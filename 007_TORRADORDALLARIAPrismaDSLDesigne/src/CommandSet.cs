@@ -2039,7 +2039,11 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
             PresentationElement p = SingleSelection as PresentationElement;
             if (p is PrismaDSLDiagram)
             {
-                p.Remove();
+                using (Transaction t = p.Store.TransactionManager.BeginTransaction("Remove model"))
+                {
+                    p.Remove();
+                    t.Commit();
+                }
             }
         }
 

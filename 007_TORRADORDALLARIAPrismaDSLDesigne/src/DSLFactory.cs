@@ -63,7 +63,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 			{
 				// A null value marks fileName as a required argument with no default, so the host
 				// rejects the directive when it is omitted.
-				requiresDictionary["fileName"] = null;
+				if (!requiresDictionary.ContainsKey("fileName")) requiresDictionary["fileName"] = null;
 			}
 		}
 		
@@ -241,7 +241,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 		
 		public override string[] GetImportsForProcessingRun()
 		{
-			List<string> imports = new List<string>(base.GetImportsForProcessingRun());
+			List<string> imports = new List<string>(base.GetImportsForProcessingRun() ?? new string[0]);
 
 			// These namespaces let the generated field, property and Load call use short type
 			// names.
@@ -255,7 +255,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 		
 		public override string[] GetReferencesForProcessingRun()
 		{
-			List<string> referencedAssemblies = new List<string>(base.GetReferencesForProcessingRun());
+			List<string> referencedAssemblies = new List<string>(base.GetReferencesForProcessingRun() ?? new string[0]);
 
 			referencedAssemblies.Add("Microsoft.VisualStudio.Modeling.Sdk, Version=8.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a");
 			referencedAssemblies.Add("Microsoft.VisualStudio.Modeling.Sdk.Diagrams, Version=8.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a");

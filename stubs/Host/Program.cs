@@ -9,7 +9,9 @@
 // Commands: a menu command by its handler's name without "OnMenu" (VerificateModel, Validate,
 // InterfaceVerification, OneAspectVerification, ViewModelExplorer, ...), select=<element name> (empty:
 // the diagram), drop=<toolbox item id>[:<new name>], connect=<toolbox item id>:<source>:<target>,
-// rename=<name>:<new name>, set=<name>.<property>:<value>, add=<name>.<collection>:<new name>[:<class>], remove=<name>, save[=<file>], reopen (close and open the saved file).
+// rename=<name>:<new name>, set=<name>.<property>:<value>, add=<name>.<collection>:<new name>[:<class>], remove=<name>, save[=<file>], reopen (close and open the saved file),
+// transform=<template>[:<output file>] (runs a text template through the packages' directive processors),
+// folder=<path> (what the user picks in folder dialogs), layout=<root> (lays out the folders of ExampleFolders.cs).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.Design;
@@ -49,6 +51,8 @@ namespace Microsoft.VisualStudio.Host
 		public DialogResult MessageBoxAnswer { get; set; }
 		/// <summary>Every message box text shown, in order.</summary>
 		public List<string> MessageBoxes = new List<string>();
+		/// <summary>What the user picks in a folder dialog: null accepts what it shows, empty cancels it.</summary>
+		public string FolderAnswer { get; set; }
 
 		public object GetService(Type serviceType) { return services.GetService(serviceType); }
 
@@ -193,6 +197,24 @@ namespace Microsoft.VisualStudio.Host
 					Document.SaveDocument(arg ?? Document.FileName);
 					output.WriteLine("Saved " + Document.FileName);
 					break;
+				case "transform":
+					{
+						// What "Transform Template" does: the template's output, printed or written to the file named after ':'.
+						int colon = arg.IndexOf(':', 1);
+						TextTemplatingHost t4 = new TextTemplatingHost(colon > 0 ? arg.Substring(0, colon) : arg, Package);
+						string text = t4.Transform();
+						foreach (System.CodeDom.Compiler.CompilerError e in t4.Errors) output.WriteLine((e.IsWarning ? "Warning: " : "Error: ") + e.ErrorText);
+						if (text != null && colon > 0) File.WriteAllText(arg.Substring(colon + 1), text);
+						output.WriteLine(text == null ? "Transform failed" : colon > 0 ? "Wrote " + arg.Substring(colon + 1) : text);
+						break;
+					}
+				case "folder":
+					// The folder the user picks in the next folder dialogs (as Windows gives it); empty: the user cancels.
+					FolderAnswer = arg.Length == 0 ? arg : Path.GetFullPath(arg).Replace('/', '\\');
+					break;
+				case "layout":
+					output.WriteLine("Laid out " + ExampleFolders.LayOut(arg));
+					break;
 				case "reopen":
 					Open(Document.FileName);
 					updates = errorList.Updates;
@@ -265,6 +287,16 @@ namespace Microsoft.VisualStudio.Host
 			{
 				foreach (Form f in new List<Form>(Application.OpenForms.Cast()))
 				{
+					FieldInfo owner = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
+					FolderBrowserDialog folders = owner != null ? owner.GetValue(f) as FolderBrowserDialog : null;
+					if (folders != null)
+					{
+						if (!string.IsNullOrEmpty(FolderAnswer)) folders.SelectedPath = FolderAnswer;
+						Note("Folder dialog: " + folders.Description + (FolderAnswer == "" ? " (cancelled)" : ": " + folders.SelectedPath));
+						f.DialogResult = FolderAnswer == "" ? DialogResult.Cancel : DialogResult.OK;
+						f.Close();
+						continue;
+					}
 					string text = f.Text;
 					FieldInfo field = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
 					if (field != null) text = field.GetValue(f) + " (" + f.Text + ")";
