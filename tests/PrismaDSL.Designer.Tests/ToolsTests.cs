@@ -178,5 +178,19 @@ namespace PrismaDSL.Designer.Tests
                 Assert.True(File.Exists(Path.Combine(conf, f)), f);
             Assert.False(File.Exists(Path.Combine(conf, "Designer/bin/Debug/Assemblies/IntegrationAspect.dll")));
         }
+
+        [Fact]
+        public void ExportWithMissingFileAsksToTryAgain()
+        {
+            string net = ExampleFolders.LayOut(dir);
+            File.Delete(Path.Combine(net, "Assemblies/Interface.dll"));
+            Process example = Example(net, "--answer=no", "PrismaConfiguration");
+            string text = example.StandardOutput.ReadToEnd();
+            Assert.True(example.WaitForExit(30000));
+
+            Assert.Contains("MessageBox: Configuration error: Could not find file", text);
+            Assert.Contains("Interface.dll\". Do you want to try another time? (Configuration Error)", text);
+            Assert.DoesNotContain("Remember transform all templates", text);
+        }
     }
 }
