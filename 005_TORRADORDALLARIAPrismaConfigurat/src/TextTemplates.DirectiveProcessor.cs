@@ -294,7 +294,7 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
 				// The host resolves the file name, typically against the template's own location,
 				// so a relative name in the directive points at the intended model file.
 				requiresArguments["fileName"] = 
-					 this.Host.ResolveFileName(requiresArguments["fileName"]);
+					 this.Host.ResolvePath(requiresArguments["fileName"]);
 			}
         }
 		#endregion

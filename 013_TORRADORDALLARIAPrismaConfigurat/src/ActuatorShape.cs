@@ -16,7 +16,6 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
 	using Microsoft.VisualStudio.Modeling.Validation;
 	using Microsoft.VisualStudio.Modeling.Utilities;
 	using DomainModel = global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel;
-	using Diagram = global::TORRADOR.DALLARIA.PrismaConfiguration.Designer.Diagram;
 
 	/// <summary>
 	/// A basic rectangular shape.

@@ -5,6 +5,7 @@ using Microsoft.VisualStudio.Modeling;
 using Microsoft.VisualStudio.Modeling.Diagrams;
 using Microsoft.VisualStudio.EnterpriseTools.Shell;
 using Microsoft.VisualStudio.Modeling.Validation;
+using Microsoft.VisualStudio.Modeling.Utilities;
 using System.ComponentModel.Design;
 using System.IO;
 using System.Diagnostics;

@@ -20,7 +20,7 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
 	[MetaObject("39c5650c-4bdf-416c-8795-da90fe0663a9", "PrismaConfigurationDiagram")]
 	[ShapeForAttribute(typeof(TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.ConfigurationModel))]
 	[MetaClass("db5d826a-cb2f-4b12-b443-4535d874aedf")]
-	public class PrismaConfigurationDiagram : Microsoft.VisualStudio.Modeling.Utilities.Diagram
+	public partial class PrismaConfigurationDiagram : Microsoft.VisualStudio.Modeling.Utilities.Diagram
 	{
 		#region DiagramMoniker property, used for serialization
 

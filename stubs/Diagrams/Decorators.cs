@@ -13,7 +13,8 @@ namespace Microsoft.VisualStudio.Modeling.Utilities
 	public enum Variability
 	{
 		None = 0, Sealed = 1, Text = 2, Color = 4, UserColor = 8, Block = 16, Owner = 32, Storage = 64, Instance = 128,
-		Copy = 256, Concurrency = 512, CreateAndInitialize = 1024, DomainModel = 2048, Enabled = 4096
+		Copy = 256, Concurrency = 512, CreateAndInitialize = 1024, DomainModel = 2048, Enabled = 4096,
+		Elements = 8192, Instances = 16384, Allow = 32768, Version = 65536
 	}
 
 	[AttributeUsage(AttributeTargets.All, AllowMultiple = true)]

@@ -129,7 +129,7 @@ namespace Microsoft.VisualStudio.EnterpriseTools.Shell
 		protected abstract Type XmlSerializationRootType { get; }
 		protected abstract Utilities.Diagram CreateDefaultDiagram(ModelElement mappedElement);
 
-		public Utilities.Diagram Diagram { get; private set; }
+		internal Utilities.Diagram Diagram { get; private set; }
 
 		/// <summary>The root element (made when the file is new) gets the diagram; each element the diagram maps gets its shape.</summary>
 		protected override void OnLoaded()

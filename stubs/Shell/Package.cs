@@ -213,9 +213,9 @@ namespace Microsoft.VisualStudio.Modeling.Utilities
 	/// <summary>A menu command available only while an editor of the given factory is active.</summary>
 	public class CommandContextBoundMenuCommand : DynamicStatusMenuCommand
 	{
-		public CommandContextBoundMenuCommand(IServiceProvider serviceProvider, EventHandler invokeHandler, CommandID id, Guid contextGuid)
-			: base(null, invokeHandler, id) { ContextGuid = contextGuid; }
-		public Guid ContextGuid { get; private set; }
+		public CommandContextBoundMenuCommand(IServiceProvider serviceProvider, EventHandler invokeHandler, CommandID id, params Guid[] contextGuids)
+			: base(null, invokeHandler, id) { ContextGuids = contextGuids; }
+		public Guid[] ContextGuids { get; private set; }
 	}
 
 	public static class CommonModelingCommands

@@ -1,0 +1,20 @@
+namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
+{
+	using Microsoft.VisualStudio.Modeling;
+
+	public partial class PrismaConfigurationDiagram
+	{
+		/// <summary>
+		/// A connect action has ended: the connection tool is used up, so the view goes back to
+		/// the pointer.
+		/// </summary>
+		private void OnConnectActionDeactivated(object sender, DiagramEventArgs e)
+		{
+			if (ActiveDiagramView != null)
+			{
+				ActiveDiagramView.SelectedToolboxItem = null;
+				ActiveDiagramView.DiagramClientView.ActiveMouseAction = null;
+			}
+		}
+	}
+}
