@@ -4,7 +4,7 @@
 // commands, selection, toolbox drops and connections, renames, removals), saves, and prints what
 // Visual Studio would show: registrations, error list entries and message box texts.
 //
-//   VsHost.exe <package assembly> <model file> [--answer=no] [command ...]
+//   VsHost.exe <package assembly> <model file> [--answer=no] [--folder=<path>] [command ...]
 //
 // Commands: a menu command by its handler's name without "OnMenu" (VerificateModel, Validate,
 // InterfaceVerification, OneAspectVerification, ViewModelExplorer, ...), select=<element name> (empty:
@@ -47,6 +47,8 @@ namespace Microsoft.VisualStudio.Host
 		public ErrorList ErrorList { get { return errorList; } }
 		/// <summary>What the user answers to a yes/no message box.</summary>
 		public DialogResult MessageBoxAnswer { get; set; }
+		/// <summary>The folder the user picks in a folder dialog (null: the dialog is cancelled).</summary>
+		public string FolderAnswer { get; set; }
 		/// <summary>Every message box text shown, in order.</summary>
 		public List<string> MessageBoxes = new List<string>();
 
@@ -265,6 +267,16 @@ namespace Microsoft.VisualStudio.Host
 			{
 				foreach (Form f in new List<Form>(Application.OpenForms.Cast()))
 				{
+					FieldInfo owner = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
+					FolderBrowserDialog folderDialog = owner != null ? owner.GetValue(f) as FolderBrowserDialog : null;
+					if (folderDialog != null)
+					{
+						Note(f.Text + ": " + (FolderAnswer ?? "cancelled"));
+						if (FolderAnswer != null) folderDialog.SelectedPath = FolderAnswer;
+						f.DialogResult = FolderAnswer != null ? DialogResult.OK : DialogResult.Cancel;
+						f.Close();
+						continue;
+					}
 					string text = f.Text;
 					FieldInfo field = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
 					if (field != null) text = field.GetValue(f) + " (" + f.Text + ")";
@@ -322,7 +334,7 @@ namespace Microsoft.VisualStudio.Host
 		{
 			if (args.Length < 2)
 			{
-				Console.Error.WriteLine("usage: VsHost.exe <package assembly> <model file> [--answer=no] [command ...]");
+				Console.Error.WriteLine("usage: VsHost.exe <package assembly> <model file> [--answer=no] [--folder=<path>] [command ...]");
 				return 2;
 			}
 			string dir = Path.GetDirectoryName(Path.GetFullPath(args[0]));
@@ -345,6 +357,7 @@ namespace Microsoft.VisualStudio.Host
 					for (int i = 2; i < args.Length; i++)
 					{
 						if (args[i] == "--answer=no") host.MessageBoxAnswer = DialogResult.No;
+						else if (args[i].StartsWith("--folder=")) host.FolderAnswer = Path.GetFullPath(args[i].Substring(9));
 						else host.Run(args[i]);
 					}
 				}
