@@ -4,12 +4,14 @@
 // commands, selection, toolbox drops and connections, renames, removals), saves, and prints what
 // Visual Studio would show: registrations, error list entries and message box texts.
 //
-//   VsHost.exe <package assembly> <model file> [--answer=no] [--folder=<path>] [command ...]
+//   VsHost.exe <package assembly> <model file> [--answer=no] [command ...]
 //
 // Commands: a menu command by its handler's name without "OnMenu" (VerificateModel, Validate,
 // InterfaceVerification, OneAspectVerification, ViewModelExplorer, ...), select=<element name> (empty:
 // the diagram), drop=<toolbox item id>[:<new name>], connect=<toolbox item id>:<source>:<target>,
-// rename=<name>:<new name>, set=<name>.<property>:<value>, add=<name>.<collection>:<new name>[:<class>], remove=<name>, save[=<file>], reopen (close and open the saved file).
+// rename=<name>:<new name>, set=<name>.<property>:<value>, add=<name>.<collection>:<new name>[:<class>], remove=<name>, save[=<file>], reopen (close and open the saved file),
+// transform=<template>[:<output file>] (runs a text template through the packages' directive processors),
+// folder=<path> (what the user picks in folder dialogs), layout=<root> (lays out the folders of ExampleFolders.cs).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.Design;
@@ -47,10 +49,10 @@ namespace Microsoft.VisualStudio.Host
 		public ErrorList ErrorList { get { return errorList; } }
 		/// <summary>What the user answers to a yes/no message box.</summary>
 		public DialogResult MessageBoxAnswer { get; set; }
-		/// <summary>The folder the user picks in a folder dialog (null: the dialog is cancelled).</summary>
-		public string FolderAnswer { get; set; }
 		/// <summary>Every message box text shown, in order.</summary>
 		public List<string> MessageBoxes = new List<string>();
+		/// <summary>What the user picks in a folder dialog: null accepts what it shows, empty cancels it.</summary>
+		public string FolderAnswer { get; set; }
 
 		public object GetService(Type serviceType) { return services.GetService(serviceType); }
 
@@ -195,6 +197,24 @@ namespace Microsoft.VisualStudio.Host
 					Document.SaveDocument(arg ?? Document.FileName);
 					output.WriteLine("Saved " + Document.FileName);
 					break;
+				case "transform":
+					{
+						// What "Transform Template" does: the template's output, printed or written to the file named after ':'.
+						int colon = arg.IndexOf(':', 1);
+						TextTemplatingHost t4 = new TextTemplatingHost(colon > 0 ? arg.Substring(0, colon) : arg, Package);
+						string text = t4.Transform();
+						foreach (System.CodeDom.Compiler.CompilerError e in t4.Errors) output.WriteLine((e.IsWarning ? "Warning: " : "Error: ") + e.ErrorText);
+						if (text != null && colon > 0) File.WriteAllText(arg.Substring(colon + 1), text);
+						output.WriteLine(text == null ? "Transform failed" : colon > 0 ? "Wrote " + arg.Substring(colon + 1) : text);
+						break;
+					}
+				case "folder":
+					// The folder the user picks in the next folder dialogs (as Windows gives it); empty: the user cancels.
+					FolderAnswer = arg.Length == 0 ? arg : Path.GetFullPath(arg).Replace('/', '\\');
+					break;
+				case "layout":
+					output.WriteLine("Laid out " + ExampleFolders.LayOut(arg));
+					break;
 				case "reopen":
 					Open(Document.FileName);
 					updates = errorList.Updates;
@@ -268,12 +288,12 @@ namespace Microsoft.VisualStudio.Host
 				foreach (Form f in new List<Form>(Application.OpenForms.Cast()))
 				{
 					FieldInfo owner = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
-					FolderBrowserDialog folderDialog = owner != null ? owner.GetValue(f) as FolderBrowserDialog : null;
-					if (folderDialog != null)
+					FolderBrowserDialog folders = owner != null ? owner.GetValue(f) as FolderBrowserDialog : null;
+					if (folders != null)
 					{
-						Note(f.Text + ": " + (FolderAnswer ?? "cancelled"));
-						if (FolderAnswer != null) folderDialog.SelectedPath = FolderAnswer;
-						f.DialogResult = FolderAnswer != null ? DialogResult.OK : DialogResult.Cancel;
+						if (!string.IsNullOrEmpty(FolderAnswer)) folders.SelectedPath = FolderAnswer;
+						Note("Folder dialog: " + folders.Description + (FolderAnswer == "" ? " (cancelled)" : ": " + folders.SelectedPath));
+						f.DialogResult = FolderAnswer == "" ? DialogResult.Cancel : DialogResult.OK;
 						f.Close();
 						continue;
 					}
@@ -334,7 +354,7 @@ namespace Microsoft.VisualStudio.Host
 		{
 			if (args.Length < 2)
 			{
-				Console.Error.WriteLine("usage: VsHost.exe <package assembly> <model file> [--answer=no] [--folder=<path>] [command ...]");
+				Console.Error.WriteLine("usage: VsHost.exe <package assembly> <model file> [--answer=no] [command ...]");
 				return 2;
 			}
 			string dir = Path.GetDirectoryName(Path.GetFullPath(args[0]));
@@ -357,7 +377,6 @@ namespace Microsoft.VisualStudio.Host
 					for (int i = 2; i < args.Length; i++)
 					{
 						if (args[i] == "--answer=no") host.MessageBoxAnswer = DialogResult.No;
-						else if (args[i].StartsWith("--folder=")) host.FolderAnswer = Path.GetFullPath(args[i].Substring(9));
 						else host.Run(args[i]);
 					}
 				}

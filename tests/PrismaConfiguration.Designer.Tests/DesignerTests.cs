@@ -123,6 +123,18 @@ namespace PrismaConfiguration.Designer.Tests
             Assert.Equal(0, ((CnctJoint_CnctJoint)host.Find("CnctJoint_Elbow")).ArchitecturalElementAtTargetRoleInattActJointActuatorCnctJointClass.Count);
         }
 
+        // Job 17: a template with the configurationmodel directive reads the model through the package's directive processor.
+        [Fact]
+        public void TemplateReadsConfigurationModel()
+        {
+            string model = Example(), template = Path.Combine(dir, "Robot.tt");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Robot.tt"), template);
+            host.Open(model);
+            Run("transform=" + template);
+            Assert.Contains("Robot Robot_Arm\nJoint CnctJoint_Elbow of Robot_Arm\n  actuator Actuator_Motor\n  sensor Sensor_Camera\nJoint CnctJoint_Wrist of no robot\n",
+                output.ToString().Replace("\r", ""));
+        }
+
         // Job 16: the validate commands list the joints and sensors left unattached.
         [Fact]
         public void ValidateCommandsListUnattachedJointsAndSensors()

@@ -11,8 +11,7 @@ namespace PrismaConfiguration.Designer.Tests
     /// <summary>The PrismaNet command run through the host example (VsHost.exe) in a configuration project's folders.</summary>
     public class PrismaNetTests : IDisposable
     {
-        readonly string work = Path.Combine(Path.GetTempPath(), "prismanet-" + Guid.NewGuid().ToString("N"));
-        string project { get { return Path.Combine(work, "Project"); } }
+        readonly string project = Path.Combine(Path.GetTempPath(), "prismanet-" + Guid.NewGuid().ToString("N"));
         readonly StringBuilder output = new StringBuilder();
         Process vsHost;
 
@@ -38,7 +37,7 @@ namespace PrismaConfiguration.Designer.Tests
         {
             return Directory.GetDirectories("/proc").Select(Path.GetFileName).Where(p => p.All(char.IsDigit)).Where(p =>
             {
-                try { return File.ReadAllText("/proc/" + p + "/cmdline").Contains(project + "\\Debugging"); } catch (IOException) { return false; } catch (UnauthorizedAccessException) { return false; }
+                try { return File.ReadAllText("/proc/" + p + "/cmdline").Contains(project.Replace('/', '\\') + "\\Debugging"); } catch (IOException) { return false; } catch (UnauthorizedAccessException) { return false; }
             }).Select(int.Parse).ToArray();
         }
 
@@ -53,7 +52,7 @@ namespace PrismaConfiguration.Designer.Tests
             }
             Thread.Sleep(2000);
             foreach (int pid in Started()) try { Process.GetProcessById(pid).Kill(); } catch (ArgumentException) { }
-            Directory.Delete(work, true);
+            Directory.Delete(project, true);
         }
 
         // Job 18: PrismaNet starts PRISMA-Server and PRISMA-Framework from the chosen folder and copies ModelTypesExtractor.xml.
@@ -64,21 +63,21 @@ namespace PrismaConfiguration.Designer.Tests
             string prismaNet = Path.Combine(project, "Debugging", "PRISMANET"), run = Path.Combine(project, "Designer", "bin", "Debug");
             CopyTree(Path.Combine(root, "004_PRISMA", "bin", config, "net48"), prismaNet);
             CopyTree(Path.Combine(root, "006_PRISMA", "bin", config, "net48"), prismaNet);
-            CopyTree(Path.Combine(prismaNet, "Assemblies"), Path.Combine(run, "Assemblies"));
-            // Started by its Windows path, a program's base folder under Mono is the one above the chosen folder.
-            CopyTree(prismaNet, work);
+            // Started by a Windows path, a program's base folder under Mono is the current folder.
+            CopyTree(prismaNet, run);
+            Directory.Delete(Path.Combine(run, "data"), true);
             Directory.CreateDirectory(Path.Combine(run, "Data"));
+            // The server reads data\ where the command writes Data\: one folder on Windows.
+            Process.Start("ln", "-s Data " + Path.Combine(run, "data")).WaitForExit();
             Directory.CreateDirectory(Path.Combine(run, "log"));
             Directory.CreateDirectory(Path.Combine(project, "Designer", "PRISMANET", "Data"));
             Directory.CreateDirectory(Path.Combine(project, "Designer", "ConfigurationPersistence"));
             string types = Path.Combine(project, "Designer", "ConfigurationPersistence", "ModelTypesExtractor.xml");
             File.Copy(Path.Combine(root, "004_PRISMA", "data", "ModelTypesExtractor.xml"), types);
-            // The server reads data\, the command writes Data\: one folder on Windows.
-            Process.Start("ln", "-s Data " + Path.Combine(run, "data")).WaitForExit();
 
             string bin = AppDomain.CurrentDomain.BaseDirectory;
             ProcessStartInfo info = new ProcessStartInfo("mono", string.Join(" ", Path.Combine(bin, "VsHost.exe"),
-                Path.Combine(bin, "TORRADOR.DALLARIA.PrismaConfiguration.Designer.dll"), Path.Combine(bin, "Robot.confprisma"), "--folder=" + project, "PrismaNet"));
+                Path.Combine(bin, "TORRADOR.DALLARIA.PrismaConfiguration.Designer.dll"), Path.Combine(bin, "Robot.confprisma"), "folder=" + project, "PrismaNet"));
             info.WorkingDirectory = run;
             info.UseShellExecute = false;
             info.RedirectStandardInput = true;
@@ -90,7 +89,7 @@ namespace PrismaConfiguration.Designer.Tests
             for (int i = 0; i < 100 && !Text.Contains("PRISMA Middleware is running"); i++) Thread.Sleep(100);
             Thread.Sleep(3000);
 
-            Assert.True(Text.Contains("MessageBox: Browse For Folder: " + project), Text);
+            Assert.True(Text.Contains("Folder dialog: : " + project.Replace('/', '\\')), Text);
             Assert.True(Text.Contains("PRISMA Middleware is running now in this system..."), Text);
             Assert.Equal(2, Started().Length);
             Assert.Equal(File.ReadAllBytes(types), File.ReadAllBytes(Path.Combine(project, "Designer", "PRISMANET", "Data", "ModelTypesExtractor.xml")));
