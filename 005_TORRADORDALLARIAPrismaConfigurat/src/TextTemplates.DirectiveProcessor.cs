@@ -85,7 +85,7 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
 			{
 				// A null entry marks fileName as a required directive argument with no default;
 				// the template must supply it.
-				requiresDictionary["fileName"] = null;
+				if (!requiresDictionary.ContainsKey("fileName")) requiresDictionary["fileName"] = null;
 			}
         }
             
@@ -309,7 +309,7 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
         {
             // The base imports are kept and the model namespaces are added, so the template can
             // use the generated property's type without qualifying it.
-            List<string> imports = new List<string>(base.GetImportsForProcessingRun());
+            List<string> imports = new List<string>(base.GetImportsForProcessingRun() ?? new string[0]);
             
             imports.Add(typeof(Microsoft.VisualStudio.Modeling.Store).Namespace);
             imports.Add(typeof(System.CodeDom.Compiler.CodeDomProvider).Namespace);
@@ -329,7 +329,7 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
         /// </summary>
         public override string[] GetReferencesForProcessingRun()
         {
-            List<string> references = new List<string>(base.GetReferencesForProcessingRun());
+            List<string> references = new List<string>(base.GetReferencesForProcessingRun() ?? new string[0]);
             
             // The Modeling SDK assemblies are referenced by full strong name so the template
             // compiles against that exact version; this processor's own assembly and the domain
