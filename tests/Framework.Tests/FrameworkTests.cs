@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -181,6 +182,73 @@ namespace PRISMA.Tests
 				Assert.Equal(2, server.Text.Split(new[] { "Error en la ejecuci" }, StringSplitOptions.None).Length);
 				console.Close();
 			}
+		}
+
+		[Fact]
+		public void KnownMiddlewaresPanelAddsDeletesAndUpdatesAnotherMiddleware()
+		{
+			using (MiddlewareNetwork net = new MiddlewareNetwork(2))
+			{
+				net.Start(1);
+				net.Start(2);
+				// The window runs where it reaches both middlewares: Main below, in middleware1's namespace.
+				System.Diagnostics.Process window = net.Run(1, "mono Framework.Tests.exe " + net.Dir(1));
+				string output = window.StandardOutput.ReadToEnd().Trim();
+				Assert.True(output == "ok", output);
+			}
+		}
+
+		/// <summary>
+		/// The window of the test above, on middleware1 (args[0]: its run folder): adds middleware2 to the
+		/// known-middlewares panel, deletes and updates it; prints "ok" or what failed.
+		/// </summary>
+		[STAThread]
+		public static void Main(string[] args)
+		{
+			const string Mw1 = "tcp://middleware1", Mw2 = "tcp://middleware2";
+			try
+			{
+				ServerProcess.RegisterClientChannel();
+				using (frm_Middleware fm = new frm_Middleware(Local()))
+				{
+					fm.Show();
+					Forms.Field<TextBox>(fm, "textBox1").Text = Mw2;
+					NoMessageBox(() => Forms.Click(fm, "buttonAddMiddleware_Click"));
+					Assert.Equal(new[] { Mw1, Mw2 }, Urls(fm));
+					Forms.WaitUntil(() => File.ReadAllText(Path.Combine(args[0], "middleware.txt")).Contains("<url>" + Mw2 + "</url>"), "middleware.txt lists middleware2");
+					Assert.Equal(new ArrayList { Mw1, Mw2 }, Middleware2MiddlewareLayer.GetConnectionToMiddleware(Mw2).MWListManagement.KnownMiddlewaresList);
+
+					// Delete: middleware1 forgets it; its label is struck out and offers to add it again.
+					Label label = (Label)KnownMiddlewares(fm).Controls[1];
+					NoMessageBox(() => Forms.ClickMenu(label, 0, fm, "ContextMenuClick"));
+					Assert.Equal(new ArrayList { Mw1 }, Local().MWListManagement.KnownMiddlewaresList);
+					Assert.True(label.Font.Strikeout);
+					Assert.Equal("Add " + Mw2, label.ContextMenu.MenuItems[0].Text);
+
+					// Update adds the struck-out middleware again and rebuilds the panel.
+					NoMessageBox(() => Forms.ClickMenu(label, 1, fm, "UpdateContextMenuClick"));
+					Assert.Equal(new ArrayList { Mw1, Mw2 }, Local().MWListManagement.KnownMiddlewaresList);
+					Assert.Equal(new[] { Mw1, Mw2 }, Urls(fm));
+					Assert.False(KnownMiddlewares(fm).Controls[1].Font.Strikeout);
+				}
+				Console.WriteLine("ok");
+			}
+			catch (Exception e) { Console.WriteLine(e); }
+			Environment.Exit(0);
+		}
+
+		static string[] Urls(frm_Middleware fm)
+		{
+			return KnownMiddlewares(fm).Controls.Cast<Control>().Select(c => c.Text).ToArray();
+		}
+
+		/// <summary>Runs a handler; a message box it shows is closed and fails the test.</summary>
+		static void NoMessageBox(Action click)
+		{
+			string[] box = Forms.OnMessageBox();
+			click();
+			Forms.Reset();
+			Assert.Null(box[0]);
 		}
 	}
 }

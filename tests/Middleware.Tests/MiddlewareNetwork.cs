@@ -37,8 +37,11 @@ namespace PRISMA.Tests
 				foreach (string f in new[] { "PRISMA-Server.exe", "PRISMA.dll", "App.config", "Assemblies/ArchitecturalElement.dll", "data/ModelTypesExtractor.xml" })
 					File.Copy(Path.Combine(bin, f), Path.Combine(Dir(i), f));
 			}
-			client = Script("run " + prefix + " 1 mono MwClient.exe", bin, false);
+			client = Run(1, "mono MwClient.exe");
 		}
+
+		/// <summary>Runs a command in namespace i from the test's output folder.</summary>
+		public Process Run(int i, string command) { return Script("run " + prefix + " " + i + " " + command, bin, false); }
 
 		public string Dir(int i) { return Path.Combine(Root, i.ToString()); }
 

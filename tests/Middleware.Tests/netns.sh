@@ -29,6 +29,8 @@ up)
   done ;;
 run)
   n=$1; shift
+  # X clients (xvfb-run's display) find its cookie under any host name.
+  [ -z "$DISPLAY" ] || { x=$(xauth nlist $DISPLAY | sed 's/^..../ffff/'); echo "$x" | xauth nmerge -; }
   exec ip netns exec $p$n unshare --uts sh -c "hostname middleware$n; exec \"\$@\"" sh "$@" ;;
 down)
   i=1; while [ $i -le $1 ]; do

@@ -295,6 +295,7 @@ namespace PRISMA.Middleware.MiddlewaresListManagement {
       } else {
           Middleware2MiddlewareLayer middleware = Middleware2MiddlewareLayer.GetConnectionToMiddleware(leader.uriName);
           middleware.MWListManagement.AddMiddlewareURL(middlewareURL);
+          SetInicialMWList(middleware.MWListManagement.KnownMiddlewaresList);
       }
     }
 
