@@ -295,6 +295,38 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 			((IMoveableCollection)this).ReplaceAt(position, rolePlayer);
 		}
 	}
+// Left out of the build: this class is built from its other copy, in src/Enums.cs.
+#if OTHER_COPY
+	#region ArgumentElementFactory
+
+	/// <summary>
+	/// Registers this creator as the factory for Argument, so the partition's element factory
+	/// builds Argument instances through it.
+	/// </summary>
+	[ElementFactoryCreatorFor(typeof(Argument))]
+	public sealed class ArgumentElementFactoryCreator : ElementFactoryCreator
+	{
+		public ArgumentElementFactoryCreator()
+		{
+		}
+		
+		public override ModelElement Create(Partition partition, ModelDataBag bag)
+		{
+			return new Argument(partition, bag);
+		}
+		
+		public static ArgumentElementFactoryCreator Instance
+		{
+			get
+			{
+				// Returns a new creator on every access. The creator holds no state, so separate
+				// instances behave the same.
+				return new ArgumentElementFactoryCreator();
+			}
+		}
+	}
+	#endregion
+#endif
 
 
 }

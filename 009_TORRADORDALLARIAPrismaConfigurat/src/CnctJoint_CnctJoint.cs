@@ -4,6 +4,351 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.DomainModel
 	using System.Collections;
 	using Microsoft.VisualStudio.Modeling;
 
+// Left out of the build: this class is built from its other copy, in 001 src/DomainModel.cs.
+#if OTHER_COPY
+	#region CnctJoint_CnctJoint domain class
+
+	/// <summary>
+	/// MetaClass: CnctJoint_CnctJoint
+	/// </summary>
+	[Serializable]
+	[MetaClass("496513e0-3686-4913-aff8-083a1b994b66")]
+	[CLSCompliant(true)]
+	[MetaObject("a905569d-db07-3ae3-63a0-322750a4a3bd", "CnctJoint_CnctJoint")]
+	public class CnctJoint_CnctJoint : global::Microsoft.VisualStudio.Modeling.NamedElement
+	{
+		#region Constructors, domain class Id
+
+		/// <summary>
+		/// MetaClassGuid: a905569d-db07-3ae3-63a0-322750a4a3bd
+		/// </summary>
+		public const string MetaClassGuidString = "a905569d-db07-3ae3-63a0-322750a4a3bd";
+
+		/// <summary>
+		/// MetaClassGuid: a905569d-db07-3ae3-63a0-322750a4a3bd
+		/// </summary>
+		public new static readonly System.Guid MetaClassGuid = new System.Guid(0xa905569d, 0xdb07, 0x3ae3, 0x63, 0xa0, 0x32, 0x27, 0x50, 0xa4, 0xa3, 0xbd);
+
+		/// <summary>
+		/// Creates a CnctJoint_CnctJoint in the default partition of the store.
+		/// </summary>
+		/// <param name="store">Store where the element is to be created.</param>
+		/// <param name="bag">If not null, contains the custom property value assignments to be used during initialization.</param>
+		public CnctJoint_CnctJoint(global::Microsoft.VisualStudio.Modeling.Store store, global::Microsoft.VisualStudio.Modeling.ModelDataBag bag) : 
+				base(store.DefaultPartition, bag)
+		{
+		}
+
+		/// <summary>
+		/// Creates a CnctJoint_CnctJoint in the default partition.
+		/// </summary>
+		/// <param name="store">Store where the element is to be created.</param>
+		public static CnctJoint_CnctJoint CreateCnctJoint_CnctJoint(global::Microsoft.VisualStudio.Modeling.Store store)
+		{
+			return CreateCnctJoint_CnctJoint(store.DefaultPartition);
+		}
+
+		/// <summary>
+		/// Creates a CnctJoint_CnctJoint in the default partition.
+		/// </summary>
+		/// <param name="store">Store where the element is to be created.</param>
+		/// <param name="assignments">Property assignments to apply during initialization.</param>
+		public static CnctJoint_CnctJoint CreateAndInitializeCnctJoint_CnctJoint(global::Microsoft.VisualStudio.Modeling.Store store, params global::Microsoft.VisualStudio.Modeling.AttributeAssignment[] assignments)
+		{
+			return CreateAndInitializeCnctJoint_CnctJoint(store.DefaultPartition, assignments);
+		}
+
+		/// <summary>
+		/// Creates a CnctJoint_CnctJoint in the given partition.
+		/// </summary>
+		/// <param name="partition">Partition where the element is to be created.</param>
+		/// <param name="bag">If not null, contains the custom property value assignments to be used during initialization.</param>
+		public CnctJoint_CnctJoint(global::Microsoft.VisualStudio.Modeling.Partition partition, global::Microsoft.VisualStudio.Modeling.ModelDataBag bag) : 
+				base(partition, bag)
+		{
+		}
+
+		/// <summary>
+		/// Creates a CnctJoint_CnctJoint in the specified partition.
+		/// </summary>
+		/// <param name="partition">Partition where the element is to be created.</param>
+		public static CnctJoint_CnctJoint CreateCnctJoint_CnctJoint(global::Microsoft.VisualStudio.Modeling.Partition partition)
+		{
+			// Construction goes through the partition's element factory instead of the
+			// constructor, so the registered creator and store bookkeeping run.
+			return (CnctJoint_CnctJoint)partition.ElementFactory.CreateElement(typeof(CnctJoint_CnctJoint));
+		}
+		/// <summary>
+		/// Creates a CnctJoint_CnctJoint in the specified partition.
+		/// </summary>
+		/// <param name="partition">Partition where the element is to be created.</param>
+		/// <param name="assignments">Property assignments to apply during initialization.</param>
+		public static CnctJoint_CnctJoint CreateAndInitializeCnctJoint_CnctJoint(global::Microsoft.VisualStudio.Modeling.Partition partition, params global::Microsoft.VisualStudio.Modeling.AttributeAssignment[] assignments)
+		{
+			// Assignments are applied as part of creation, so the element never exists in the
+			// store with only default values.
+			return (CnctJoint_CnctJoint)partition.ElementFactory.CreateElement(typeof(CnctJoint_CnctJoint), assignments);
+		}
+		#endregion
+		#region Properties
+		#region CoordinationCoordJoint_halfSteps
+
+		/// <summary>
+		/// MetaAttributeInfo: CoordinationCoordJoint_halfSteps
+		/// Domain Name: LongDomain
+		/// Property storage handler for CoordinationCoordJoint_halfSteps.
+		/// </summary>
+		[CLSCompliant(false)]
+		public sealed class CnctJoint_CnctJointCoordinationCoordJoint_halfStepsFieldHandler : TypedModelElementInlineFieldHandler<CnctJoint_CnctJoint, long>
+		{
+			private CnctJoint_CnctJointCoordinationCoordJoint_halfStepsFieldHandler() {}
+
+			public static CnctJoint_CnctJointCoordinationCoordJoint_halfStepsFieldHandler Instance
+			{
+				get
+				{
+					// The static field below is initialised from this getter. While that
+					// initialiser runs the field is still null, so a new handler is built. After
+					// that the cached instance is returned.
+					return cnctJoint_CnctJointCoordinationCoordJoint_halfStepsFieldHandler ?? new CnctJoint_CnctJointCoordinationCoordJoint_halfStepsFieldHandler();
+				}
+			}
+
+			public sealed override Guid Id
+			{
+				get
+				{
+					return CoordinationCoordJoint_halfStepsMetaAttributeGuid;
+				}
+			}
+
+			protected sealed override long GetValue(CnctJoint_CnctJoint element)
+			{
+				return element.coordinationCoordJoint_halfStepsPropertyStorage;
+			}
+			protected sealed override bool SetValue(CnctJoint_CnctJoint element, long value, CommandFactory commandFactory, bool allowDuplicates, ref long oldValue)
+			{
+				// The previous value is always reported back through oldValue, even when nothing
+				// changes, so callers can record the prior state.
+				oldValue = element.coordinationCoordJoint_halfStepsPropertyStorage;
+				// With allowDuplicates false, as the property setter passes, writing an equal
+				// value returns false and raises no change notifications.
+				if (allowDuplicates || oldValue != value)
+				{
+					// Changing is raised before the field is written and Changed after it, so
+					// listeners see the old value first and then the new one.
+					OnValueChanging(element, oldValue, value);
+					element.coordinationCoordJoint_halfStepsPropertyStorage = value;
+					OnValueChanged(element, oldValue, value);
+					return true;
+				}
+				return false;
+			}
+		}
+		private static CnctJoint_CnctJointCoordinationCoordJoint_halfStepsFieldHandler cnctJoint_CnctJointCoordinationCoordJoint_halfStepsFieldHandler = CnctJoint_CnctJointCoordinationCoordJoint_halfStepsFieldHandler.Instance;
+		public const string CoordinationCoordJoint_halfStepsMetaAttributeGuidString = "fe988849-d630-438f-b730-e0ad8d371dc0";
+		public static readonly Guid CoordinationCoordJoint_halfStepsMetaAttributeGuid = new Guid(0xfe988849, 0xd630, 0x438f, 0xb7, 0x30, 0xe0, 0xad, 0x8d, 0x37, 0x1d, 0xc0);
+
+		#region Storage and default value handling for CoordinationCoordJoint_halfSteps
+
+		/// <summary>
+		/// A new joint starts at zero half-steps. Any long value is accepted, with no range check.
+		/// </summary>
+		private long coordinationCoordJoint_halfStepsPropertyStorage = (long) 0L;
+
+		/// <summary>
+		/// Get the value of the CoordinationCoordJoint_halfSteps property.
+		/// </summary>
+		[MetaAttribute(FieldHandlerType = typeof(CnctJoint_CnctJointCoordinationCoordJoint_halfStepsFieldHandler))]
+		[MetaObject("fe988849-d630-438f-b730-e0ad8d371dc0", "CnctJoint_CnctJoint.CoordinationCoordJoint_halfSteps")]
+		[LongDomain]
+		public long CoordinationCoordJoint_halfSteps
+		{
+
+			get
+			{
+				return coordinationCoordJoint_halfStepsPropertyStorage;
+			}
+
+			set
+			{
+				// Writes go through the field handler rather than straight into the field, so the
+				// change is recorded by the store's transaction and its notifications. Reads come
+				// directly from the field.
+				cnctJoint_CnctJointCoordinationCoordJoint_halfStepsFieldHandler.SetFieldValue(this, value, false, TransactionManager.CommandFactory);
+			}
+		}
+		#endregion
+		#endregion
+		#endregion
+		#region Opposite relationships
+
+		#region ConfigurationModelHasCnctJoint
+		public ConfigurationModel ConfigurationModel
+		{
+			get
+			{
+				// Resolves the model on the other end of the link from this joint's role. The
+				// result is null when no link exists.
+				return base.GetCounterpartRolePlayer(ConfigurationModelHasCnctJoint.CnctJointsMetaRoleGuid, ConfigurationModelHasCnctJoint.ConfigurationModelMetaRoleGuid, false) as ConfigurationModel;
+			}
+			set
+			{
+				// Replacing the owning model: the first live link is either kept, when it already
+				// points at the new value, or removed. The loop stops after that one link either
+				// way, so the most a single assignment removes is one link.
+				bool existingLinkFound = false;
+				IList linksToOldRolePlayer = base.GetElementLinks(ConfigurationModelHasCnctJoint.CnctJointsMetaRoleGuid);
+				if (linksToOldRolePlayer.Count > 0)
+				{
+					MetaRoleInfo roleInfo = this.Partition.MetaDataDirectory.FindMetaRole(ConfigurationModelHasCnctJoint.ConfigurationModelMetaRoleGuid);
+					foreach (ElementLink linkToOldRolePlayer in linksToOldRolePlayer)
+					{
+						// Links already removed in the current transaction can still be in the
+						// list. They are skipped so they are neither compared nor removed twice.
+						if (linkToOldRolePlayer.IsRemoved)
+						{
+							continue;
+						}
+						ConfigurationModel testRolePlayer = (linkToOldRolePlayer.GetRolePlayer(roleInfo) as ConfigurationModel);
+						// Comparison is by reference, so assigning the model that is already
+						// linked leaves the link untouched and raises no change events.
+						if (testRolePlayer != null && (ReferenceEquals(testRolePlayer, value)))
+						{
+							existingLinkFound = true;
+							break;
+						}
+						// The old link is removed before the new one is created. A null value
+						// therefore only detaches the joint, because no new link follows.
+						linkToOldRolePlayer.Remove();
+						break;
+					}
+				}
+				// A new link is created only when no matching link was found and a model was
+				// actually given.
+				if (!existingLinkFound && value != null)
+				{
+					// The two role assignments name the model side and the joint side of the new
+					// link.
+					RoleAssignment[] roleAssignments = new RoleAssignment[2]{
+						new RoleAssignment( ConfigurationModelHasCnctJoint.ConfigurationModelMetaRoleGuid, value ),
+					new RoleAssignment( ConfigurationModelHasCnctJoint.CnctJointsMetaRoleGuid, this ) };
+					this.Partition.ElementFactory.CreateElementLink(typeof(ConfigurationModelHasCnctJoint), roleAssignments);
+				}
+			}
+		}
+		#endregion
+		#region CnctJoint_CnctJoint_Belongs_Robot_Robot
+		public Robot_Robot Robots
+		{
+			get
+			{
+				// Returns the linked robot, or null when the joint has no link to a robot.
+				return base.GetCounterpartRolePlayer(CnctJoint_CnctJoint_Belongs_Robot_Robot.CnctJointsMetaRoleGuid, CnctJoint_CnctJoint_Belongs_Robot_Robot.RobotsMetaRoleGuid, false) as Robot_Robot;
+			}
+			set
+			{
+				// Same pattern as the ConfigurationModel setter, applied to the robot
+				// relationship. At most one live link is removed per assignment, assigning the
+				// current robot is a no-op, and null only detaches.
+				bool existingLinkFound = false;
+				IList linksToOldRolePlayer = base.GetElementLinks(CnctJoint_CnctJoint_Belongs_Robot_Robot.CnctJointsMetaRoleGuid);
+				if (linksToOldRolePlayer.Count > 0)
+				{
+					MetaRoleInfo roleInfo = this.Partition.MetaDataDirectory.FindMetaRole(CnctJoint_CnctJoint_Belongs_Robot_Robot.RobotsMetaRoleGuid);
+					foreach (ElementLink linkToOldRolePlayer in linksToOldRolePlayer)
+					{
+						if (linkToOldRolePlayer.IsRemoved)
+						{
+							continue;
+						}
+						Robot_Robot testRolePlayer = (linkToOldRolePlayer.GetRolePlayer(roleInfo) as Robot_Robot);
+						// Reference equality means the same robot keeps its existing link and no
+						// link events fire.
+						if (testRolePlayer != null && (ReferenceEquals(testRolePlayer, value)))
+						{
+							existingLinkFound = true;
+							break;
+						}
+						linkToOldRolePlayer.Remove();
+						break;
+					}
+				}
+				// A link to the robot is created only when the value is non-null and no link to
+				// that same robot exists.
+				if (!existingLinkFound && value != null)
+				{
+					RoleAssignment[] roleAssignments = new RoleAssignment[2]{
+						new RoleAssignment( CnctJoint_CnctJoint_Belongs_Robot_Robot.RobotsMetaRoleGuid, value ),
+					new RoleAssignment( CnctJoint_CnctJoint_Belongs_Robot_Robot.CnctJointsMetaRoleGuid, this ) };
+					this.Partition.ElementFactory.CreateElementLink(typeof(CnctJoint_CnctJoint_Belongs_Robot_Robot), roleAssignments);
+				}
+			}
+		}
+		#endregion
+		#endregion
+		#region Collection getters
+
+		#region attActJointActuatorCnctJointClass
+		/// <summary>
+		/// Returns a collection of all of the Actuator_Actuator elements currently related to this CnctJoint_CnctJoint element
+		/// through instances of the attActJointActuatorCnctJointClass relationship
+		/// </summary>
+		public Actuator_ActuatorMoveableCollection ArchitecturalElementAtTargetRoleInattActJointActuatorCnctJointClass
+		{
+			get
+			{
+				// A new wrapper is built on every read, and it holds no copy of the elements. Each
+				// operation asks the store again for the live role players.
+				return new Actuator_ActuatorMoveableCollection(this, attActJointActuatorCnctJointClass.ArchitecturalElementAtSourceRoleInattActJointActuatorCnctJointClassMetaRoleGuid, attActJointActuatorCnctJointClass.ArchitecturalElementAtTargetRoleInattActJointActuatorCnctJointClassMetaRoleGuid);
+			}
+		}
+		#endregion
+		#region binding1RobotCnctJointClass
+		/// <summary>
+		/// Returns a collection of all of the Robot_Robot elements currently related to this CnctJoint_CnctJoint element
+		/// through instances of the binding1RobotCnctJointClass relationship
+		/// </summary>
+		public Robot_RobotMoveableCollection ArchitecturalElementBiTargetRoleInbinding1RobotCnctJointClass
+		{
+			get
+			{
+				return new Robot_RobotMoveableCollection(this, binding1RobotCnctJointClass.ArchitecturalElementBiSourceRoleInbinding1RobotCnctJointClassMetaRoleGuid, binding1RobotCnctJointClass.ArchitecturalElementBiTargetRoleInbinding1RobotCnctJointClassMetaRoleGuid);
+			}
+		}
+		#endregion
+		#region AttSenJointCnctJointSensorClass
+		/// <summary>
+		/// Returns a collection of all of the Sensor_Sensor elements currently related to this CnctJoint_CnctJoint element
+		/// through instances of the AttSenJointCnctJointSensorClass relationship
+		/// </summary>
+		public Sensor_SensorMoveableCollection ArchitecturalElementAtSourceRoleInAttSenJointCnctJointSensorClass
+		{
+			get
+			{
+				// For the sensor relationship the joint plays the opposite role. The source and
+				// target role arguments are swapped relative to the other getters.
+				return new Sensor_SensorMoveableCollection(this, AttSenJointCnctJointSensorClass.ArchitecturalElementAtTargetRoleInAttSenJointCnctJointSensorClassMetaRoleGuid, AttSenJointCnctJointSensorClass.ArchitecturalElementAtSourceRoleInAttSenJointCnctJointSensorClassMetaRoleGuid);
+			}
+		}
+		#endregion
+		#region binding2RobotCnctJointClass
+		/// <summary>
+		/// Returns a collection of all of the Robot_Robot elements currently related to this CnctJoint_CnctJoint element
+		/// through instances of the binding2RobotCnctJointClass relationship
+		/// </summary>
+		public Robot_RobotMoveableCollection ArchitecturalElementBiTargetRoleInbinding2RobotCnctJointClass
+		{
+			get
+			{
+				return new Robot_RobotMoveableCollection(this, binding2RobotCnctJointClass.ArchitecturalElementBiSourceRoleInbinding2RobotCnctJointClassMetaRoleGuid, binding2RobotCnctJointClass.ArchitecturalElementBiTargetRoleInbinding2RobotCnctJointClassMetaRoleGuid);
+			}
+		}
+		#endregion
+		#endregion
+	}
+	#endregion
+#endif
 	#region CnctJoint_CnctJointMoveableCollection
 
 	/// <summary>

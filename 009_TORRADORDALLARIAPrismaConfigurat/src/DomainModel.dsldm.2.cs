@@ -424,6 +424,235 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.DomainModel
 	}
 	#endregion Actuator_Actuator
 
+// Left out of the build: this class is built from its other copy, in 001 src/Sensor.cs.
+#if OTHER_COPY
+	#region Sensor_Sensor
+	/// <summary>
+	/// Objects of this class are elements that represent Sensor_Sensor in the PrismaConfiguration.dsl
+	/// </summary>
+	[global::System.Serializable]
+	[global::Microsoft.VisualStudio.Modeling.MetaClassAttribute("496513e0-3686-4913-aff8-083a1b994b66")]
+	[global::System.CLSCompliant(true)]
+	[global::Microsoft.VisualStudio.Modeling.MetaObjectAttribute("a24141d3-9394-90dc-1fed-01e130515792", "Sensor_Sensor")]
+	public class Sensor_Sensor : global::Microsoft.VisualStudio.Modeling.NamedElement
+	{
+		#region MetaClass information
+		/// <summary>
+		/// MetaClass Guid String
+		/// </summary>
+		public const string MetaClassGuidString = "a24141d3-9394-90dc-1fed-01e130515792";
+		/// <summary>
+		/// MetaClass Guid
+		/// </summary>
+		public static readonly global::System.Guid MetaClassGuid = new global::System.Guid(MetaClassGuidString);
+		#endregion MetaClass information
+
+		#region Constructor, domain-specific
+		/// <summary>
+		/// Initializes a new instance of the <see cref="global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.Sensor_Sensor"/> class
+		/// </summary>
+		/// <param name="store"> The Store where the new element is to be created </param>
+		/// <param name="bag"> The PropertyBag containing attributes for the new element </param>
+		public Sensor_Sensor(global::Microsoft.VisualStudio.Modeling.Store store, global::Microsoft.VisualStudio.Modeling.ModelDataBag bag)
+			: base(store.DefaultPartition, (global::Microsoft.VisualStudio.Modeling.ModelDataBag)bag)
+		{
+		}
+		/// <summary>
+		/// Creates a new Sensor_Sensor instance.
+		/// </summary>
+		public static global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.Sensor_Sensor CreateSensor_Sensor(global::Microsoft.VisualStudio.Modeling.Store store)
+		{
+			// Creation in a store goes to its default partition, so both overloads share one
+			// creation path.
+			return global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.Sensor_Sensor.CreateSensor_Sensor(store.DefaultPartition);
+		}
+		/// <summary>
+		/// Creates and initializes a new Sensor_Sensor instance.
+		/// </summary>
+		/// <param name="assignments">
+		///	The array of attribute assignments that describe the initial values for the new instance's attributes.
+		///	This must include values for any additional properties without default values.
+		///	This may include links to be established as part of initializing the new element.
+		///	</param>
+		public static global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.Sensor_Sensor CreateAndInitializeSensor_Sensor(global::Microsoft.VisualStudio.Modeling.Store store, global::Microsoft.VisualStudio.Modeling.AttributeAssignment[] assignments)
+		{
+			// The assignments are passed on unchanged to the partition overload.
+			return global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.Sensor_Sensor.CreateAndInitializeSensor_Sensor(store.DefaultPartition, assignments);
+		}
+		#endregion Constructor, domain-specific
+
+		#region Constructor, domain-specific extensions
+		/// <summary>
+		/// Initializes a new instance of the <see cref="global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.Sensor_Sensor"/> class
+		/// </summary>
+		/// <param name="partition">The store partition where the new element is to be created </param>
+		/// <param name="bag">The PropertyBag containing attributes for the new element </param>
+		public Sensor_Sensor(global::Microsoft.VisualStudio.Modeling.Partition partition, global::Microsoft.VisualStudio.Modeling.ModelDataBag bag)
+			: base(partition, (global::Microsoft.VisualStudio.Modeling.ModelDataBag)bag)
+		{
+		}
+		/// <summary>
+		/// Creates a new Sensor_Sensor instance.
+		/// </summary>
+		/// <param name="partition">The partition that will contain the new element.</param>
+		public static global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.Sensor_Sensor CreateSensor_Sensor(global::Microsoft.VisualStudio.Modeling.Partition partition)
+		{
+			// Creation goes through the partition's element factory, which picks the creator
+			// registered for Sensor_Sensor, rather than calling the constructor directly.
+			return ((global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.Sensor_Sensor)partition.ElementFactory.CreateElement(typeof(global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.Sensor_Sensor)));
+		}
+		/// <summary>
+		/// Creates and initializes a new Sensor_Sensor instance.
+		/// </summary>
+		/// <param name="partition">The partition that will contain the new element.</param>
+		/// <param name="assignments">
+		///	The array of attribute assignments that describe the initial values for the new instance's attributes.
+		///	This must include values for any additional properties without default values.
+		///	This may include links to be established as part of initializing the new element.
+		///	</param>
+		public static global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.Sensor_Sensor CreateAndInitializeSensor_Sensor(global::Microsoft.VisualStudio.Modeling.Partition partition, global::Microsoft.VisualStudio.Modeling.AttributeAssignment[] assignments)
+		{
+			// The assignments must include values for properties without defaults; they may also
+			// carry links to establish on creation.
+			return ((global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.Sensor_Sensor)partition.ElementFactory.CreateElement(typeof(global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.Sensor_Sensor), assignments));
+		}
+		#endregion Constructor, domain-specific extensions
+
+		#region Association navigator properties
+
+
+		/// <summary>
+		/// Navigate from Sensors to ConfigurationModel across ConfigurationModelHasSensor.
+		/// </summary>
+		public global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.ConfigurationModel ConfigurationModel
+		{
+			get
+			{
+				// Returns null when no link exists or when the far end is not a
+				// ConfigurationModel, because of the as-cast.
+				return ((this.GetCounterpartRolePlayer(global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.ConfigurationModelHasSensor.SensorsMetaRoleGuid, global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.ConfigurationModelHasSensor.ConfigurationModelMetaRoleGuid, false)) as global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.ConfigurationModel);
+			}
+			set
+			{
+				// The setter first detaches any existing link for this sensor role, then links the
+				// new value; only the first link not already removed is examined, so a sensor is
+				// treated as having at most one ConfigurationModel.
+				bool alreadyInPlace = false;
+				global::System.Collections.IList links = this.GetElementLinks(global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.ConfigurationModelHasSensor.SensorsMetaRoleGuid);
+				if (links.Count > 0)
+				{
+					// The opposite role is resolved once, before the loop, and used to read the
+					// model at the far end of each link.
+					global::Microsoft.VisualStudio.Modeling.MetaRoleInfo oppositeRole = this.Partition.MetaDataDirectory.FindMetaRole(global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.ConfigurationModelHasSensor.ConfigurationModelMetaRoleGuid);
+					foreach (global::Microsoft.VisualStudio.Modeling.ElementLink link in links)
+					{
+						if (!link.IsRemoved)
+						{
+							global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.ConfigurationModel currentRolePlayer = link.GetRolePlayer(oppositeRole) as global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.ConfigurationModel;
+							// Identity, not equality, decides whether the current link can stay;
+							// when the same ConfigurationModel is assigned again the link is kept
+							// and no new link is created.
+							if (currentRolePlayer != null && global::System.Object.ReferenceEquals(currentRolePlayer, value))
+							{
+								alreadyInPlace = true;
+							}
+							else
+							{
+								// A link to a different model is removed before the new one is
+								// made, so for a moment the sensor has no ConfigurationModel;
+								// assigning null stops here and leaves it unlinked.
+								link.Remove();
+							}
+							// Only one live link is handled; the loop stops after the first one
+							// that is not already removed, whether it was kept or deleted.
+							break;
+						}
+					}
+				}
+				// A new link is created only when the old one was not reused and a non-null value
+				// was given. Example: current model A, assign B gives remove A then link B; assign
+				// A gives no change; assign null gives remove A only.
+				if (!alreadyInPlace && value != null)
+				{
+					// The role assignments pair the ConfigurationModel role with value and the
+					// Sensors role with this element, matching the roles looked up above.
+					this.Partition.ElementFactory.CreateElementLink(typeof(global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.ConfigurationModelHasSensor), new global::Microsoft.VisualStudio.Modeling.RoleAssignment[] { new global::Microsoft.VisualStudio.Modeling.RoleAssignment(global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.ConfigurationModelHasSensor.ConfigurationModelMetaRoleGuid, value), new global::Microsoft.VisualStudio.Modeling.RoleAssignment(global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.ConfigurationModelHasSensor.SensorsMetaRoleGuid, this) });
+				}
+			}
+		}
+
+		/// <summary>
+		/// Navigate from Sensors to Robots across Sensor_Sensor_Belongs_Robot_Robot.
+		/// </summary>
+		public global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.Robot_Robot Robots
+		{
+			get
+			{
+				// Returns null when the sensor has no robot link or the far end is not a
+				// Robot_Robot.
+				return ((this.GetCounterpartRolePlayer(global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.Sensor_Sensor_Belongs_Robot_Robot.SensorsMetaRoleGuid, global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.Sensor_Sensor_Belongs_Robot_Robot.RobotsMetaRoleGuid, false)) as global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.Robot_Robot);
+			}
+			set
+			{
+				// Same replace-or-keep pattern as ConfigurationModel, applied to the link between
+				// a sensor and its robot across Sensor_Sensor_Belongs_Robot_Robot.
+				bool alreadyInPlace = false;
+				global::System.Collections.IList links = this.GetElementLinks(global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.Sensor_Sensor_Belongs_Robot_Robot.SensorsMetaRoleGuid);
+				if (links.Count > 0)
+				{
+					// The opposite role is resolved once, before the loop, and used to read the
+					// robot at the far end of each link.
+					global::Microsoft.VisualStudio.Modeling.MetaRoleInfo oppositeRole = this.Partition.MetaDataDirectory.FindMetaRole(global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.Sensor_Sensor_Belongs_Robot_Robot.RobotsMetaRoleGuid);
+					foreach (global::Microsoft.VisualStudio.Modeling.ElementLink link in links)
+					{
+						if (!link.IsRemoved)
+						{
+							global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.Robot_Robot currentRolePlayer = link.GetRolePlayer(oppositeRole) as global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.Robot_Robot;
+							// Keeping the link only when the robot instance is the same object
+							// avoids removing and recreating an identical link.
+							if (currentRolePlayer != null && global::System.Object.ReferenceEquals(currentRolePlayer, value))
+							{
+								alreadyInPlace = true;
+							}
+							else
+							{
+								// Any other robot, or a null value, causes the existing link to be
+								// removed; with null nothing is recreated afterwards.
+								link.Remove();
+							}
+							break;
+						}
+					}
+				}
+				// Example: sensor linked to robot R1 and assigned R2 gives remove R1 then link R2;
+				// assigned R1 again changes nothing.
+				if (!alreadyInPlace && value != null)
+				{
+					this.Partition.ElementFactory.CreateElementLink(typeof(global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.Sensor_Sensor_Belongs_Robot_Robot), new global::Microsoft.VisualStudio.Modeling.RoleAssignment[] { new global::Microsoft.VisualStudio.Modeling.RoleAssignment(global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.Sensor_Sensor_Belongs_Robot_Robot.RobotsMetaRoleGuid, value), new global::Microsoft.VisualStudio.Modeling.RoleAssignment(global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.Sensor_Sensor_Belongs_Robot_Robot.SensorsMetaRoleGuid, this) });
+				}
+			}
+		}
+		#endregion Association navigator properties
+
+		#region Non-Storage Role Collection
+
+		/// <summary>
+		/// Objects of this class represent related elements collection for the ArchitecturalElementAtTargetRoleInAttSenJointCnctJointSensorClass
+		/// </summary>
+		public global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.CnctJoint_CnctJointMoveableCollection ArchitecturalElementAtTargetRoleInAttSenJointCnctJointSensorClass
+		{
+			get
+			{
+				// A new collection wrapper is built on every read; it holds no elements itself and
+				// reads the live links of this element on each call.
+				return new global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.CnctJoint_CnctJointMoveableCollection(this, global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.AttSenJointCnctJointSensorClass.ArchitecturalElementAtSourceRoleInAttSenJointCnctJointSensorClassMetaRoleGuid, global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.AttSenJointCnctJointSensorClass.ArchitecturalElementAtTargetRoleInAttSenJointCnctJointSensorClassMetaRoleGuid);
+			}
+		}
+		#endregion Non-Storage Role Collection
+	}
+	#endregion Sensor_Sensor
+
+#endif
 	#region Sensor_Sensor
 	/// <summary>
 	/// Objects of this class represent a collection of instances of Sensor
@@ -796,5 +1025,49 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.DomainModel
 		#endregion Specific static typed accessor members
 	}
 	#endregion Sensor_Sensor
+// Left out of the build: this class is built from its other copy, in 001 src/Sensor.cs.
+#if OTHER_COPY
+
+	#region Sensor_Sensor
+	/// <summary>
+	/// Factory object used to create instances of type Sensor_Sensor
+	/// </summary>
+	[global::Microsoft.VisualStudio.Modeling.ElementFactoryCreatorForAttribute(typeof(global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.Sensor_Sensor))]
+	public sealed class Sensor_SensorElementFactoryCreator : global::Microsoft.VisualStudio.Modeling.ElementFactoryCreator
+	{
+		#region Constructor
+		/// <summary>
+		/// Default Constructor
+		/// </summary>
+		public Sensor_SensorElementFactoryCreator()
+		{
+		}
+		#endregion Constructor
+
+		#region The concrete specific creation method
+		public override global::Microsoft.VisualStudio.Modeling.ModelElement Create(global::Microsoft.VisualStudio.Modeling.Partition partition, global::Microsoft.VisualStudio.Modeling.ModelDataBag bag)
+		{
+			// Creates Sensor_Sensor elements in the given partition using the bag's initial
+			// attributes.
+			return new global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.Sensor_Sensor(partition, (global::Microsoft.VisualStudio.Modeling.ModelDataBag)bag);
+		}
+		#endregion The concrete specific creation method
+
+		#region Singleton member
+		/// <summary>
+		/// The singleton instance of the Sensor_SensorElementFactoryCreator
+		/// </summary>
+		public static Sensor_SensorElementFactoryCreator Instance
+		{
+			get
+			{
+				// Each read returns a new factory creator instance, not a shared one.
+				return new Sensor_SensorElementFactoryCreator();
+			}
+		}
+		#endregion Singleton member
+	}
+	#endregion Sensor_Sensor
+#endif
 	#endregion Classes
 }

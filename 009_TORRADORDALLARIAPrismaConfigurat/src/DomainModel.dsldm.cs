@@ -309,4 +309,185 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.DomainModel
 	#endregion
 	#endregion
 	
+// Left out of the build: this class is built from its other copy, in 001 src/DomainModel.cs.
+#if OTHER_COPY
+	#region ConfigurationModel
+	[MetaClassAttribute("496513e0-3686-4913-aff8-083a1b994b66")]
+	[MetaObjectAttribute("95c69371-b924-6fe3-7c38-98b7dd200bc1", "ConfigurationModel")]
+	[CLSCompliant(true)]
+	[Serializable]
+	public class ConfigurationModel : NamedElement
+	{
+		/// <summary>
+		/// This must equal the Guid in the MetaObjectAttribute above, since both identify the same
+		/// class.
+		/// </summary>
+		public const string MetaClassGuidString = "95c69371-b924-6fe3-7c38-98b7dd200bc1";
+	   public static readonly Guid MetaClassGuid = new Guid(ConfigurationModel.MetaClassGuidString);
+		
+	   #region Relationship collections
+		/// <summary>
+		/// Linked relationship collection to target elements of type CnctJoint via relationship ConfigurationModelHasCnctJoint and role CnctJoints.
+		/// </summary>
+		/// <seealso cref="ConfigurationModelHasCnctJoint"/>
+		[CLSCompliant(true)]
+		public CnctJoint_CnctJointMoveableCollection CnctJoints
+		{
+			get
+			{
+				// A new collection wrapper is built on every read. It is a view over the links in
+				// the store, so changes made through it go to the store, and two reads never share
+				// wrapper state.
+				return new CnctJoint_CnctJointMoveableCollection(this, ConfigurationModelHasCnctJoint.ConfigurationModelMetaRoleGuid, ConfigurationModelHasCnctJoint.CnctJointsMetaRoleGuid);
+			}
+		}
+		/// <summary>
+		/// Linked relationship collection to target elements of type Actuator via relationship ConfigurationModelHasActuator and role Actuators.
+		/// </summary>
+		/// <seealso cref="ConfigurationModelHasActuator"/>
+		[CLSCompliant(true)]
+		public Actuator_ActuatorMoveableCollection Actuators
+		{
+			get
+			{
+				return new Actuator_ActuatorMoveableCollection(this, ConfigurationModelHasActuator.ConfigurationModelMetaRoleGuid, ConfigurationModelHasActuator.ActuatorsMetaRoleGuid);
+			}
+		}
+		/// <summary>
+		/// Linked relationship collection to target elements of type Sensor via relationship ConfigurationModelHasSensor and role Sensors.
+		/// </summary>
+		/// <seealso cref="ConfigurationModelHasSensor"/>
+		[CLSCompliant(true)]
+		public Sensor_SensorMoveableCollection Sensors
+		{
+			get
+			{
+				return new Sensor_SensorMoveableCollection(this, ConfigurationModelHasSensor.ConfigurationModelMetaRoleGuid, ConfigurationModelHasSensor.SensorsMetaRoleGuid);
+			}
+		}
+		/// <summary>
+		/// Linked relationship collection to target elements of type Robot via relationship ConfigurationModelHasRobot and role Robots.
+		/// </summary>
+		/// <seealso cref="ConfigurationModelHasRobot"/>
+		[CLSCompliant(true)]
+		public Robot_RobotMoveableCollection Robots
+		{
+			get
+			{
+				return new Robot_RobotMoveableCollection(this, ConfigurationModelHasRobot.ConfigurationModelMetaRoleGuid, ConfigurationModelHasRobot.RobotsMetaRoleGuid);
+			}
+		}
+		/// <summary>
+		/// Linked relationship collection to target elements of type attActJointActuatorCnctJointClass via relationship ConfigurationModelHasattActJointActuatorCnctJoint and role attActJointActuatorCnctJoints.
+		/// </summary>
+		/// <seealso cref="ConfigurationModelHasattActJointActuatorCnctJoint"/>
+		[CLSCompliant(true)]
+		public attActJointActuatorCnctJointClassMoveableCollection attActJointActuatorCnctJoints
+		{
+			get
+			{
+				return new attActJointActuatorCnctJointClassMoveableCollection(this, ConfigurationModelHasattActJointActuatorCnctJoint.ConfigurationModelMetaRoleGuid, ConfigurationModelHasattActJointActuatorCnctJoint.attActJointActuatorCnctJointsMetaRoleGuid);
+			}
+		}
+		/// <summary>
+		/// Linked relationship collection to target elements of type binding1RobotCnctJointClass via relationship ConfigurationModelHasbinding1RobotCnctJoint and role binding1RobotCnctJoints.
+		/// </summary>
+		/// <seealso cref="ConfigurationModelHasbinding1RobotCnctJoint"/>
+		[CLSCompliant(true)]
+		public binding1RobotCnctJointClassMoveableCollection binding1RobotCnctJoints
+		{
+			get
+			{
+				return new binding1RobotCnctJointClassMoveableCollection(this, ConfigurationModelHasbinding1RobotCnctJoint.ConfigurationModelMetaRoleGuid, ConfigurationModelHasbinding1RobotCnctJoint.binding1RobotCnctJointsMetaRoleGuid);
+			}
+		}
+		/// <summary>
+		/// Linked relationship collection to target elements of type AttSenJointCnctJointSensorClass via relationship ConfigurationModelHasAttSenJointCnctJointSensor and role AttSenJointCnctJointSensors.
+		/// </summary>
+		/// <seealso cref="ConfigurationModelHasAttSenJointCnctJointSensor"/>
+		[CLSCompliant(true)]
+		public AttSenJointCnctJointSensorClassMoveableCollection AttSenJointCnctJointSensors
+		{
+			get
+			{
+				return new AttSenJointCnctJointSensorClassMoveableCollection(this, ConfigurationModelHasAttSenJointCnctJointSensor.ConfigurationModelMetaRoleGuid, ConfigurationModelHasAttSenJointCnctJointSensor.AttSenJointCnctJointSensorsMetaRoleGuid);
+			}
+		}
+		/// <summary>
+		/// Linked relationship collection to target elements of type binding2RobotCnctJointClass via relationship ConfigurationModelHasbinding2RobotCnctJoint and role binding2RobotCnctJoints.
+		/// </summary>
+		/// <seealso cref="ConfigurationModelHasbinding2RobotCnctJoint"/>
+		[CLSCompliant(true)]
+		public binding2RobotCnctJointClassMoveableCollection binding2RobotCnctJoints
+		{
+			get
+			{
+				return new binding2RobotCnctJointClassMoveableCollection(this, ConfigurationModelHasbinding2RobotCnctJoint.ConfigurationModelMetaRoleGuid, ConfigurationModelHasbinding2RobotCnctJoint.binding2RobotCnctJointsMetaRoleGuid);
+			}
+		}
+		#endregion
+		#region Constructors
+		/// <summary>
+		/// The store overload always targets the default partition. Use the partition overload to
+		/// place the element elsewhere.
+		/// </summary>
+		public ConfigurationModel(Store store, ModelDataBag bag) : 
+				base(store.DefaultPartition, bag)
+		{
+		}
+		public static ConfigurationModel CreateConfigurationModel(Store store)
+		{
+			return ConfigurationModel.CreateConfigurationModel(store.DefaultPartition);
+		}
+		public static ConfigurationModel CreateAndInitializeConfigurationModel(Store store, AttributeAssignment[] assignments)
+		{
+			return ConfigurationModel.CreateAndInitializeConfigurationModel(store.DefaultPartition, assignments);
+		}
+		public ConfigurationModel(Partition partition, ModelDataBag bag) : 
+				base(partition, bag)
+		{
+		}
+		public static ConfigurationModel CreateConfigurationModel(Partition partition)
+		{
+			// Creation goes through the partition's element factory, which dispatches to
+			// ConfigurationModelElementFactoryCreator. Calling the constructor directly would
+			// bypass it.
+			return (ConfigurationModel)partition.ElementFactory.CreateElement(typeof(ConfigurationModel));
+		}
+		public static ConfigurationModel CreateAndInitializeConfigurationModel(Partition partition, AttributeAssignment[] assignments)
+		{
+			// The assignments are applied as the element is created, not set afterwards.
+			return (ConfigurationModel)partition.ElementFactory.CreateElement(typeof(ConfigurationModel), assignments);
+		}
+		#endregion
+	}
+	#region ConfigurationModelElementFactoryCreator
+
+	/// <summary>
+	/// This attribute is how the factory finds the creator for ConfigurationModel. The creator type
+	/// must also appear in AllGeneratedMetaModelTypes.
+	/// </summary>
+	[ElementFactoryCreatorFor(typeof(ConfigurationModel))]
+	public sealed class ConfigurationModelElementFactoryCreator : global::Microsoft.VisualStudio.Modeling.ElementFactoryCreator
+	{
+		public override global::Microsoft.VisualStudio.Modeling.ModelElement Create(global::Microsoft.VisualStudio.Modeling.Partition partition, global::Microsoft.VisualStudio.Modeling.ModelDataBag bag)
+		{
+			return new ConfigurationModel(partition, bag); 
+		}
+		/// <summary>
+		/// Factory method for ConfigurationModelElementFactoryCreator
+		/// </summary>
+		public static ConfigurationModelElementFactoryCreator Instance
+		{
+			get
+			{
+				// Each read returns a new creator. It holds no state, so instances are
+				// interchangeable.
+				return new ConfigurationModelElementFactoryCreator();
+			}
+		}
+	}
+	#endregion
+	#endregion
+#endif
 }
