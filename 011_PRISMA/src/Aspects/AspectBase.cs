@@ -233,6 +233,9 @@ namespace PRISMA.Aspects{
 
             // While a transaction is active, a call from an unrelated transaction stays at the
             // head of the queue and is looked at again on the next loop pass.
+            // The care taker's lock keeps a transaction that ends meanwhile from being removed
+            // while its context is still looked up here.
+            lock(aspectStateCareTaker)
             if(aspectStateCareTaker.ActiveTransaction != String.Empty){
                 //Is it the same transaction?
                 if(service.TransactionalContextID == aspectStateCareTaker.ActiveTransaction)

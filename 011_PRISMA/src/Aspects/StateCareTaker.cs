@@ -76,7 +76,9 @@ namespace PRISMA.Aspects{
         /// <param name="consistence">Consistent:True, Inconsistent: False</param>
         private void TransactionFinished(object sender,string ID, bool consistence){
             // Events for transactions other than the active one are ignored. This handler is
-            // static-subscribed and fires for every context.
+            // static-subscribed and fires for every context. The lock waits for the aspect
+            // thread to finish looking at the active transaction, which is removed after this.
+            lock(this)
             if(ID==activeTransaction){
                 AspectMemento mem=null;
                 

@@ -78,7 +78,9 @@ namespace PRISMA.Middleware.TransactionManagerLayer
 		/// <param name="mwS">The Middleware core.</param>
 		public TransactionManager(MiddlewareSystem mwS)
 		{
-			contextsList = new ArrayList() ;
+			// Client calls and aspect threads reach the list at once: adds and removes are locked,
+			// and so is the lookup in GetContextID.
+			contextsList = ArrayList.Synchronized (new ArrayList()) ;
 			core = mwS;
 
 			// Creates the file in which the transactions are stored.
@@ -265,6 +267,7 @@ namespace PRISMA.Middleware.TransactionManagerLayer
 		{
 			TransactionalContext tx = null;
 
+			lock (contextsList.SyncRoot)
 			foreach (TransactionalContext txT in contextsList)
 				if (txT.ContextID == ID)
 				{
