@@ -114,6 +114,8 @@ namespace PRISMA.Tests
 			{
 				fm.Show();
 				OpenFileDialog search = Forms.Field<OpenFileDialog>(fm, "searchAssembly");
+				// The user browses to the run folder: the dialog's first folder (Desktop) need not exist.
+				search.InitialDirectory = Dir;
 				Forms.OnDialog(f => f.Text == search.Title, f =>
 				{
 					Forms.Field<ComboBox>(search, "fileNameComboBox").Text = dll;
