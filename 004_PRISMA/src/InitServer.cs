@@ -61,7 +61,8 @@ namespace PRISMA
 				Console.WriteLine("PRISMA Middleware is running now in this system...");
 				Console.WriteLine("Press a key to Shutdown");
 				Console.ReadLine();
-			
+				// Under Mono a channel that a client has used keeps Environment.Exit from ending.
+				serverCh.StopListening(null);
 				Environment.Exit(0);
 			}
 

@@ -1,3 +1,5 @@
+using System;
+using System.Diagnostics;
 using PRISMA.Middleware;
 using Xunit;
 
@@ -6,13 +8,24 @@ namespace PRISMA.Tests
 	public class ServerStartTests
 	{
 		[Fact]
-		public void ServerPublishesTheMiddlewareAndEndsOnEnter()
+		public void ServerPublishesTheMiddlewareAndEndsOnEnterAfterAClientHasGone()
 		{
 			using (ServerProcess server = new ServerProcess())
 			{
 				Assert.Contains("Machine details:", server.Text);
-				Middleware2MiddlewareLayer mw = Middleware2MiddlewareLayer.GetConnectionToMiddleware("tcp://localhost");
-				Assert.Equal(Middleware2MiddlewareLayer.ConvertURL("localhost"), mw.getMiddlewareUrl());
+				// A client process connects, asks and ends before Enter is pressed.
+				ProcessStartInfo info = new ProcessStartInfo("mono", "MwClient.exe");
+				info.WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory;
+				info.UseShellExecute = false;
+				info.RedirectStandardInput = true;
+				info.RedirectStandardOutput = true;
+				using (Process client = Process.Start(info))
+				{
+					client.StandardInput.WriteLine("tcp://localhost list");
+					client.StandardInput.Close();
+					Assert.Equal(Middleware2MiddlewareLayer.ConvertURL("localhost"), client.StandardOutput.ReadLine());
+					Assert.True(client.WaitForExit(10000));
+				}
 				server.Process.StandardInput.WriteLine();
 				Assert.True(server.Process.WaitForExit(10000));
 			}
