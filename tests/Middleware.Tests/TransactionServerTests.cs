@@ -22,12 +22,13 @@ namespace PRISMA.Tests
 				Assert.Equal(tx, tm.ParentOf(sub));
 				Assert.Equal(1, tm.NestingLevelOf(sub));
 				tm.PruebaArquitectura(tx);
+				string[] attachments = { "Attachment[SystemBank.Account]Port2[SystemBank]Port2", "Attachment[SystemBank]Port2[SystemBank.Account]Port2" };
+				Assert.Equal(attachments, tm.NewAttachment("SystemBank.Account", "Port2", "tcp://localhost", "SystemBank", "Port2", "tcp://localhost", tx));
 				tm.RollBack(tx);
 
-				// An architectural operation inside a transaction that commits.
+				// The rollback removed the attachment, so a transaction that commits makes it again.
 				other = tm.CreateTransactionalContext();
-				Assert.Equal(new[] { "Attachment[SystemBank.Account]Port2[SystemBank]Port2", "Attachment[SystemBank]Port2[SystemBank.Account]Port2" },
-					tm.NewAttachment("SystemBank.Account", "Port2", "tcp://localhost", "SystemBank", "Port2", "tcp://localhost", other));
+				Assert.Equal(attachments, tm.NewAttachment("SystemBank.Account", "Port2", "tcp://localhost", "SystemBank", "Port2", "tcp://localhost", other));
 				tm.EndTransaction(other);
 			}
 			string log = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "log", "transactionsLog.txt"));
@@ -35,6 +36,7 @@ namespace PRISMA.Tests
 			Assert.Contains("[MwTxMgr]: New subtransaction started: " + sub + "; parent: " + tx, log);
 			Assert.Contains("[UNDO] prueba arq en " + tx, log);
 			Assert.Contains("[AOU] Code executed successfully", log);
+			Assert.DoesNotContain("Error reverting architectural operations", log);
 			Assert.Contains("[TxOR]: originator of " + tx + " rollbacked", log);
 			Assert.Contains("[TxOR]: originator of " + other + " committed", log);
 			Assert.Contains("[MwTxMgr]: Transaction finished: " + other, log);

@@ -671,12 +671,12 @@ namespace PRISMA.Middleware.TransactionManagerLayer
 
 				// Add two architectural operations to the current transaction.
 				// This ID belongs to this worker
-				string opAdd = "((SystemBase)core.ElementManagementLayer.GetComponent(\""
-					+ componentName + "\")).RemoveAttachment(\"" + attachmentNames[0] + "\");";
+				string opAdd = "Middleware2MiddlewareLayer.GetConnectionToMiddleware(\"" + comPath
+					+ "\").ElementManagementLayer.RemoveLocalAttachment(\"" + attachmentNames[0] + "\");";
 				AddArchitecturalOperation (txID, opAdd);
 
-				opAdd = "((SystemBase)core.ElementManagementLayer.GetComponent(\""
-					+ componentName + "\")).RemoveAttachment(\"" + attachmentNames[1] + "\");";
+				opAdd = "Middleware2MiddlewareLayer.GetConnectionToMiddleware(\"" + conPath
+					+ "\").ElementManagementLayer.RemoveLocalAttachment(\"" + attachmentNames[1] + "\");";
 				AddArchitecturalOperation (txID, opAdd);
 
 				// The undo operations are added so we can initiate the invocations to the attachments
