@@ -113,7 +113,10 @@ namespace PRISMA
 					systemsRef = XMLsystemsRef.Attributes["name"].Value;
 
 					if (this.systemList.Contains(systemsRef))
+					{
 						LoadComponent(systemTypeName, systemName, properties, types, systemsRef);	
+						this.systemList.Add(systemName, systemName);
+					}
 					else
 						pendingSystems.Add (new SystemNodeConfiguration(systemName, systemTypeName, systemsRef, properties, types));
 				}
@@ -121,9 +124,8 @@ namespace PRISMA
 				{
 					LoadSystem(systemName, systemTypeName, properties);		
 					this.mainSystems.Add(systemName, systemName);
+					this.systemList.Add(systemName, systemName);
 				}
-
-				this.systemList.Add(systemName, systemName);
 			}
 			
 			ResolvePendingSystems();
@@ -171,7 +173,10 @@ namespace PRISMA
 				{
 					sn = (SystemNodeConfiguration) pendingSystems[i];																
 					if (systemList.Contains(sn.SystemRef))
+					{
 						LoadComponent(sn.SystemType, sn.SystemName, sn.Properties, sn.Types, sn.SystemRef);					
+						systemList.Add(sn.SystemName, sn.SystemName);
+					}
 					else
 						nextIteration.Add(sn);					
 				}
@@ -240,7 +245,7 @@ namespace PRISMA
 				object p = properties[i];
 				string t = types[i].ToString();
 				Type type = Type.GetType(t);	
-				inicConf[i] = System.Convert.ChangeType(p,type); 
+				inicConf[i] = System.Convert.ChangeType(p,type,System.Globalization.CultureInfo.InvariantCulture); 
 			}
 
 			// Entidad a añadir
@@ -301,7 +306,7 @@ namespace PRISMA
 				object p = properties[i];
 				string t = types[i].ToString();
 				Type type = Type.GetType(t);	
-				inicConf[i] = System.Convert.ChangeType(p,type); 
+				inicConf[i] = System.Convert.ChangeType(p,type,System.Globalization.CultureInfo.InvariantCulture); 
 			}
 			
 			// Entidad a añadir
