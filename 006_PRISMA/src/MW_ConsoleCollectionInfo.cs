@@ -30,16 +30,15 @@ namespace PRISMA
         /// <param name="services">List of Services.</param>
         public void AddServices(string componentName, string portName, ArrayList services)
         {
-            // Services are cached only when the component has no entry yet. If the component
-            // already exists, for example because parameters were cached first, the port and its
-            // services are not stored, and HasServicesInfo keeps returning false for that port.
+            // The component entry is created on demand, then the port and its services are stored
+            // whether or not the component already existed.
             if (!componentList.Contains(componentName))
             {
                 // The indexer is used instead of Add, so this line never throws on a duplicate
                 // key. The outer check already excludes that case.
                 componentList[componentName] = new PortCollectionInfo();
-                ((PortCollectionInfo)componentList[componentName]).AddPort(portName, services);
             }
+            ((PortCollectionInfo)componentList[componentName]).AddPort(portName, services);
         }
 
         /// <summary>
@@ -53,7 +52,7 @@ namespace PRISMA
             string serviceName, ServiceInfo serviceInfo)
         {
             // This creates the component entry on demand, so parameters can be cached before any
-            // service list. Once the entry exists, AddServices skips that component.
+            // service list. AddServices later adds its ports to the same entry.
             if (!componentList.Contains(componentName))
                 componentList[componentName] = new PortCollectionInfo();
             ((PortCollectionInfo)componentList[componentName]).AddServiceInfo(portName, serviceName, serviceInfo);
@@ -156,10 +155,13 @@ namespace PRISMA
         /// <param name="services">List of Services.</param>
         public void AddPort(string portName, ArrayList services)
         {
-            // Add throws ArgumentException if the port is already present. The only shown caller,
-            // ComponentCollectionInfo.AddServices, only reaches this for a freshly created
-            // component.
-            portList.Add(portName, new ServiceCollectionInfo(services));
+            // If the port is already present, the services are merged into its existing entry,
+            // keeping any cached parameters.
+            if (!portList.Contains(portName))
+                portList.Add(portName, new ServiceCollectionInfo(services));
+            else
+                foreach (string name in services)
+                    ((ServiceCollectionInfo)portList[portName]).AddService(name);
         }
 
         /// <summary>
@@ -247,12 +249,18 @@ namespace PRISMA
 		private SortedList serviceList;
 
         /// <summary>
+        /// True once a list of service names has been stored for this port.
+        /// </summary>
+        private bool servicesListed;
+
+        /// <summary>
         /// Constructor of Service Collection information with a list of services.
         /// </summary>
         /// <param name="services">List of Services.</param>
         public ServiceCollectionInfo(ArrayList services)
         {
             serviceList = new SortedList();
+            servicesListed = true;
             // Each element must be a string, or the foreach cast throws. A duplicate name makes
             // Add throw ArgumentException, and a null list throws NullReferenceException.
             foreach (string name in services)
@@ -288,6 +296,7 @@ namespace PRISMA
         /// <param name="serviceName">Name of the Service.</param>
         public void AddService(string serviceName)
         {
+            servicesListed = true;
             if (!serviceList.Contains(serviceName))
                 serviceList.Add(serviceName, null);
         }
@@ -333,9 +342,9 @@ namespace PRISMA
         public bool HasServices()
         {
             bool result = false;
-            // True as soon as any service name is stored, including names added only through
-            // AddServiceInfo.
-            if (serviceList != null && serviceList.Keys.Count > 0)
+            // True only when a service list was stored and it names at least one service. Names
+            // added only through AddServiceInfo do not count as a service list.
+            if (serviceList != null && servicesListed && serviceList.Keys.Count > 0)
                 result = true;
             return result;
         }
