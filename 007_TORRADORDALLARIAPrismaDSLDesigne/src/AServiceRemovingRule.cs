@@ -27,7 +27,9 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
              if (service != null)
              {
 
-                 foreach (TORRADOR.DALLARIA.PrismaDSL.DomainModel.Precondition precond in service.Precondition) {
+                 List<TORRADOR.DALLARIA.PrismaDSL.DomainModel.Precondition> preconds = new List<TORRADOR.DALLARIA.PrismaDSL.DomainModel.Precondition>();
+                 foreach (TORRADOR.DALLARIA.PrismaDSL.DomainModel.Precondition p in service.Precondition) preconds.Add(p);
+                 foreach (TORRADOR.DALLARIA.PrismaDSL.DomainModel.Precondition precond in preconds) {
                      precond.Remove();
                  }
 
@@ -43,7 +45,9 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 
                  // Weavings are scanned on the whole architectural model, because a weaving can
                  // reference this service as pointcut or as source without being owned by it.
-                 foreach (TORRADOR.DALLARIA.PrismaDSL.DomainModel.Weaving weav in service.Aspect.ArchitecturalModel.Weavings)
+                 List<TORRADOR.DALLARIA.PrismaDSL.DomainModel.Weaving> weavs = new List<TORRADOR.DALLARIA.PrismaDSL.DomainModel.Weaving>();
+                 foreach (TORRADOR.DALLARIA.PrismaDSL.DomainModel.Weaving w in service.Aspect.ArchitecturalModel.Weavings) weavs.Add(w);
+                 foreach (TORRADOR.DALLARIA.PrismaDSL.DomainModel.Weaving weav in weavs)
                  {
                      if (weav.PointcutService.Equals(service) || weav.SourceService.Equals(service))
                      {
