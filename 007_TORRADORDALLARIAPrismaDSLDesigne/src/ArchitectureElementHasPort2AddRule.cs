@@ -31,16 +31,17 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer  {
 				ArchitecturalElement ae = ahp.ArchitecturalElement;
 				Port p = ahp.Ports;
 				
-				// Only the first shape of each element is used. Indexing an empty ArrayList
-				// throws, so the element must already have a shape when the rule fires.
+				// Only the first shape of each element is used. If the element has no shape
+				// yet, all three casts below are null and nothing is moved.
 				ArrayList aeShapes = ae.AssociatedPresentationElements;
 				ArrayList pShapes = p.AssociatedPresentationElements;
+				object aeShape = aeShapes.Count > 0 ? aeShapes[0] : null;
 						
 				// These three casts test the same shape, and each block below runs only when its
 				// own cast succeeded.
-				ComponentShape cs = aeShapes[0] as ComponentShape;
-				ConectorShape cts = aeShapes[0] as ConectorShape;
-				SystemShape sts = aeShapes[0] as SystemShape;
+				ComponentShape cs = aeShape as ComponentShape;
+				ConectorShape cts = aeShape as ConectorShape;
+				SystemShape sts = aeShape as SystemShape;
 				// If the new port has no shape yet, nothing is moved and no message is shown.
 				if (pShapes.Count > 0)
 				{
