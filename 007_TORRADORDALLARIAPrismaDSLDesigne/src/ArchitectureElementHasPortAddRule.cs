@@ -31,9 +31,9 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                     if ((por.Name == newArchitecturalElementHasPort.Ports.Name) && (por.Id != newArchitecturalElementHasPort.Ports.Id))
                     {
                         MessageBox.Show("Ports can not be twice or more times in architectural element", "Port Error");
-                        // The loop carries on after the rollback, so a second duplicate shows the
-                        // message again.
+                        // The loop stops after the rollback, so the message is shown once.
                         e.ModelElement.TransactionManager.CurrentTransaction.Rollback();
+                        return;
                     }
                 }
             }
