@@ -25,10 +25,11 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                 ArchitecturalElement aElementToCheck = newArchitecturalElementHasPort.ArchitecturalElement;
                 ArchitecturalModel arqmodel = aElementToCheck.ArchitecturalModel;
 
-                // The loop stops before the last port, which is taken to be the one just linked,
+                // The port just linked is skipped wherever it sits in the list,
                 // so a port is not compared with itself.
-                for (int i = 0; i < aElementToCheck.Ports.Count - 1; i++)
+                for (int i = 0; i < aElementToCheck.Ports.Count; i++)
                 {
+                    if (object.ReferenceEquals(aElementToCheck.Ports[i], newArchitecturalElementHasPort.Ports)) continue;
                     if (aElementToCheck.Ports[i].Name.Equals(newArchitecturalElementHasPort.Ports.Name)) incorrecta = true;
                 }
 
