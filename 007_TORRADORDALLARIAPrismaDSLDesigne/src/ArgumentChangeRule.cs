@@ -132,7 +132,9 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                    InvolvedArguments.addArg(a.Name+"In"+si.Name+"From"+si.Interface.Name);
                                }
                                // If sa is set and no interface service matched, si is still null
-                               // here and this dereference fails.
+                               // here and the model-wide pass is skipped.
+                               if(si!=null)
+                               {
                                list.Add(a.Name+"In"+si.Name+"From"+si.Interface.Name);
                                //  si tiene q ser el vendedor principal
                                bool cb=false;
@@ -260,6 +262,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                      }
                                   }
                                }
+                               }
 
                                // The collected keys replace the stored involved-argument list for
                                // later use.
@@ -292,10 +295,10 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                                   }
                                                   else
                                                   {
-                                                     // Unlike the shared branch, the modifier is copied
-                                                     // to every argument of the matching aspect service,
-                                                     // not only the one with the same name.
-                                                     if(e.MetaAttribute.Id.Equals(Argument.ModifierMetaAttributeGuid))
+                                                     // As in the shared branch, the modifier is copied
+                                                     // only to the argument of the matching aspect service
+                                                     // with the same name.
+                                                     if(e.MetaAttribute.Id.Equals(Argument.ModifierMetaAttributeGuid) && agr.Name==a.Name)
                                                      {
                                                         agr.Modifier=a.Modifier;
                                                      }
@@ -331,10 +334,11 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                           }
                                           else
                                           {
-                                              // Any non-name change is treated as a modifier
-                                              // change and copied to every argument of the
-                                              // service.
-                                              arg.Modifier=a.Modifier;
+                                              // Only a modifier change is copied, and only to
+                                              // the argument of the service with the same
+                                              // name.
+                                              if(e.MetaAttribute.Id.Equals(Argument.ModifierMetaAttributeGuid) && arg.Name==a.Name)
+                                                  arg.Modifier=a.Modifier;
                                           }
 
                                       }
@@ -366,7 +370,8 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                                   }
                                                   else
                                                   {
-                                                     agr.Modifier=a.Modifier;
+                                                     if(e.MetaAttribute.Id.Equals(Argument.ModifierMetaAttributeGuid) && agr.Name==a.Name)
+                                                        agr.Modifier=a.Modifier;
                                                   }
 
                                                }
