@@ -134,6 +134,10 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                             }
                                         }
                                     }
+                                else if (Aser != null)
+                                {
+                                    InvolvedArguments.addArg(Arg.Name + "In" + Aser.Name + "From" + Aser.Integration_Aspect.Name);
+                                }
                                 else
                                 {
                                     //the service doesn't boolong to any interfaces other interface
@@ -143,6 +147,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                     // When aser is null, Ser is taken to be an IService here. An
                                     // argument of an Integration_AService reaching this line would
                                     // have a null Ser.
+                                    if (Ser != null)
                                     involvedArgs.Add(Arg.Name + "In" + Ser.Name + "From" + Ser.Interface.Name);
 
                                     #region en algun vehiculo
@@ -158,6 +163,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                 // Searches all interfaces of the architectural model, not only the
                                 // aspect's ones, so services shared across aspects are also
                                 // reached.
+                                if (Ser != null)
                                 foreach (Interface _Itr in Ser.Interface.ArchitecturalModel.Interfaces)
                                     {
                                         foreach (IService _Iser in _Itr.IServices)
@@ -418,6 +424,10 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                         {
                             //Es un servicesuelto
                             InvolvedArguments.addArg(Arg.Name + "In" + Ser.Name + "From" + Ser.Interface.Name);
+                        }
+                        else if (Aser != null)
+                        {
+                            InvolvedArguments.addArg(Arg.Name + "In" + Aser.Name + "From" + Aser.Integration_Aspect.Name);
                         }
                         else
                         {
