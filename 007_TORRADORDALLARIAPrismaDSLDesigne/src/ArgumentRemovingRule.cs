@@ -39,9 +39,9 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
             // Search service in interfaces
             foreach (Interface i in model.Interfaces){
                 // Only interfaces are searched here, and the service that owns this argument
-                // counts as a match when it is an IService.
+                // is not counted as a match.
                 foreach (IService s in i.IServices){
-                    if (s.Name == service){
+                    if (s.Name == service && s != proofS){
                         // The flag is only ever set to true, so further matches change nothing.
                         if (!isThereOther) isThereOther = true;
                     }
@@ -85,10 +85,15 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                 {
                                     // Arguments are matched by name only, so every same-named
                                     // argument in every same-named service is removed.
+                                    List<Argument> found = new List<Argument>();
                                     foreach (Argument arg in s.Arguments)
                                     {
                                         if (argument.Name == arg.Name)
-                                            arg.Remove();
+                                            found.Add(arg);
+                                    }
+                                    foreach (Argument arg in found)
+                                    {
+                                        arg.Remove();
                                     }
                                 }
                             }
@@ -100,10 +105,15 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                             {
                                 if (s.Name == proofS.Name)
                                 {
+                                    List<Argument> found = new List<Argument>();
                                     foreach (Argument arg in s.Arguments)
                                     {
                                         if (argument.Name == arg.Name)
-                                            arg.Remove();
+                                            found.Add(arg);
+                                    }
+                                    foreach (Argument arg in found)
+                                    {
+                                        arg.Remove();
                                     }
                                 }
                             }
@@ -142,10 +152,15 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                             {
                                 if (s.Name == proofAS.Name)
                                 {
+                                    List<Argument> found = new List<Argument>();
                                     foreach (Argument arg in s.Arguments)
                                     {
                                         if (argument.Name == arg.Name)
-                                            arg.Remove();
+                                            found.Add(arg);
+                                    }
+                                    foreach (Argument arg in found)
+                                    {
+                                        arg.Remove();
                                     }
                                 }
                             }
@@ -158,10 +173,15 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                             {
                                 if (s.Name == proofAS.Name)
                                 {
+                                    List<Argument> found = new List<Argument>();
                                     foreach (Argument arg in s.Arguments)
                                     {
                                         if (argument.Name == arg.Name)
-                                            arg.Remove();
+                                            found.Add(arg);
+                                    }
+                                    foreach (Argument arg in found)
+                                    {
+                                        arg.Remove();
                                     }
                                 }
                             }
