@@ -82,11 +82,13 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                     // Each transition link is labelled with the name of the service that drives
                     // it: Begin on the incoming link and End on the outgoing one. If the aspect
                     // already had services, begin and end are still null when these lines run.
+                    if (begin != null)
                     foreach (StateHasState stateHasState in state.GetElementLinks(state.Source.SourceRole.Id))
                     {
                         stateHasState.AspectService = ((NamedElement)begin).Name;
                     }
 
+                    if (end != null)
                     foreach (StateHasState stateHasState in state.GetElementLinks(state.Target.SourceRole.Id))
                     {
                         stateHasState.AspectService = ((NamedElement)end).Name;
