@@ -32,9 +32,10 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                  if (e.NewValue.ToString() == asp.Concern.ToString()  && !(aspect.Equals(asp)))
                                  {
                                     MessageBox.Show("Architectural elements have not two aspects with the same concern.", "Aspect Error");//mensaje con errores
-                                    // Rollback does not stop the loops, so later checks can still
-                                    // run and show more messages after the rollback.
+                                    // Rollback does not stop the loops, so the method returns
+                                    // right after it.
                                     e.ModelElement.TransactionManager.CurrentTransaction.Rollback();//se deshace la modificación
+                                    return;
                                  }
                             }
                             //si el que se modifica es un componente con concern Coordination salta un error,  los conectores y sistemas pueden no tenerlo
@@ -44,6 +45,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                 // match the concern's ToString output exactly.
                                 MessageBox.Show("The component "+elem.Name+" which is linked with this aspect hasn´t coordination aspect", "Aspect Error");//mensaje con errores
                                 e.ModelElement.TransactionManager.CurrentTransaction.Rollback();//se deshace la modificación
+                                return;
                             }
                             //si el que se modifica es un conector o un sistema con concern funcional salta un error,  los componentes pueden no tenerlo
                             if (e.NewValue.ToString() == "Functional" && (elem is Conector || elem is Sistem))
@@ -52,6 +54,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                 // always says connector.
                                 MessageBox.Show("The connector "+elem.Name+" which is linked with this aspect hasn´t functional aspect", "Aspect Error");//mensaje con errores
                                 e.ModelElement.TransactionManager.CurrentTransaction.Rollback();//se deshace la modificación
+                                return;
                             }
                         }                        
 
