@@ -43,7 +43,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                 {
                     newMix = precondition.ConditionAndService;
                     // Splitting on single spaces yields the service name first and the condition
-                    // at index 3, so a condition containing spaces is cut at its first word.
+                    // from index 3 up to the closing brace, rejoined with single spaces.
                     string[] splited = newMix.Split(' ');
                     if (splited.Length > 1)
                     {
@@ -53,7 +53,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                         bool exit = false;
                         AService result = null;
 
-                        if (splited[0].Trim() != " ")
+                        if (splited[0].Trim() != "")
                         {
                             // Only services of the precondition's own aspect are searched; when
                             // several share the name, the last match wins.
@@ -70,12 +70,13 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                 precondition.Service = result;
                                 precondition.AspectService = result.Name;
                                 // Index 3 exists only when the text has at least four
-                                // space-separated parts; shorter input throws here.
-                                precondition.Condition = splited[3].Trim();
+                                // space-separated parts; shorter input leaves the condition as it was.
+                                if (splited.Length > 3)
+                                    precondition.Condition = string.Join(" ", splited, 3, splited.Length - 3).Trim().TrimEnd('}').Trim();
                             }
                         }
-                        else
-                            precondition.Condition = splited[0].Remove(0, 1).Trim();
+                        else if (splited.Length > 3)
+                            precondition.Condition = string.Join(" ", splited, 3, splited.Length - 3).Trim().TrimEnd('}').Trim();
                     }
                 }
             }
@@ -462,7 +463,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 
                 // A weaving may not target the aspect it comes from; the change is rolled back
                 // otherwise.
-                if (target.SourceAspect.Equals(target.PointcutAspect))
+                if (target.SourceAspect != null && target.SourceAspect.Equals(target.PointcutAspect))
                 {
                     MessageBox.Show("Weaving target and source aspect must be different.", "Weaving Error");
                     e.ElementLink.TransactionManager.CurrentTransaction.Rollback();

@@ -90,6 +90,18 @@ namespace PrismaDSL.Designer.Tests
         }
 
         [Fact]
+        public void PreconditionTextKeepsTheWholeCondition()
+        {
+            host.Open(Path.Combine(dir, "New.prisma"));
+            Run("drop=PrismaDSLDiagramAspectShape:A", "drop=PrismaDSLDiagramInterfaceShape:I",
+                "connect=AspectHasInterfaceConnectorToolBoxItemId:A:I", "add=I.IServices:withdrawal", "add=A.Preconditions:P",
+                "set=P.ConditionAndService:withdrawal if { amount > 0 } ");
+            Precondition precondition = (Precondition)host.Find("P");
+            Assert.Equal("withdrawal", precondition.Service.Name);
+            Assert.Equal("amount > 0", precondition.Condition);
+        }
+
+        [Fact]
         public void EachDropNamesItsElementAfresh()
         {
             host.Open(Path.Combine(dir, "New.prisma"));
