@@ -2086,6 +2086,12 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
             bool openAll = true;
             FileStream filereader7 = null;
             FileStream filedest12 = null;
+            FileStream filereader12 = null;
+            FileStream filereader13 = null;
+            FileStream filereader14 = null;
+            FileStream filedest13 = null;
+            FileStream filedest14 = null;
+            FileStream filedest15 = null;
             bool saving;
             do
             {
@@ -2213,22 +2219,22 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                     filedest11 = File.Open(path, FileMode.Create);
 
                     path = PrismaCaseProject + "\\" + "ConfigurationLanguage" + "\\" + "Designer.dsldd";
-                    FileStream filereader12 = File.Open(path, FileMode.Open);
+                    filereader12 = File.Open(path, FileMode.Open);
 
                     path = PrismaConfigurationProject + "\\" + "Designer" + "\\" + "Designer.dsldd";
-                    FileStream filedest13 = File.Open(path, FileMode.Create);
+                    filedest13 = File.Open(path, FileMode.Create);
 
                     path = PrismaCaseProject + "\\" + "ConfigurationLanguage" + "\\" + "DomainModel.dsldm";
-                    FileStream filereader13 = File.Open(path, FileMode.Open);
+                    filereader13 = File.Open(path, FileMode.Open);
 
                     path = PrismaConfigurationProject + "\\" + "DomainModel" + "\\" + "DomainModel.dsldm";
-                    FileStream filedest14 = File.Open(path, FileMode.Create);
+                    filedest14 = File.Open(path, FileMode.Create);
 
                     path = PrismaCaseProject + "\\" + "ConfigurationLanguage" + "\\" + "Designer.Resource.resx";
-                    FileStream filereader14 = File.Open(path, FileMode.Open);
+                    filereader14 = File.Open(path, FileMode.Open);
 
                     path = PrismaConfigurationProject + "\\" + "Designer" + "\\" + "Diagram" + "\\" + "Designer.Resource.resx";
-                    FileStream filedest15 = File.Open(path, FileMode.Create);
+                    filedest15 = File.Open(path, FileMode.Create);
 
                     // Create a byte array of file stream length
                     byte[] bytes3 = new byte[fileReader3.Length];
@@ -2332,6 +2338,10 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                 }
                 catch (Exception ins)
                 {
+                    CloseStreams(fileReader3, fileReader4, fileReader5, fileReader6, filereader21, filereader, filereader2,
+                        filereader7, filereader12, filereader13, filereader14,
+                        filedest, filedest2, filedest3, filedest4, filedest5, filedest6, filedest7, filedest8,
+                        filedest9, filedest10, filedest11, filedest12, filedest13, filedest14, filedest15);
                     DialogResult response;
                     response = System.Windows.Forms.MessageBox.Show("Configuration error: " + ins.Message + ". Do you want to try another time?", "Configuration Error", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question);
                     if (response == DialogResult.Yes)
@@ -2344,6 +2354,18 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                         exitLoop = true;
                 }
             } while (!(exitLoop));
+        }
+
+        private static void CloseStreams(params FileStream[] streams)
+        {
+            foreach (FileStream stream in streams)
+            {
+                if (stream != null)
+                {
+                    try { stream.Close(); }
+                    catch (IOException) { }
+                }
+            }
         }
 
 
