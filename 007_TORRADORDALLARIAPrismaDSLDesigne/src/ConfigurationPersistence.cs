@@ -92,9 +92,16 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                     }
                     else
                     {
-                        // A recursive search of the whole subtree can be slow and throws if a
-                        // subfolder cannot be read; the first match found is used.
-                        directories = System.IO.Directory.GetDirectories(current, configfolder, SearchOption.AllDirectories);
+                        // A recursive search of the whole subtree can be slow; if a subfolder
+                        // cannot be read the folder dialog is used. The first match found is used.
+                        try
+                        {
+                            directories = System.IO.Directory.GetDirectories(current, configfolder, SearchOption.AllDirectories);
+                        }
+                        catch (UnauthorizedAccessException)
+                        {
+                            directories = new String[0];
+                        }
 
                         if (directories.Length > 0)
                         {
@@ -149,9 +156,10 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                 FolderBrowserDialog dialog = new FolderBrowserDialog();
                 String info = "Select the \"PrismaConfiguration\" folder (i.e. where the PRISMACase Configuration Tool has been installed)";
                 dialog.Description = info;
-                // Starts the browser two levels above the project path, where a
-                // PrismaConfiguration folder is looked for first.
-                dialog.SelectedPath = Path.GetDirectoryName(Path.GetDirectoryName(AskingProjectPath()));
+                // Starts the browser two levels above the project path (or in the working
+                // directory if it is empty), where a PrismaConfiguration folder is looked for first.
+                String project = AskingProjectPath();
+                dialog.SelectedPath = project == "" ? System.Environment.CurrentDirectory : Path.GetDirectoryName(Path.GetDirectoryName(project));
                 if (Directory.Exists(dialog.SelectedPath + "\\PrismaConfiguration"))
                 {
                     dialog.SelectedPath = dialog.SelectedPath + "\\PrismaConfiguration";
