@@ -68,7 +68,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                 if (e.MetaAttribute.Id.Equals(TORRADOR.DALLARIA.PrismaDSL.DomainModel.StateHasState.ModifierMetaAttributeGuid) 
                         && stateHasStateLink.Service != null) {
                 //Validates that the modifier in the StateHasState Association and its Associated Aspect Service are the same
-                    if (stateHasStateLink.Modifier.ToString() != stateHasStateLink.Service.Modifier.ToString()
+                    if (stateHasStateLink.Modifier.ToString() != "S" + stateHasStateLink.Service.Modifier.ToString()
                         && !stateHasStateLink.Service.Modifier.Equals(TORRADOR.DALLARIA.PrismaDSL.DomainModel.AServiceModifier.OMAND)) {
                         // An OMAND service accepts any transition modifier; any other mismatch is
                         // shown and the whole transaction is rolled back.
