@@ -49,7 +49,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
         public override void ElementAttributeChanged(ElementAttributeChangedEventArgs e)
         {
             Weaving weaving = e.ModelElement as Weaving;
-            if (weaving != null) {
+            if (weaving != null && weaving.ArchitecturalElement != null) {
                 if (e.MetaAttribute.Id == Weaving.AAdviceServiceMetaAttributeGuid) {
                     foreach (Aspect aspect in weaving.ArchitecturalElement.Aspects) {
                         foreach (AService service in aspect.AServices) { 
