@@ -45,8 +45,8 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                 {
                     nameAndDomain = "";
                     // Rebuild the expected label from the current values so it can be compared
-                    // with what the user typed. With a derivation but no domain, no case applies
-                    // and the text stays empty.
+                    // with what the user typed. Each combination of derivation and domain has
+                    // its own case.
                     if (changedDerived.Derivation != "" && changedDerived.Domain != null)
                         nameAndDomain = changedDerived.Name.ToString() + ": " + changedDerived.Domain.Name.ToString() + ", derivation: " + changedDerived.Derivation.ToString();
 
@@ -55,6 +55,9 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 
                     if (changedDerived.Derivation == "" && changedDerived.Domain == null)
                         nameAndDomain = changedDerived.Name.ToString() + ": " + ", derivation: ";
+
+                    if (changedDerived.Derivation != "" && changedDerived.Domain == null)
+                        nameAndDomain = changedDerived.Name.ToString() + ": " + ", derivation: " + changedDerived.Derivation.ToString();
              
                     
                     // Skip parsing when the label already matches the rebuilt text, so setting
