@@ -129,6 +129,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                     // Answering No undoes the whole rename, not just the
                                     // propagation.
                                     e.ModelElement.TransactionManager.CurrentTransaction.Rollback();
+                                    flagAdd = false;
 
                                 }
                                 else
@@ -300,6 +301,20 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 
                                 if (IServiceModifier.getWhat() == "IServiceAdd")
                                 {
+                                    foreach (Interface interfaz in imput.Interface.ArchitecturalModel.Interfaces)
+                                    {
+                                        if (!interfaz.Equals(imput.Interface))
+                                        {
+                                            foreach (IService serv in interfaz.IServices)
+                                            {
+                                                visitedService = ((Microsoft.VisualStudio.Modeling.NamedElement)serv).Name + "From" + ((Microsoft.VisualStudio.Modeling.NamedElement)serv.Interface).Name;
+                                                if (((Microsoft.VisualStudio.Modeling.NamedElement)serv).Name == ((object)e.NewValue).ToString() && visitedService != service)
+                                                {
+                                                    imputOrigen = serv;
+                                                }
+                                            }
+                                        }
+                                    }
 
                                     int elementos = 0;
 
@@ -331,6 +346,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                                 }
                                             }
                                                 
+                                                    if (imputOrigen != null)
                                                     foreach (global::TORRADOR.DALLARIA.PrismaDSL.DomainModel.Argument argument in ((TORRADOR.DALLARIA.PrismaDSL.DomainModel.Service)imputOrigen).Arguments)
                                                     {
                                                         InvolvedArguments.setDoing("Adding");
@@ -407,10 +423,13 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
             global::TORRADOR.DALLARIA.PrismaDSL.DomainModel.Integration_AService ISAService = e.ModelElement as global::TORRADOR.DALLARIA.PrismaDSL.DomainModel.Integration_AService;
             // Before the aspect service itself is removed, each of its arguments is detached from
             // all its links and then removed.
+            ArrayList arguments = new ArrayList();
             foreach (global::TORRADOR.DALLARIA.PrismaDSL.DomainModel.Argument argument in ((Service)ISAService).Arguments)
+                arguments.Add(argument);
+            foreach (global::TORRADOR.DALLARIA.PrismaDSL.DomainModel.Argument argument in arguments)
             {
 
-                foreach (ModelElement link in ((ModelElement)argument).GetElementLinks())
+                foreach (ModelElement link in new ArrayList(((ModelElement)argument).GetElementLinks()))
                 {
                     link.Remove();
                 }
