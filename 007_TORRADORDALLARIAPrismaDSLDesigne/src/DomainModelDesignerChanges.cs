@@ -253,8 +253,10 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
             // updates only the copy in I1.
             bool find = false;
             AService service = e.ModelElement as AService;
+            if (e.MetaAttribute.Name != "Name" || e.OldValue == null)
+                return;
            
-            // Every attribute change on an AService reaches this loop, not only a rename, and
+            // Only a rename with a non-null old value reaches this loop, and
             // OldValue and NewValue are both turned into strings. The first IService anywhere in
             // the aspect's interfaces whose name equals the old value is renamed, and later
             // matches are left alone.
