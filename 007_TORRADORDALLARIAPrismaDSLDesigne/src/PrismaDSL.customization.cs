@@ -22,7 +22,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                     // name.
                     if ((e.NewValue.ToString() == "(none)"))
                     {
-                        sourceSHS.PlayedRole = null;
+                        sourceSHS.IntAsp_PlayedRole = null;
                     }
                     else
                     {
