@@ -36,6 +36,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 						{
 							if(aservice.Name == iservice.Name)
 							{
+								found = false;
 								foreach(Argument aarg in aservice.Arguments)
 								{
 									// Arguments are matched by name only; an argument with the
@@ -70,6 +71,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 							{
 								if(aservice2.Name == iservice2.Name)
 								{
+									found = false;
 									foreach(Argument aarg in iservice2.Arguments)
 									{
 										if(aarg.Name.Equals(arg.Name))
