@@ -153,9 +153,8 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                             {
                                                 // Nothing stops this loop at the first match, so
                                                 // when several shapes enclose the port the last one
-                                                // in model order is kept, and systems, tested last
-                                                // for each element, can replace an earlier component
-                                                // or connector.
+                                                // in model order is kept, but a system never
+                                                // replaces an earlier component or connector.
                                                 box.ArchitecturalElement = component;
                                             }
                                         }
@@ -178,7 +177,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                         foreach (SystemShape ss in system.AssociatedPresentationElements)
                                         {
                                             RectangleD rectSystem = ss.AbsoluteBounds;
-                                            if (rectSystem.Contains(shape.AbsoluteBounds))
+                                            if (rectSystem.Contains(shape.AbsoluteBounds) && !(box.ArchitecturalElement is Component) && !(box.ArchitecturalElement is Conector))
                                             {
                                                 box.ArchitecturalElement = system;
                                             }
