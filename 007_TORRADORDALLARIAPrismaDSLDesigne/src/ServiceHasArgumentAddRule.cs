@@ -27,6 +27,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                 if (!arg.Equals(argument) && arg.Name == argument.Name)
                 {
                     e.ModelElement.TransactionManager.CurrentTransaction.Rollback();
+                    break;
                 }
             }
         }
