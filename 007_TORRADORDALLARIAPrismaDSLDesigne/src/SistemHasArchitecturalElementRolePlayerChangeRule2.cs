@@ -41,9 +41,9 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                 Sistem sistema = sistemHoldsArchitecturalElement.Sistem;
                 ArchitecturalElement architecturalElement = sistemHoldsArchitecturalElement.ArchitecturalElements;
                 // Every shape lookup takes index 0 of AssociatedPresentationElements. An element
-                // or link with no presentation element makes that indexer throw, so each needs at
+                // with no presentation element makes that indexer throw, so each needs at
                 // least one shape. Only the first shape is considered when there are several.
-                SystemShape sistemShape = sistemHoldsArchitecturalElement.AssociatedPresentationElements[0] as SystemShape;
+                SystemShape sistemShape = sistema.AssociatedPresentationElements[0] as SystemShape;
                 // At most one of these three casts succeeds, and that picks which of the three
                 // blocks below runs. If the first presentation element is some other shape type,
                 // all three are null and nothing is moved.
