@@ -33,10 +33,18 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 			{
 				Sistem sistem = SistemHasArchitecturalElementInstance.Sistem;
 				ArchitecturalElement architecturalElement = SistemHasArchitecturalElementInstance.ArchitecturalElements;
-				// Only the first presentation element of each end is used. Indexing [0] throws if
-				// the model element has no shape yet, so this rule relies on the shapes existing
-				// at top-level commit.
+				// Only the first presentation element of each end is used. The rule does nothing
+				// if either end has no shape yet, or if the system's first shape is not a
+				// SystemShape.
+				if (sistem.AssociatedPresentationElements.Count == 0 || architecturalElement.AssociatedPresentationElements.Count == 0)
+				{
+					return;
+				}
 				SystemShape sistem_shape = sistem.AssociatedPresentationElements[0] as SystemShape;
+				if (sistem_shape == null)
+				{
+					return;
+				}
 				ComponentShape architecturalElement_shape = architecturalElement.AssociatedPresentationElements[0] as ComponentShape;
 				// The three casts are exclusive: at most one of these locals is non-null. That
 				// decides which of the three blocks below moves the new element.
