@@ -29,7 +29,9 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                     else
                     {
                         // The lookup goes through Source, Protocol and Aspect, so a state without
-                        // a protocol or aspect fails here with a null reference.
+                        // a protocol keeps the previous role, and a protocol without an aspect
+                        // fails here with a null reference.
+                        if (modelElement.Source.Protocol != null)
                         foreach (global::TORRADOR.DALLARIA.PrismaDSL.DomainModel.PlayedRole tempPlayedRole in modelElement.Source.Protocol.Aspect.PlayedRoles)
                         {
                             // No break is taken, so when several played roles share the name, the
