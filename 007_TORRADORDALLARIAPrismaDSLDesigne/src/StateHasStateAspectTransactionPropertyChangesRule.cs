@@ -20,7 +20,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
               DomainModel.StateHasState modelElement = e.ModelElement as DomainModel.StateHasState;
               if (modelElement != null)
               {
-                  if (e.MetaAttribute.Id == global::TORRADOR.DALLARIA.PrismaDSL.DomainModel.StateHasState.AspectTransactionMetaAttributeGuid)
+                  if (e.MetaAttribute.Id == global::TORRADOR.DALLARIA.PrismaDSL.DomainModel.StateHasState.AspectTransactionMetaAttributeGuid && modelElement.Source.Protocol != null)
                   {
                       // The lookup goes through Source, Protocol and Aspect; each of them must be
                       // set for the loop to run.
