@@ -80,12 +80,12 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                         valuation.Assignment = ca[1].Trim();
                         string[] sp;
                         string[] mu;
-                        // sp[1] is assumed to exist; text with ']' but no '[' would make this
-                        // index fail.
+                        // sp[1] is missing when the text has ']' but no '['; the modifier part
+                        // is then taken as empty.
                         sp = ca[0].Split('[');
 
                         // trim(), we remove first and last blank spaces
-                        mu = sp[1].Trim().Split(' ');
+                        mu = (sp.Length > 1 ? sp[1] : "").Trim().Split(' ');
 
                         // The loop runs over every service of the aspect, so the branch that has
                         // no valid modifier is applied once per service.
@@ -134,15 +134,15 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                             }
                                             if (System.String.IsNullOrEmpty(valuation.Condition) && !System.String.IsNullOrEmpty(valuation.Assignment))
                                             {
-                                                newConditionAndAssignement = "[ " + valuation.Service.Modifier.ToString() + " " + valuation.Service.Name + " ] " + valuation.Assignment;
+                                                valuation.ConditionAndAssignement = "[ " + valuation.Service.Modifier.ToString() + " " + valuation.Service.Name + " ] " + valuation.Assignment;
                                             }
                                             if (!System.String.IsNullOrEmpty(valuation.Condition) && System.String.IsNullOrEmpty(valuation.Assignment))
                                             {
-                                                newConditionAndAssignement = "{ " + valuation.Condition + " } [ " + valuation.Service.Modifier.ToString() + " " + valuation.Service.Name + " ] ";
+                                                valuation.ConditionAndAssignement = "{ " + valuation.Condition + " } [ " + valuation.Service.Modifier.ToString() + " " + valuation.Service.Name + " ] ";
                                             }
                                             if (System.String.IsNullOrEmpty(valuation.Condition) && System.String.IsNullOrEmpty(valuation.Assignment))
                                             {
-                                                newConditionAndAssignement = "[ " + valuation.Service.Modifier.ToString() + " " + valuation.Service.Name + " ] ";
+                                                valuation.ConditionAndAssignement = "[ " + valuation.Service.Modifier.ToString() + " " + valuation.Service.Name + " ] ";
                                             }
                                         }
                                     }
@@ -162,7 +162,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                         if (!System.String.IsNullOrEmpty(sp[0]))
                         {
                             sp[0] = sp[0].Trim();
-                            valuation.Condition = sp[0].Substring(1, sp[0].Length - 2).Trim();
+                            valuation.Condition = sp[0].TrimStart('{').TrimEnd('}').Trim();
                         }
                     }
 
