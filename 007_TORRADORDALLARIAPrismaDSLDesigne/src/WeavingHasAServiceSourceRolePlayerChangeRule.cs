@@ -28,7 +28,8 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                 Weaving weaving = whasrc.Weaving;
                 AService srcService = weaving.SourceService;
                 Aspect srcAspect = weaving.SourceAspect;
-                // SourceAspect is not null-checked here, unlike in the add rule.
+                // A missing SourceAspect leaves found false, so the change is rejected.
+                if (srcAspect != null)
                 foreach (AService src in srcAspect.AServices)
                 {
                     if (src.Equals(srcService)) { 
