@@ -24,8 +24,8 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                 Weaving weaving = whas.Weaving;
                 AService serviceTarget = weaving.PointcutService;
                 Aspect aspect = weaving.PointcutAspect;
-                // There is no null check on the aspect here, unlike the add rule, so a weaving
-                // without a target aspect throws.
+                // A weaving without a target aspect is rejected like the add rule does.
+                if (aspect != null)
                 foreach (AService targetaspectservice in aspect.AServices)
                 {
                     if (targetaspectservice.Equals(serviceTarget))
