@@ -1134,6 +1134,8 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 			foreach (Valuation v in this.Valuations)
 			{
 				// Take the left side of valuations   attribute=expression     
+				if (v.Assignment == null)
+					continue;
 				assig = v.Assignment.Split(':');
 				aName = assig[0].Trim();
 				foreach (Attribute attr in this.Attributes)
@@ -1167,6 +1169,8 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 						if (v.Service is Begin)
 						{
 							// Take the left side of valuations   attribute=expression     
+							if (v.Assignment == null)
+								continue;
 							assig = v.Assignment.Split(':');
 							aName = assig[0].Trim();
 							if (aName == attr.Name)
@@ -1217,6 +1221,8 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 						if (v.Service is Begin)
 						{
 							// Take left side of assignment     population=0
+							if (v.Assignment == null)
+								continue;
 							assig = v.Assignment.Split(':');
 							aName = assig[0].Trim();
 							if (aName == attr.Name && !found)
