@@ -260,7 +260,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 							foreach (IService playRoleSer in playRole.Interface.IServices) {
 								// Services are matched by Name, so two different IService objects
 								// with the same name count as a match.
-								if(playRoleSer.Name == this.Service.Name) {
+								if(this.Service != null && playRoleSer.Name == this.Service.Name) {
 									founded = true;
 								}
 							}
@@ -268,7 +268,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 					}
 					// AspectService is a name string. It is searched in every interface of the
 					// SubState's own aspect.
-					if(this.AspectService != null) {
+					if(!string.IsNullOrEmpty(this.AspectService)) {
 						bool toContinue = true;
 						foreach(Interface ai in subState.Protocol.Aspect.Interfaces) {
 							foreach(IService ser in ai.IServices) {
@@ -325,14 +325,14 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 					if (this.PlayedRole != null && this.PlayedRole.Equals(playRole)) {
 						restricted = true;
 						foreach (IService playRoleSer in playRole.Interface.IServices) {
-							if(playRoleSer.Name == this.Service.Name) {
+							if(this.Service != null && playRoleSer.Name == this.Service.Name) {
 								founded = true;
 							}
 						}
 					}
 				}
 				// Unmatched AspectService names again clear the link without any error.
-				if(this.AspectService != null) {
+				if(!string.IsNullOrEmpty(this.AspectService)) {
 					bool toContinue = true;
 					foreach(Interface ai in subState.Protocol.Aspect.Interfaces) {
 						foreach(IService ser in ai.IServices) {
@@ -379,7 +379,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 				// Name comparison against the played role's interface services. The !founded guard
 				// just stops re-setting the flag after the first match.
 				foreach (IService ser in this.PlayedRole.Interface.IServices) {
-					if (this.Service.Name == ser.Name && !founded) {
+					if (this.Service != null && this.Service.Name == ser.Name && !founded) {
 						founded = true;
 					}
 				}
