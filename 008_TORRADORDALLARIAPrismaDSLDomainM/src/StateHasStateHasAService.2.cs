@@ -10,7 +10,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 	[MetaRelationship("741e338c-cfac-45db-96dc-f33cbe7b2283")]
 	[MetaObject(StateHasStateHasAService.MetaClassGuidString, "StateHasStateHasAService")]
 	[CLSCompliant(true)]
-	public class StateHasStateHasAService : ElementLink
+	public partial class StateHasStateHasAService : ElementLink
 	{
 		/// <summary>
 		/// The class GUID string equals the relationship GUID string, so it must be kept in step
