@@ -75,19 +75,19 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 			get 
 			{
 				// Returns null when this link has no player on the counterpart role.
-				return GetCounterpartRolePlayer(StateHasStateMetaRoleGuid, ServiceMetaRoleGuid, false) as StateHasState;
+				return GetCounterpartRolePlayer(ServiceMetaRoleGuid, StateHasStateMetaRoleGuid, false) as StateHasState;
 			}
 			set 
 			{
 				bool valueWasAssigned = false;
-				IList links = GetElementLinks(StateHasStateMetaRoleGuid);
+				IList links = GetElementLinks(ServiceMetaRoleGuid);
 				// Remove existing links pointing the wrong way.
 				if(links.Count > 0)
 				{
 					// At most one link is expected. Only the first link that is not removed is
 					// examined.
 					Debug.Assert(1 == links.Count);	// This relationship type is 1:1, so at most one link should exist.
-					MetaRoleInfo counterpartRoleInfo = Partition.MetaDataDirectory.FindMetaRole(ServiceMetaRoleGuid);
+					MetaRoleInfo counterpartRoleInfo = Partition.MetaDataDirectory.FindMetaRole(StateHasStateMetaRoleGuid);
 					foreach(ElementLink linkToRemove in links)
 					{
 						if(!linkToRemove.IsRemoved)
@@ -113,8 +113,8 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 				{
 					RoleAssignment[] newRolePlayers = new RoleAssignment[] 
 					{ 
-						new RoleAssignment(ServiceMetaRoleGuid, value), 
-						new RoleAssignment(StateHasStateMetaRoleGuid, this) 
+						new RoleAssignment(StateHasStateMetaRoleGuid, value), 
+						new RoleAssignment(ServiceMetaRoleGuid, this) 
 					};
 					Partition.ElementFactory.CreateElementLink(typeof(StateHasStateHasAService), newRolePlayers);
 				}
