@@ -10,7 +10,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 	[MetaRelationship("741e338c-cfac-45db-96dc-f33cbe7b2283")]
 	[MetaObject(StateHasStateHasOperation.MetaClassGuidString, "StateHasStateHasOperation")]
 	[CLSCompliant(true)]
-	public class StateHasStateHasOperation : ElementLink
+	public partial class StateHasStateHasOperation : ElementLink
 	{
 		/// <summary>
 		/// The class GUID string and the relationship GUID string share one value and must change
