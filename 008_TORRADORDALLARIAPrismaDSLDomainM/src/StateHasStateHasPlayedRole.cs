@@ -75,18 +75,18 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 			get 
 			{
 				// Returns null when this link has no player on the counterpart role.
-				return GetCounterpartRolePlayer(StateHasStateMetaRoleGuid, PlayedRoleMetaRoleGuid, false) as StateHasState;
+				return GetCounterpartRolePlayer(PlayedRoleMetaRoleGuid, StateHasStateMetaRoleGuid, false) as StateHasState;
 			}
 			set 
 			{
 				bool valueWasAssigned = false;
-				IList links = GetElementLinks(StateHasStateMetaRoleGuid);
+				IList links = GetElementLinks(PlayedRoleMetaRoleGuid);
 				// Remove existing links pointing the wrong way.
 				if(links.Count > 0)
 				{
 					// Only the first link that is not removed is examined, then the loop stops.
 					Debug.Assert(1 == links.Count);	// This relationship type is 1:1, so at most one link should exist.
-					MetaRoleInfo counterpartRoleInfo = Partition.MetaDataDirectory.FindMetaRole(PlayedRoleMetaRoleGuid);
+					MetaRoleInfo counterpartRoleInfo = Partition.MetaDataDirectory.FindMetaRole(StateHasStateMetaRoleGuid);
 					foreach(ElementLink linkToRemove in links)
 					{
 						if(!linkToRemove.IsRemoved)
@@ -112,8 +112,8 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 				{
 					RoleAssignment[] newRolePlayers = new RoleAssignment[] 
 					{ 
-						new RoleAssignment(PlayedRoleMetaRoleGuid, value), 
-						new RoleAssignment(StateHasStateMetaRoleGuid, this) 
+						new RoleAssignment(StateHasStateMetaRoleGuid, value), 
+						new RoleAssignment(PlayedRoleMetaRoleGuid, this) 
 					};
 					Partition.ElementFactory.CreateElementLink(typeof(StateHasStateHasPlayedRole), newRolePlayers);
 				}
