@@ -49,8 +49,8 @@ namespace PRISMA.Aspects{
         /// <returns>A boolean indicating whether or not the Thread parameter is an Aspect thread.</returns>
         public static bool IsAspectThread(Thread thread){
             // The match is on the "[AspectThread]" prefix that StartAspect puts on every aspect
-            // thread name; a thread with a null Name makes this throw.
-            return thread.Name.StartsWith("[AspectThread]");
+            // thread name; a thread with a null Name is not an aspect thread.
+            return thread.Name != null && thread.Name.StartsWith("[AspectThread]");
         }
         #endregion
 
@@ -122,9 +122,8 @@ namespace PRISMA.Aspects{
         }
 
         public bool IsLinked(){
-            // This returns true when no component is set, the opposite of what the name suggests;
-            // callers get that result as it stands.
-            return componentLink == null;
+            // This returns true when a component is set.
+            return componentLink != null;
         }
 
         public bool ServiceIn{
@@ -194,8 +193,9 @@ namespace PRISMA.Aspects{
             queuecallaspect.Enqueue(playedRole,serviceDelegate,parameters,result,txID,sameTransaction,txPriority);
 
             // The aspect thread is started lazily by the first enqueued call. After that, it is
-            // only woken from suspension.
-            if(!aspectThread.IsAlive){
+            // only woken while it waits.
+            lock(queuecallaspect){
+            if((aspectThread.ThreadState & ThreadState.Unstarted)!=0){
                 aspectThread.Start();
                 return result;
             }
@@ -204,21 +204,25 @@ namespace PRISMA.Aspects{
                 if(aspectThread.ThreadState==ThreadState.Suspended||aspectThread.ThreadState==ThreadState.SuspendRequested)
 
                     AspectThread.Resume();
+                Monitor.Pulse(queuecallaspect);
+            }
             }
 
             return result;
         }
 
         /// <summary>
-        /// The thread suspends itself when the current state's queue is empty, and EnqueueService
-        /// resumes it. Once finish is set, only the count taken at that moment is drained.
+        /// The thread waits when the current state's queue is empty, and EnqueueService
+        /// wakes it. Once finish is set, only the count taken at that moment is drained.
         /// </summary>
         protected void DequeueMethod(){
             while(!finish) {
                 if(queuecallaspect.Count(stateName)>0) {
                     ProcessEnqueuedService();
                 }
-                else aspectThread.Suspend();
+                else lock(queuecallaspect){
+                    if(queuecallaspect.Count(stateName)==0) Monitor.Wait(queuecallaspect);
+                }
             }
             int c=queuecallaspect.Count(stateName);
             for(int i=0;i<c;i++)
@@ -228,7 +232,8 @@ namespace PRISMA.Aspects{
         private void ProcessEnqueuedService(){
             // The call is only peeked here. Removal happens in the finally block, after it has
             // run.
-            ClassQueueService service=queuecallaspect.Peek(stateName);
+            string queueState=stateName;
+            ClassQueueService service=queuecallaspect.Peek(queueState);
             bool executeSrv=false;
 
             // While a transaction is active, a call from an unrelated transaction stays at the
@@ -278,22 +283,22 @@ namespace PRISMA.Aspects{
                 }catch(Exception e){
 
                     // The exception is handed to the caller first. The log line after it reads
-                    // InnerException, which is only set when DynamicInvoke wraps an exception
-                    // thrown by the target.
+                    // InnerException when DynamicInvoke wrapped an exception thrown by the
+                    // target, and the exception itself otherwise.
                     service.Result.ThrowExceptionToClient(e);
 
                     string mensaje="Error en la ejecución del servicio: "+service.MethodDelegate.Method.Name+
                         " en "+Thread.CurrentThread.Name;
-                    mensaje+= "\nDetalles: "+e.InnerException.Message+" Stack: "+e.InnerException.StackTrace;
+                    mensaje+= "\nDetalles: "+(e.InnerException!=null ? e.InnerException.Message+" Stack: "+e.InnerException.StackTrace : e.Message+" Stack: "+e.StackTrace);
                     middlewareRef.LoggingLayer.AddMessage(mensaje);
                 }finally{
                     // A caller that suspended itself while waiting on this call is resumed here,
                     // whether the call succeeded or failed.
                     if(service.CallThread.ThreadState == ThreadState.Suspended||service.CallThread.ThreadState == ThreadState.SuspendRequested)
                         service.CallThread.Resume();
-                    // A call that runs is removed only from the queue of the current state. Its
-                    // copies in other states are marked served, and those queues skip them lazily.
-                    queuecallaspect.Dequeue(stateName);
+                    // A call that runs is removed only from the queue of the state it was taken
+                    // from. Its copies in other states are marked served, and those queues skip them lazily.
+                    queuecallaspect.Dequeue(queueState);
                 }
             }
         }
