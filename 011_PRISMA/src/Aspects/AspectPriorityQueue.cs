@@ -92,10 +92,12 @@ namespace PRISMA.Aspects{
         private void RemoveAttendedService(string stateName){
             if(((PriorityQueue) priorityQueues[stateName]).Count>0){
                 ClassQueueService service=(ClassQueueService)((PriorityQueue) priorityQueues[stateName]).Peek();
-                // This loop drops served entries from the head. If every entry is served, the Peek
-                // on an empty queue depends on how PriorityQueue handles that case.
+                // This loop drops served entries from the head. If every entry is served, it stops
+                // once the queue is empty.
                 while(service.ServiceState==ClassQueueService.serviceStatus.SERVIDO){
                     ((PriorityQueue) priorityQueues[stateName]).Dequeue();
+                    if(((PriorityQueue) priorityQueues[stateName]).Count==0)
+                        break;
 
                     service=(ClassQueueService)((PriorityQueue) priorityQueues[stateName]).Peek();
                 }
