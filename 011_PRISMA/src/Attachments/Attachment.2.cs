@@ -59,8 +59,10 @@ namespace PRISMA.Attachments {
       hasToFinish = false;
       attachmentThread = Thread.CurrentThread;
       while (!hasToFinish) {
-        if (queue.Count == 0 && !hasToFinish) {
-          attachmentThread.Suspend();
+        lock (this) {
+          while (queue.Count == 0 && !hasToFinish) {
+            Monitor.Wait(this);
+          }
         }
         if (!hasToFinish) {
           MethodToListeners mToL = new MethodToListeners();
@@ -72,11 +74,13 @@ namespace PRISMA.Attachments {
           } catch (System.Net.Sockets.SocketException) {
             mToL.Result.ThrowExceptionToClient(
               new CoupleAttachmentConnectionLostException(parentAttachment.Name));
+            queue.Dequeue();
           } catch (IsMovingComponentException e) {
             timesToTry--;
             if (timesToTry == 0) {
               mToL.Result.ThrowExceptionToClient(e);
               queue.Dequeue();
+              timesToTry = 5;
             } else {
               Thread.Sleep(100);
             }
@@ -87,10 +91,10 @@ namespace PRISMA.Attachments {
     }
     public void Stop() {
       hasToFinish = true;
-      if (attachmentThread.ThreadState.Equals(ThreadState.Suspended)) {
-        attachmentThread.Resume();
+      lock (this) {
+        Monitor.Pulse(this);
       }
-      while (!finished) { Thread.Sleep(25); }
+      while (attachmentThread != null && !finished) { Thread.Sleep(25); }
       component.OutPorts[portName].DettachSubscriber(parentAttachment.Name);
       coupleServer.Stop();
     }
@@ -99,13 +103,14 @@ namespace PRISMA.Attachments {
       coupleServer.Abort();
     }
     public void ResumeAttachmentThread() {
-      if (attachmentThread.ThreadState == ThreadState.Suspended ||
-        attachmentThread.ThreadState == ThreadState.SuspendRequested) {
-        attachmentThread.Resume();
+      lock (this) {
+        Monitor.Pulse(this);
       }
     }
     public void Dispose() {
-      attachmentThread.Abort();
+      if (attachmentThread != null) {
+        attachmentThread.Abort();
+      }
       attachmentThread = null;
       queue = null;
       parentAttachment = null;
