@@ -202,8 +202,9 @@ namespace PRISMA.Bindings {
     [NonSerialized]
     private Thread bindingThread;
     private bool hasToFinish;
-    private bool Finished;
+    private bool Finished = true;
     private int timesToTry;
+    private object signal = new object();
     public ComponentBindingClient(IComponent component, string portName,
       ComponentBinding componentBinding, Type interfaceType) {
       this.component = component;
@@ -227,41 +228,49 @@ namespace PRISMA.Bindings {
     }
     public void Start() {
       Finished = false;
-      queue = component.OutPorts[portName].AttachSubscriber(componentBinding);
-      if (remote == null) {
-        throw new Exception("The SystemBinding reference to Connect to must be instanced before " +
-          "calling this method, with calling \"ConnectToRemoteBinding\" method");
-      }
-      hasToFinish = false;
-      remote.ChangeLocationOfComponentBinding(componentBinding.Name, componentBinding.MyPath);
-      remote.Start(componentBinding.Name);
-      bindingThread = Thread.CurrentThread;
-      while (!hasToFinish) {
-        if (queue.Count == 0 && !hasToFinish) {
-          bindingThread.Suspend();
+      try {
+        queue = component.OutPorts[portName].AttachSubscriber(componentBinding);
+        if (remote == null) {
+          throw new Exception("The SystemBinding reference to Connect to must be instanced before " +
+            "calling this method, with calling \"ConnectToRemoteBinding\" method");
         }
-        if (!hasToFinish) {
-          MethodToListeners mToL = new MethodToListeners();
-          try {
-            mToL = (MethodToListeners)queue.Peek();
-            Process(mToL);
-            queue.Dequeue();
-            timesToTry = 5;
-          } catch (System.Net.Sockets.SocketException) {
-            mToL.Result.ThrowExceptionToClient(
-              new CoupleAttachmentConnectionLostException(componentBinding.Name));
-          } catch (IsMovingComponentException e) {
-            timesToTry--;
-            if (timesToTry == 0) {
-              mToL.Result.ThrowExceptionToClient(e);
+        hasToFinish = false;
+        remote.ChangeLocationOfComponentBinding(componentBinding.Name, componentBinding.MyPath);
+        remote.Start(componentBinding.Name);
+        bindingThread = Thread.CurrentThread;
+        while (!hasToFinish) {
+          lock (signal) {
+            if (queue.Count == 0 && !hasToFinish) {
+              Monitor.Wait(signal);
+            }
+          }
+          if (!hasToFinish) {
+            MethodToListeners mToL = new MethodToListeners();
+            try {
+              mToL = (MethodToListeners)queue.Peek();
+              Process(mToL);
               queue.Dequeue();
-            } else {
-              Thread.Sleep(100);
+              timesToTry = 5;
+            } catch (System.Net.Sockets.SocketException) {
+              mToL.Result.ThrowExceptionToClient(
+                new CoupleAttachmentConnectionLostException(componentBinding.Name));
+              queue.Dequeue();
+              timesToTry = 5;
+            } catch (IsMovingComponentException e) {
+              timesToTry--;
+              if (timesToTry <= 0) {
+                mToL.Result.ThrowExceptionToClient(e);
+                queue.Dequeue();
+                timesToTry = 5;
+              } else {
+                Thread.Sleep(100);
+              }
             }
           }
         }
+      } finally {
+        Finished = true;
       }
-      Finished = true;
     }
     public void Stop() {
       hasToFinish = true;
@@ -275,9 +284,8 @@ namespace PRISMA.Bindings {
       this.remote = remote;
     }
     public void ResumeBindingThread() {
-      if (bindingThread.ThreadState == ThreadState.Suspended ||
-        bindingThread.ThreadState == ThreadState.SuspendRequested) {
-        bindingThread.Resume();
+      lock (signal) {
+        Monitor.Pulse(signal);
       }
     }
     public void Dispose() { }
