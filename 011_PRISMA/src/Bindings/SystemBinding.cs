@@ -529,11 +529,12 @@ namespace PRISMA.Bindings
             if (!found)
                 throw new Exception("There is not a binding in this System that connects to " + inPortName + " port.");
             // Redirect if anywhere 
+            int tries = timesToTry;
             while (cbData.stopped)
             {
-                timesToTry--;
+                tries--;
                 // Reset to 5 so later calls get a full budget.
-                if (timesToTry == 0)
+                if (tries == 0)
                 {
                     timesToTry = 5;
                     asyncResult.ThrowExceptionToClient( new IsMovingComponentException(cbData.componentName));
