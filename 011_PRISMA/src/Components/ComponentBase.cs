@@ -113,8 +113,8 @@ namespace PRISMA.Components
 		private WeavingsCollection weaver;			// weaver container
 
 		/// <summary>
-		/// Set only at the end of Start; Stop spins on it, so Stop never returns if Start was not
-		/// run or left through its outer catch.
+		/// True before any Start, cleared when Start begins and set again when Start ends or fails;
+		/// Stop spins on it.
 		/// </summary>
 		private bool Finished;						// SWITCH which indicates if EXECUTE thread has finished
 
@@ -259,6 +259,7 @@ namespace PRISMA.Components
 			this.middlewareServer = MiddlewareSystem.GetInstance();
 			
 			this.componentQueue = new Queue();
+			this.Finished = true;
 
 			this.secure = true;
 		}	
@@ -309,17 +310,16 @@ namespace PRISMA.Components
 		{
 			IAspect removedAspect = null;
 
-			// The parameter is a System.Type, and the cast to IAspectType requires the passed
-			// object itself to implement it.
-			IAspectType aspectTypeOfRemovedAspect = aspectType as IAspectType;
+			// The parameter is a System.Type, so the type itself must implement IAspectType.
+			bool aspectTypeOfRemovedAspect = typeof(IAspectType).IsAssignableFrom(aspectType);
 			
-			if(aspectTypeOfRemovedAspect == null)
+			if(!aspectTypeOfRemovedAspect)
 				throw new IsNotAnExpectedTypeException(this.GetType().ToString(),name,aspectType.ToString(),typeof(IAspectType).ToString());
 
 			for(int index=0; index<aspectList.Count;index++)
 			{					
 				IAspectType attachedAspect = (IAspectType)aspectList[index];
-				if(attachedAspect.IsSameTypeAs(aspectTypeOfRemovedAspect.AspectType))
+				if(attachedAspect.IsSameTypeAs(aspectType))
 				{
 					// Removing inside the loop is safe only because it breaks right after, so no
 					// index is skipped.
@@ -516,7 +516,10 @@ namespace PRISMA.Components
 						// a previous one has being set the 'isstopping' and 'ismoving' flag to true
 						if (!this.isstopping && !this.ismoving)
 						{
-							serviceNode = (QueueComponent) componentQueue.Dequeue();
+							lock(this)
+							{
+								serviceNode = (QueueComponent) componentQueue.Dequeue();
+							}
 
 							#region PROCESS_INCOMING_SERVICE
 							try
@@ -569,6 +572,7 @@ namespace PRISMA.Components
 					System.Console.WriteLine(ex.InnerException.Message);
 				else
 					System.Console.WriteLine(ex.Message);
+				Finished = true;
 				System.Console.WriteLine(ex.StackTrace);				
 			}						
 		}
@@ -628,8 +632,8 @@ namespace PRISMA.Components
 		public AsyncResult EnqueueService(string playedRole, Delegate aspectDelegate, string txID, Object [] args)
 		{
 			
-			// Locks the component, so concurrent enqueues are serialized with each other, but not
-			// with the Start loop, which locks the queue.
+			// Locks the component, so concurrent enqueues are serialized with each other and with
+			// the dequeue in the Start loop.
 			lock(this)
 			{
 				// if the Execute is on a state of moving or stopping then
@@ -668,10 +672,17 @@ namespace PRISMA.Components
 		/// <returns>true if the component has a DistributionAspect attached, false otherwise</returns>
 		public bool HasDistributionAspect()
 		{
-			if (this.GetAspect(typeof(DistributionAspect))!=null)
-				return true;
-			else 
+			try
+			{
+				if (this.GetAspect(typeof(DistributionAspect))!=null)
+					return true;
+				else 
+					return false;
+			}
+			catch(Exception)
+			{
 				return false;
+			}
 		}
 
 
@@ -697,7 +708,8 @@ namespace PRISMA.Components
 				// Interrupt wakes a sleeping thread and Resume releases a suspended one, so that
 				// Abort can take effect.
 				componentThread.Interrupt();
-				componentThread.Resume();
+				if ((componentThread.ThreadState & System.Threading.ThreadState.Suspended) != 0)
+					componentThread.Resume();
 				componentThread.Abort();
 
 			}
@@ -705,7 +717,8 @@ namespace PRISMA.Components
 			{
 				System.Console.WriteLine(ex.Message);
 				// ResetAbort only has an effect when the current thread is being aborted.
-				Thread.ResetAbort();
+				if ((Thread.CurrentThread.ThreadState & System.Threading.ThreadState.AbortRequested) != 0)
+					Thread.ResetAbort();
 			}
 			catch(Exception ex)
 			{
@@ -719,12 +732,13 @@ namespace PRISMA.Components
 		/// </summary>
 		public virtual void Dispose() 
 		{
-			// The fields are released before the thread is aborted. Dispose from a stopped
-			// component still needs componentThread to be non-null.
+			// The fields are released before the thread is aborted. The thread is aborted only
+			// when Start has captured one.
 			aspectList = null;
 			componentQueue = null;
 
-			componentThread.Abort();		
+			if (componentThread != null)
+				componentThread.Abort();		
 			componentThread = null;
 			
 			inPorts = null;
