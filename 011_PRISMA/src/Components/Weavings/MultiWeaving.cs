@@ -76,8 +76,8 @@ namespace PRISMA.Components.Weavings
 		/// <returns></returns>
 		private AsyncResult DoWeaving(string txID)
 		{
-			// Stays null until the first weaving or original call returns, so an exception before
-			// any call leaves nothing to report the error on.
+			// Stays null until the first weaving or original call returns; an exception before
+			// any call is reported on the caller's result.
 			AsyncResult result = null;
 			object [] args = this.args;
 			WeavingNode nodo = this.node;
@@ -96,6 +96,8 @@ namespace PRISMA.Components.Weavings
 			}
 			catch (Exception e)
 			{
+				if (result == null)
+					result = this.result;
 				result.ThrowExceptionToClient(e);
 			}
 			//establecemos los parámetros y retornamos el resultado.
@@ -191,6 +193,7 @@ namespace PRISMA.Components.Weavings
 							throw new Exception("Critical Error in Threading section");
 						//Si se lanza el weaving instead entonces no se ejecuta el original
 						conditionalExecution = false;
+						break;
 					}
 				//El método original se ejecuta después de haber terminado todos los Instead
 				if (conditionalExecution)
