@@ -155,14 +155,14 @@ namespace PRISMA
 
 			typeBuilder = moduleBuilder.DefineType(delegateName,
 				TypeAttributes.AutoClass | TypeAttributes.AnsiClass | 
-				TypeAttributes.Sealed | TypeAttributes.Public, typeof(Delegate));
+				TypeAttributes.Sealed | TypeAttributes.Public, typeof(MulticastDelegate));
 
 			
 
 			ConstructorBuilder constructorBuilder = typeBuilder.DefineConstructor(
 				MethodAttributes.RTSpecialName | MethodAttributes.HideBySig |
 				MethodAttributes.Public, CallingConventions.Standard, 
-				new Type[] { typeof(object), typeof(int) });
+				new Type[] { typeof(object), typeof(IntPtr) });
 
 			// CodeTypeMask has the same value as Runtime, so the CLR supplies the body, as
 			// delegate members require.
