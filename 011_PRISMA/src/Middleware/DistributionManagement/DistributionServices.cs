@@ -83,7 +83,8 @@ namespace PRISMA.Middleware.DistributionManagement
 			catch (Exception ex)
 			{
 				core.LoggingLayer.AddMessage("Exception moving " + sourceObjectName + " to " + place.uriName + ": " + ex.Message);
-				UnpackMovedSubscribers(subscriberDataTransferList);
+				if (subscriberDataTransferList != null)
+					UnpackMovedSubscribers(subscriberDataTransferList);
 				sourceComponent.Start();
 				sourceComponent.IsMoving = false;
 			}
@@ -127,26 +128,34 @@ namespace PRISMA.Middleware.DistributionManagement
 			ArrayList subscriberDataTransferList = new ArrayList();
 
 			ISubscriberDataTransfer subsDataTransf;
-			foreach (ISubscriber subscriber in subscribers)
+			try
 			{
-				if (subscriber.WasStopped)
+				foreach (ISubscriber subscriber in subscribers)
 				{
-					core.ElementManagementLayer.AddsubscribersInMovement(subscriber.Name, place.uriName);
+					if (subscriber.WasStopped)
+					{
+						core.ElementManagementLayer.AddsubscribersInMovement(subscriber.Name, place.uriName);
+					}
+					else
+					{
+						subscriber.Stop();
+					}
+					subsDataTransf = subscriber.PrepareToMove();
+					subscriberDataTransferList.Add(subsDataTransf);
+					if (subscriber is Attachment)
+					{
+						core.ElementManagementLayer.RemoveLocalAttachment(subscriber.Name);
+					}
+					else
+					{
+						core.ElementManagementLayer.RemoveComponentBinding(subscriber.Name);
+					}
 				}
-				else
-				{
-					subscriber.Stop();
-				}
-				subsDataTransf = subscriber.PrepareToMove();
-				subscriberDataTransferList.Add(subsDataTransf);
-				if (subscriber is Attachment)
-				{
-					core.ElementManagementLayer.RemoveLocalAttachment(subscriber.Name);
-				}
-				else
-				{
-					core.ElementManagementLayer.RemoveComponentBinding(subscriber.Name);
-				}
+			}
+			catch
+			{
+				UnpackMovedSubscribers(subscriberDataTransferList);
+				throw;
 			}
 			return subscriberDataTransferList;
 		}
