@@ -102,7 +102,7 @@ namespace PRISMA.Middleware.ElementManagement
                 foreach (Type pType in pTypes)
                 {
                     if (pType.GetInterface("ISystem") != null || pType.GetInterface("IComponent") != null ||
-                        pType.GetInterface("IComponent") != null)
+                        pType.GetInterface("IConnector") != null)
                     {
                         pComponentType = pType;
                         break;
@@ -311,7 +311,7 @@ namespace PRISMA.Middleware.ElementManagement
 					throw new Exception("Internal error: DNS has not returned a valid URL for " + targetComponentName + " component instance");
 
 				MiddlewareSystem middleware = (MiddlewareSystem)Activator.GetObject(typeof(MiddlewareSystem), Middleware2MiddlewareLayer.GetCompleteURLToMiddleware(URL));
-				return core.ElementManagementLayer.GetInterfaceOwnedByPort(targetComponentName, targetPort);
+				return middleware.ElementManagementLayer.GetInterfaceOwnedByPort(targetComponentName, targetPort);
 			}
 			else
 			{
@@ -389,7 +389,7 @@ namespace PRISMA.Middleware.ElementManagement
             catch (Exception e)
             {
                 core.LoggingLayer.AddMessage("Error on creating Attachments: " + (e.InnerException == null ? e.Message : e.InnerException.Message));
-                return null;
+                throw;
             }
         }
         public void StartAttachment(string attachmentName)
@@ -526,7 +526,10 @@ namespace PRISMA.Middleware.ElementManagement
                     foreach (ListenerPort port in opInternal.SubscribersList)
                     {
                         subscriberName = port.Listener.Name;
-                        subscribers.Add(attachmentList[subscriberName]);
+                        if (Attachment.IsAttachment(subscriberName))
+                            subscribers.Add(attachmentList[subscriberName]);
+                        else
+                            subscribers.Add(componentBindingsList[subscriberName]);
                     }                    
                 }
             }
