@@ -37,7 +37,8 @@ namespace PRISMA.Middleware{
 		
 		public void BankAccountExample(){
 			// Accounting Service
-			Thread.CurrentThread.Name="Middleware's Thread";
+			if (Thread.CurrentThread.Name == null)
+				Thread.CurrentThread.Name="Middleware's Thread";
 			MiddlewareSystem middleware=MiddlewareSystem.GetInstance(); 
 			
 			middleware.ElementManagementLayer.NewComponent(middleware.TypeManagementLayer.GetPRISMAType("AccountSystem"),"AccountSystem1","tcp://localhost",new object[]{});
