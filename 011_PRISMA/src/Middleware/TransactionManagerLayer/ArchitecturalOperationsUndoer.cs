@@ -29,6 +29,10 @@ namespace PRISMA.Middleware.TransactionManagerLayer {
         cp.GenerateInMemory = true;
         cp.ReferencedAssemblies.Add("PRISMA.dll");
         CompilerResults cr = c.CreateCompiler().CompileAssemblyFromSource(cp ,source );
+        if (cr.Errors.HasErrors) {
+            MiddlewareSystem.GetInstance().TransactionMngr.LogMessage("[MWTxMgrLyr] Error reverting architectural operations: source did not compile");
+            return;
+        }
         Type compiledType = cr.CompiledAssembly.GetType("PRISMA.Middleware.TransactionManagerLayer.Undoer");
         MethodInfo methodInfo = compiledType.GetMethod("Undo");
         try {
