@@ -622,8 +622,8 @@ namespace PRISMA.Middleware.TransactionManagerLayer
 				{
 					// Add an architectural operation to the current transaction.
 					// This ID belongs to this worker
-					string opAdd ="MiddlewareSystem.GetInstance().DistributionLayer.Move(new Loc("
-						+ core.MiddlewareURL + "), " + sourceObjectName + ");";
+					string opAdd ="MiddlewareSystem.GetInstance().DistributionLayer.Move(new LOC(\""
+						+ core.MiddlewareURL + "\"), \"" + sourceObjectName + "\");";
 					AddArchitecturalOperation (txID, opAdd);
 				}
 
