@@ -124,7 +124,9 @@ namespace PRISMA{
 		{
 			MethodPriorities m=new MethodPriorities(methodName);
 			int pos=this.methods.IndexOf(m);
-			return ((MethodPriorities)this.methods[this.methods.IndexOf(m)]).IsServiceIn;
+			if (pos<0)
+				return false;
+			return ((MethodPriorities)this.methods[pos]).IsServiceIn;
 
 		}
 		public void AddStatePriority(string methodName, string stateName, int priority)
