@@ -97,6 +97,7 @@ namespace PRISMA
 	/// <summary>
 	/// A FIFO bucket that holds every pending item of one priority value.
 	/// </summary>
+	[ Serializable ]
 	internal class ClassQueueWithName
 	{
 		private int priority;
