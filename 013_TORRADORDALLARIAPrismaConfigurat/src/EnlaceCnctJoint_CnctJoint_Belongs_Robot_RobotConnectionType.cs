@@ -162,8 +162,7 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
 
         #region createConnection
         /// <summary>
-        /// Unlike CanCreateConnection, the source here must be the robot; reversed shapes create
-        /// nothing.
+        /// Like CanCreateConnection, accepts the robot and the joint in either order.
         /// </summary>
         public override void CreateConnection(Shape sourceShape, Shape targetShape)
         {
@@ -178,6 +177,12 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
 
             Robot_Robot origenM = sourceShape.ModelElement as Robot_Robot;
             CnctJoint_CnctJoint destinoM = targetShape.ModelElement as CnctJoint_CnctJoint;
+
+            if (origenM == null || destinoM == null)
+            {
+                origenM = targetShape.ModelElement as Robot_Robot;
+                destinoM = sourceShape.ModelElement as CnctJoint_CnctJoint;
+            }
 
             if (origenM != null && destinoM != null)
             {
