@@ -147,9 +147,14 @@ TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.Sensor_Sensor typedElement = e
 			{
 TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.Robot_Robot sourceInstance = sourceShape.ModelElement as TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.Robot_Robot;
 TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.Sensor_Sensor targetInstance = targetShape.ModelElement as TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.Sensor_Sensor;
+if (sourceInstance == null || targetInstance == null)
+{
+sourceInstance = targetShape.ModelElement as TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.Robot_Robot;
+targetInstance = sourceShape.ModelElement as TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.Sensor_Sensor;
+}
 if (!(sourceInstance == null || targetInstance == null))
 {
-// Assigning Robots creates the link; nothing happens unless the source is a robot and the target a
+// Assigning Robots creates the link; nothing happens unless one shape is a robot and the other a
 // sensor.
 targetInstance.Robots = sourceInstance;
 }
