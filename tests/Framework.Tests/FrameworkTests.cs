@@ -10,7 +10,7 @@ using Xunit;
 
 namespace PRISMA.Tests
 {
-	/// <summary>Job 7: PRISMA-Framework's window and MW console against a running PRISMA-Server.</summary>
+	/// <summary>PRISMA-Framework's window and MW console against a running PRISMA-Server.</summary>
 	public class FrameworkTests
 	{
 		static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory;

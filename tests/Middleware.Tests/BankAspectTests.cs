@@ -12,8 +12,7 @@ using Xunit;
 namespace PRISMA.Tests
 {
 	/// <summary>
-	/// Job 3 and the transactional part of job 5 that the aspect takes: an account of the bank
-	/// example created and started in this process by the middleware, as the server does.
+	/// An account of the bank example created and started in this process by the middleware, as the server does.
 	/// </summary>
 	public class BankAspectTests
 	{

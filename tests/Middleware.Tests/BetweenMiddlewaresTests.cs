@@ -4,7 +4,7 @@ using Xunit;
 namespace PRISMA.Tests
 {
 	/// <summary>
-	/// Services between middlewares (issue 5), each middleware in a network namespace of its own.
+	/// Services between middlewares, each middleware in a network namespace of its own.
 	/// </summary>
 	public class BetweenMiddlewaresTests
 	{

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace PRISMA.Tests
 {
-	/// <summary>Job 6: the middleware's messages reach a subscriber in another process.</summary>
+	/// <summary>The middleware's messages reach a subscriber in another process.</summary>
 	public class LoggingServerTests
 	{
 		[Fact]

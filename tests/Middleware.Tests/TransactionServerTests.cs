@@ -6,7 +6,7 @@ using Xunit;
 
 namespace PRISMA.Tests
 {
-	/// <summary>Job 5: a client drives the server's transaction manager; the server writes its log.</summary>
+	/// <summary>A client drives the server's transaction manager; the server writes its log.</summary>
 	public class TransactionServerTests
 	{
 		[Fact]

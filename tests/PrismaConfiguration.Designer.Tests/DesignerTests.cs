@@ -50,7 +50,7 @@ namespace PrismaConfiguration.Designer.Tests
                 "drop=PrismaConfigurationDiagramCnctJointShape:Wrist");
         }
 
-        // Job 14: Initialize registers the .confprisma editor factory, explorer, toolbox and commands; the factory makes document and view.
+        // Initialize registers the .confprisma editor factory, explorer, toolbox and commands; the factory makes document and view.
         [Fact]
         public void PackageRegistersEditorAndOpensDocument()
         {
@@ -66,7 +66,7 @@ namespace PrismaConfiguration.Designer.Tests
             Assert.IsType<ConfigurationModel>(Assert.IsType<PrismaConfigurationDiagram>(host.View.Diagram).ModelElement);
         }
 
-        // Job 15: robots, actuators, sensors and joints dropped, named by the name rules, and linked by the connection tools.
+        // Robots, actuators, sensors and joints dropped, named by the name rules, and linked by the connection tools.
         [Fact]
         public void ToolboxAndConnectionsBuildConfiguration()
         {
@@ -123,7 +123,7 @@ namespace PrismaConfiguration.Designer.Tests
             Assert.Equal(0, ((CnctJoint_CnctJoint)host.Find("CnctJoint_Elbow")).ArchitecturalElementAtTargetRoleInattActJointActuatorCnctJointClass.Count);
         }
 
-        // Job 17: a template with the configurationmodel directive reads the model through the package's directive processor.
+        // A template with the configurationmodel directive reads the model through the package's directive processor.
         [Fact]
         public void TemplateReadsConfigurationModel()
         {
@@ -135,7 +135,7 @@ namespace PrismaConfiguration.Designer.Tests
                 output.ToString().Replace("\r", ""));
         }
 
-        // Job 16: the validate commands list the joints and sensors left unattached.
+        // The validate commands list the joints and sensors left unattached.
         [Fact]
         public void ValidateCommandsListUnattachedJointsAndSensors()
         {

@@ -55,7 +55,7 @@ namespace PrismaConfiguration.Designer.Tests
             Directory.Delete(project, true);
         }
 
-        // Job 18: PrismaNet starts PRISMA-Server and PRISMA-Framework from the chosen folder and copies ModelTypesExtractor.xml.
+        // PrismaNet starts PRISMA-Server and PRISMA-Framework from the chosen folder and copies ModelTypesExtractor.xml.
         [Fact]
         public void PrismaNetStartsServerAndFrameworkAndCopiesTypes()
         {

@@ -41,7 +41,7 @@ namespace PrismaDSL.Designer.Tests
 
         string[] Codes() { return host.ErrorList.Entries.Select(m => m.Code).ToArray(); }
 
-        // Job 9: Initialize registers the editor factory, tool window and commands; the factory makes document and view.
+        // Initialize registers the editor factory, tool window and commands; the factory makes document and view.
         [Fact]
         public void PackageRegistersEditorAndOpensDocument()
         {
@@ -56,7 +56,7 @@ namespace PrismaDSL.Designer.Tests
             Assert.IsType<ArchitecturalModel>(Assert.IsType<PrismaDSLDiagram>(host.View.Diagram).ModelElement);
         }
 
-        // Job 10: toolbox drops and connections, with services and arguments propagated to the aspect.
+        // Toolbox drops and connections, with services and arguments propagated to the aspect.
         [Fact]
         public void ToolboxAndConnectionsBuildModelWithPropagation()
         {
@@ -138,7 +138,7 @@ namespace PrismaDSL.Designer.Tests
             Assert.Equal("deposit", host.Find("A/deposit").Name);
         }
 
-        // Job 11: the validation commands and validation on load, with their messages.
+        // The validation commands and validation on load, with their messages.
         [Fact]
         public void ValidationCommandsFillErrorList()
         {
@@ -176,7 +176,7 @@ namespace PrismaDSL.Designer.Tests
             Assert.Equal(before, File.ReadAllBytes(file));
         }
 
-        // Job 12: a document saved and loaded again, and the model explorer's tree.
+        // A document saved and loaded again, and the model explorer's tree.
         [Fact]
         public void SavedDocumentLoadsAgainWithExplorerTree()
         {

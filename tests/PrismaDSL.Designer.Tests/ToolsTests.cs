@@ -10,7 +10,7 @@ using Xunit;
 
 namespace PrismaDSL.Designer.Tests
 {
-    /// <summary>Job 13: the directive processor, TextTransformation and the designer's external commands, run by the host example.</summary>
+    /// <summary>The directive processor, TextTransformation and the designer's external commands, run by the host example.</summary>
     public class ToolsTests : IDisposable
     {
         readonly StringWriter output = new StringWriter();
