@@ -116,10 +116,5 @@ namespace Microsoft.VisualStudio.Modeling.Diagnostics
 				if (deserialized != null) deserialized(e);
 			}
 		}
-
-		private static IEnumerable<XmlElement> OfType<T>(this XmlNodeList nodes)
-		{
-			foreach (XmlNode n in nodes) if (n is XmlElement) yield return (XmlElement)n;
-		}
 	}
 }
