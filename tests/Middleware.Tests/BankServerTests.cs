@@ -12,7 +12,7 @@ using Xunit;
 namespace PRISMA.Tests
 {
 	/// <summary>
-	/// Jobs 2 and 4: PRISMA-Server started with its configuration argument loads the bank, and a
+	/// PRISMA-Server started with its configuration argument loads the bank, and a
 	/// client manages its elements over remoting.
 	/// </summary>
 	public class BankServerTests
