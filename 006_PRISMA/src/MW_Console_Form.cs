@@ -193,13 +193,13 @@ namespace PRISMA
         /// </summary>
         private void ShowComponentTree(ref TreeNode node, SortedList components)
         {
-            SortedList komponents;
+            SortedList children;
             TreeNode nuevo;
             foreach (string key in components.GetKeyList())
             {
-                komponents = (SortedList)components[key];
+                children = (SortedList)components[key];
                 nuevo = new TreeNode(key);
-                ShowComponentTree(ref nuevo, komponents);
+                ShowComponentTree(ref nuevo, children);
                 node.Nodes.Add(nuevo);
             }
         }
@@ -223,27 +223,26 @@ namespace PRISMA
             // The form is disabled while the middleware is queried, so the operator cannot change
             // the selection mid-lookup. An exception below leaves the form disabled.
             this.Enabled = false;
-            string spe = sender.ToString();
-            string kk = "";
+            string parentPath = "";
             string ComponentSelect = "";
-            TreeNode k = componentsTree.SelectedNode;
+            TreeNode ancestor = componentsTree.SelectedNode;
             bool first = true;
 
             // This walks to the root, building the dotted path of the ancestors. For example, a
-            // node C under A -> B gives kk = "A.B".
-            while (k.Parent != null)
+            // node C under A -> B gives parentPath = "A.B".
+            while (ancestor.Parent != null)
             {
-                k = k.Parent;
+                ancestor = ancestor.Parent;
                 if (first)
                 {
-                    kk = k.Text;
+                    parentPath = ancestor.Text;
                     first = false;
                 }
                 else
-                    kk = k.Text + "." + kk;
+                    parentPath = ancestor.Text + "." + parentPath;
             }
-            if (kk != "")
-                ComponentSelect = kk + "." + componentsTree.SelectedNode.Text;
+            if (parentPath != "")
+                ComponentSelect = parentPath + "." + componentsTree.SelectedNode.Text;
             else
                 ComponentSelect = componentsTree.SelectedNode.Text;
 
@@ -251,9 +250,9 @@ namespace PRISMA
             if (!console.IsComponent(ComponentSelect))
             {
                 lboxProperties.Items.Clear();
-                componentSelected = kk;
+                componentSelected = parentPath;
                 portSelected = componentsTree.SelectedNode.Text;
-                ShowServices(console.GetServicesComponent(kk, componentsTree.SelectedNode.Text));
+                ShowServices(console.GetServicesComponent(parentPath, componentsTree.SelectedNode.Text));
             }
             //It is a component.
             else

@@ -179,14 +179,14 @@ namespace PRISMA
 			// preselected; all others get a text box whose tooltip shows the expected type.
 			if(type == typeof(LOC))
 			{
-				ComboBox cbBMW = new ComboBox();
-				this.UpdateComboBoxValidMiddlewares(ref cbBMW);
-				cbBMW.Location = new Point(120, Controls.Count * 20 + 10);
-				cbBMW.Width = 200;
-				cbBMW.Name = name;
-				cbBMW.Tag = type;
-				cbBMW.Click += new System.EventHandler(this.comboBoxValidMiddlewares_Click);
-				Controls.Add(cbBMW);
+				ComboBox cbMiddlewares = new ComboBox();
+				this.UpdateComboBoxValidMiddlewares(ref cbMiddlewares);
+				cbMiddlewares.Location = new Point(120, Controls.Count * 20 + 10);
+				cbMiddlewares.Width = 200;
+				cbMiddlewares.Name = name;
+				cbMiddlewares.Tag = type;
+				cbMiddlewares.Click += new System.EventHandler(this.comboBoxValidMiddlewares_Click);
+				Controls.Add(cbMiddlewares);
 			}
 			else
 			{

@@ -71,7 +71,7 @@ namespace PRISMA
 			this.middleware = core;
 			this.myURL = core.getMiddlewareUrl();
 			
-			String dnsLayer = core.DNSLayer.ToString();
+			core.DNSLayer.ToString();
 			
 			#region Logging layer initialization
 			this.eventWrapper = new Middleware.BroadcastEventWrapper();
@@ -435,7 +435,6 @@ namespace PRISMA
 			
 			if(this.pKnownMw.Controls.Count > 0)
 			{
-				int X = this.pKnownMw.Controls[this.pKnownMw.Controls.Count - 1].Location.X;
 				int Y = this.pKnownMw.Controls[this.pKnownMw.Controls.Count - 1].Location.Y;
 			
 				myLabel.Location = new Point(0, Y + 15);
