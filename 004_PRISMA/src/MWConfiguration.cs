@@ -368,32 +368,32 @@ namespace PRISMA
 		{
 			string systemName, systemPort;
 			string componentName, componentPort; 
-			string path1, path2, port1, port2; 
+			string sourceName, targetName, sourcePort, targetPort; 
 
 			foreach (XmlNode XMLBinding in doc.GetElementsByTagName("Binding"))
 			{
 				XmlNode XMLsources = ((XmlElement)XMLBinding).GetElementsByTagName("source")[0];
-				path1 = XMLsources.Attributes["name"].Value;					
-				port1 = XMLsources.Attributes["port"].Value;
+				sourceName = XMLsources.Attributes["name"].Value;					
+				sourcePort = XMLsources.Attributes["port"].Value;
 						
 				XmlNode XMLtargets = ((XmlElement)XMLBinding).GetElementsByTagName("target")[0];
-				path2 = XMLtargets.Attributes["name"].Value;					
-				port2 = XMLtargets.Attributes["port"].Value;
+				targetName = XMLtargets.Attributes["name"].Value;					
+				targetPort = XMLtargets.Attributes["port"].Value;
 				
 				XmlNode XMLsystemsRef = ((XmlElement)XMLBinding).GetElementsByTagName("SystemRef")[0];
 				systemName = XMLsystemsRef.Attributes["name"].Value;
 
-				if (path1==systemName)
+				if (sourceName==systemName)
 				{
-					componentName = path2;
-					systemPort = port2;
-					componentPort = port1;
+					componentName = targetName;
+					systemPort = targetPort;
+					componentPort = sourcePort;
 				}
 				else
 				{
-					componentName = path1;
-					systemPort = port1;
-					componentPort = port2;
+					componentName = sourceName;
+					systemPort = sourcePort;
+					componentPort = targetPort;
 				}
 
 				LoadBinding(systemName, systemPort, componentName, componentPort, "tcp://localhost");

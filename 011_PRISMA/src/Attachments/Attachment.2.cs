@@ -32,11 +32,11 @@ namespace PRISMA.Attachments {
     public void ConnectToCoupleAttachment(AttachmentServer coupleServer) {
       this.coupleServer = coupleServer;
     }
-    public void Process(MethodToListeners queue) {
-      if (validMethods.Contains(queue.ServiceName)) {
+    public void Process(MethodToListeners call) {
+      if (validMethods.Contains(call.ServiceName)) {
         AsyncResult r = coupleServer.RedirectService(
-          queue.ServiceName, queue.TransactionalContextID, queue.Args);
-        queue.Result.SetDerivedParameters(r);
+          call.ServiceName, call.TransactionalContextID, call.Args);
+        call.Result.SetDerivedParameters(r);
       }
     }
     private void ImplementInterface(Type interfaceType) {

@@ -103,22 +103,22 @@ namespace PRISMA.Bindings {
       bool conected = false;
       ISystemBindingServer remote = null;
       int timesToTry = 5;
-      string exception = "";
+      string url = "";
       string prefix = "";
       while (!conected) {
         try {
           if (!systemPath.StartsWith("tcp://")) {
             prefix = "tcp://";
           }
-          exception = prefix + systemPath + ":" +
+          url = prefix + systemPath + ":" +
             Middleware2MiddlewareLayer.serverPort + "/" + systemName +
             "SystemBinding.soap";
           remote = (ISystemBindingServer)
-            Activator.GetObject(typeof(ISystemBindingServer), exception);
+            Activator.GetObject(typeof(ISystemBindingServer), url);
           conected = true;
         } catch {
           if (timesToTry == 0) {
-            throw new Exception("System Binding don't exists in " + exception);
+            throw new Exception("System Binding don't exists in " + url);
           }
           timesToTry--;
           Thread.Sleep(1000);
@@ -289,11 +289,11 @@ namespace PRISMA.Bindings {
       }
     }
     public void Dispose() { }
-    private void Process(MethodToListeners queue) {
-      if (ValidMethods.Contains(queue.ServiceName)) {
+    private void Process(MethodToListeners call) {
+      if (ValidMethods.Contains(call.ServiceName)) {
         AsyncResult r = remote.AddRequest(
-          componentBinding.Name, queue.ServiceName, queue.TransactionalContextID, queue.Args);
-        queue.Result.SetDerivedParameters(r);
+          componentBinding.Name, call.ServiceName, call.TransactionalContextID, call.Args);
+        call.Result.SetDerivedParameters(r);
       }
     }
   }
@@ -383,10 +383,10 @@ namespace PRISMA.Bindings {
     private bool registered;
     public static ComponentBindingServer GetComponentBindingServerProxy(string name,
       string path) {
-      string exception = path + ":" + Middleware2MiddlewareLayer.serverPort + "/" + name +
+      string url = path + ":" + Middleware2MiddlewareLayer.serverPort + "/" + name +
         ".soap";
       return (ComponentBindingServer)
-        Activator.GetObject(typeof(ComponentBindingServer), exception);
+        Activator.GetObject(typeof(ComponentBindingServer), url);
     }
     public ComponentBindingServer(ComponentBinding compBind, string portName) {
       this.parent = compBind;

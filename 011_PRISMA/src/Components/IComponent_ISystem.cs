@@ -40,7 +40,7 @@ namespace PRISMA.Components
 
 		
 		void AddAspect(IAspect p_aspect);
-		void RemoveAspect(System.Type aspect, bool removeWeavings);
+		void RemoveAspect(System.Type aspectType, bool removeWeavings);
 		
 		IAspect GetAspect(System.Type aspectType);
 		IAspect GetAspect(string interfaceName, string subProcess);

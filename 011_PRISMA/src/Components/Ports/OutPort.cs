@@ -38,8 +38,8 @@ namespace PRISMA.Components.Ports
             // A null argument list is treated as zero arguments.
             if (args == null) result = new AsyncResult(0);
             else result = new AsyncResult(args.Length);
-            MethodToListeners cqa = new MethodToListeners(method, args,result,txID);
-            Notify(cqa);
+            MethodToListeners call = new MethodToListeners(method, args,result,txID);
+            Notify(call);
             return result;
         }
 
@@ -50,14 +50,14 @@ namespace PRISMA.Components.Ports
         /// <summary>
         /// Notify a method Call to all suscribers of this port and starts the method.
         /// </summary>
-        /// <param name="cqa">Method Structure</param>
-        public override void Notify (MethodToListeners cqa)
+        /// <param name="call">Method Structure</param>
+        public override void Notify (MethodToListeners call)
 		{
 			// Each listener gets the same MethodToListeners object, so all of them share one
 			// AsyncResult.
 			foreach (ListenerPort listener in subscribersList) 
 			{
-				listener.Queue.Enqueue(cqa);
+				listener.Queue.Enqueue(call);
 				// The request is enqueued before getRequest is called, so the listener finds it
 				// when woken.
 				listener.Listener.getRequest();

@@ -120,8 +120,8 @@ namespace PRISMA.Components.Ports
         /// <summary>
         /// Notify a Method call zo listeners
         /// </summary>
-        /// <param name="cqa">Method call structure</param>
-        public virtual void Notify(MethodToListeners cqa)
+        /// <param name="call">Method call structure</param>
+        public virtual void Notify(MethodToListeners call)
 		{
 		}
         /// <summary>
@@ -286,7 +286,7 @@ namespace PRISMA.Components.Ports
                     if (method.methodName == serviceName)
                     {
                         found = true;
-                        methodDelegate = (Delegate)method.methodDelegate;
+                        methodDelegate = method.methodDelegate;
                         break;
                     }
 

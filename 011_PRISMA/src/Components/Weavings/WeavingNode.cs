@@ -156,8 +156,8 @@ namespace PRISMA.Components.Weavings
 		/// Elimina de la lista indicada el método con el nombre pasado por parámetro.
 		/// </summary>
 		/// <param name="weavingType">Lista a mofidicar (after, before, instead)</param>
-		/// <param name="methodDelegate">Nombre (único) del weaving</param>
-		public void RemoveDelegate(WeavingType weavingType, string methodDelegate)
+		/// <param name="weavingName">Nombre (único) del weaving</param>
+		public void RemoveDelegate(WeavingType weavingType, string weavingName)
 		{
 			ArrayList weavingList = null;
 
@@ -186,13 +186,13 @@ namespace PRISMA.Components.Weavings
 			// Removes only the first entry with that method name.
 			int i = 0;
 			for(; i < weavingList.Count; i++)
-				if(((WeavingMethod) weavingList[i]).MethodName == methodDelegate)
+				if(((WeavingMethod) weavingList[i]).MethodName == weavingName)
 				{
 					weavingList.RemoveAt(i);
 					break;
 				}
 			if(i > weavingList.Count)
-				throw new Exception("There aren't any weaving named " + methodDelegate + " " + weavingType.ToString() + " calling " + this.methodName + " method");
+				throw new Exception("There aren't any weaving named " + weavingName + " " + weavingType.ToString() + " calling " + this.methodName + " method");
 
 			//Si no quedan elementos bajo la lista de weavings en cuestión, Liberamos esta
 			switch (weavingType.intValue)

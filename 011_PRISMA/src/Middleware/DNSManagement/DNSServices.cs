@@ -48,7 +48,7 @@ namespace PRISMA.Middleware.DNSManagement
 			bool knowStatusMW = true;
 			bool hasComponent = false;
 
-			string hasComponentMW = "";
+			string componentMiddlewareURL = "";
             //verifica se a componente que desejamos a localizacão esta presente nesta MW
 			if (!core.ElementManagementLayer.HasComponent(componentName))
 			{
@@ -57,10 +57,10 @@ namespace PRISMA.Middleware.DNSManagement
                 //..ignorar a MW do cache no processo, para evitar verificar novamente na MW do cache
 				if (cacheTable.ContainsKey(componentName))
 				{
-					hasComponentMW = (string)cacheTable[componentName];
+					componentMiddlewareURL = (string)cacheTable[componentName];
 					knowStatusMW = true;
 					//verifica se a componentea desejada ainda existe na MW do cache, seta to para verdadeiro para nao verificar novamente
-	                if(Middleware2MiddlewareLayer.GetConnectionToMiddleware(hasComponentMW).DNSLayer.HasComponent(componentName))
+	                if(Middleware2MiddlewareLayer.GetConnectionToMiddleware(componentMiddlewareURL).DNSLayer.HasComponent(componentName))
 					    hasComponent = true;
 				}
 				if (!hasComponent)
@@ -71,19 +71,19 @@ namespace PRISMA.Middleware.DNSManagement
 					ArrayList knownMW = core.MWListManagement.KnownMiddlewaresList;
 					knownMW.Remove(core.MiddlewareURL);
 					if (knowStatusMW)
-						knownMW.Remove(hasComponentMW);
+						knownMW.Remove(componentMiddlewareURL);
 					
 					//se a MW de cache nao foi encontrada, resetamos esta variavel para nao tentar o mesmo processo novamente na mw de cache
-					hasComponentMW = "";
+					componentMiddlewareURL = "";
 					
                     //percorremos a lista de MW para achar a localização procurada da componente
 					foreach (string location in knownMW)
 					{
 						if (Middleware2MiddlewareLayer.GetConnectionToMiddleware(location).DNSLayer.HasComponent(componentName))
 						{
-							hasComponentMW = location;
+							componentMiddlewareURL = location;
 						    hasComponent = true;
-						    cacheTable[componentName] = hasComponentMW;
+						    cacheTable[componentName] = componentMiddlewareURL;
 						    break;
 						}
 					}
@@ -92,7 +92,7 @@ namespace PRISMA.Middleware.DNSManagement
             //caso a componente esteja na MW que pedimos a procura, retornamos a String indicando este MW 
             //..nao precisamos verificar MW, pois recebemos a informação desta MW mesmo
 			else
-				hasComponentMW = core.MiddlewareURL.Replace("tcp://", "");
+				componentMiddlewareURL = core.MiddlewareURL.Replace("tcp://", "");
 		
 			//remove the unsuccessful searches of cache table
 			if (!(hasComponent))
@@ -100,7 +100,7 @@ namespace PRISMA.Middleware.DNSManagement
 				if (knowStatusMW)
 					cacheTable.Remove(componentName);
 			}
-			return hasComponentMW;
+			return componentMiddlewareURL;
 		}
 
 		public Middleware2MiddlewareLayer GetMiddleware2MiddlewareLayer(string url)

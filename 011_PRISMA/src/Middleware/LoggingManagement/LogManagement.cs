@@ -11,17 +11,17 @@ namespace PRISMA.Middleware.LoggingManagement
 		{
 
 		}
-		private PRISMAEventHandler broad;
+		private PRISMAEventHandler messageArrived;
 		public void AddMessage(string text)
 		{
 			if (DEBUG) {
 				Console.WriteLine("[LOG] " + text);
 				try
 				{
-					if (broad != null)
+					if (messageArrived != null)
 					{
 						string[] args = {text};
-						broad(args);
+						messageArrived(args);
 					}
 				}
 				catch(Exception e)
@@ -34,9 +34,9 @@ namespace PRISMA.Middleware.LoggingManagement
 		public event PRISMAEventHandler MessageArrived
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { broad+=value; }
+			add { messageArrived+=value; }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { broad-=value; }
+			remove { messageArrived-=value; }
 		}
 
 	}

@@ -64,18 +64,18 @@ namespace PRISMA.Middleware.TransactionManagerLayer
 				return (new string [0]);
 
 			ArrayList returnedArray = new ArrayList ();
-			OperationLogItem oli, oli1;
-			bool finish = true;
-			while (HasOperationsLeft && finish != false)
+			OperationLogItem popped, next;
+			bool sameBlock = true;
+			while (HasOperationsLeft && sameBlock != false)
 			{
-				oli = (OperationLogItem) operations.Pop ();
-				returnedArray.Add (oli);
+				popped = (OperationLogItem) operations.Pop ();
+				returnedArray.Add (popped);
 				if (HasOperationsLeft)
 				{
-					oli1 = (OperationLogItem) operations.Peek ();
-					finish = SameBlockOperations (oli,oli1);
+					next = (OperationLogItem) operations.Peek ();
+					sameBlock = SameBlockOperations (popped,next);
 				}
-				lastBlockRetirevedPrevLSN = oli.PrevLSN;
+				lastBlockRetirevedPrevLSN = popped.PrevLSN;
 			}
 
 			string[] operationsString = new string [returnedArray.Count];

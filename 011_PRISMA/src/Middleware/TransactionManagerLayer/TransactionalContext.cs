@@ -170,10 +170,10 @@ namespace PRISMA.Middleware.TransactionManagerLayer{
     /// </returns>
     static public int GetSequenceNumberFromID(string ID) {
         if (ID.Length <= 0) return -1;
-        int intOrgSeqNumber = 0;
+        int seqNumberLength = 0;
         char[] chArr = ID.ToCharArray();
-        for (; intOrgSeqNumber < chArr.Length && chArr[intOrgSeqNumber] != '{'; intOrgSeqNumber++) ;
-        int seqNumber = Int32.Parse(ID.Substring(0, intOrgSeqNumber));
+        for (; seqNumberLength < chArr.Length && chArr[seqNumberLength] != '{'; seqNumberLength++) ;
+        int seqNumber = Int32.Parse(ID.Substring(0, seqNumberLength));
         return seqNumber;
     }
 

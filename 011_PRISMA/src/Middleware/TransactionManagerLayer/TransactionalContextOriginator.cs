@@ -74,13 +74,13 @@ namespace PRISMA.Middleware.TransactionManagerLayer
       // PROPAGATE ACTIONS TO SUBTRANSACTIONS
       if(this.state == States.Rollbacked){
           for (int i = kidTransactions.Count - 1; i >= 0; i--) { 
-               string str  = (string)kidTransactions[i];
-               string mUrl = TransactionalContext.GetURLFromID(str);
+               string kidID  = (string)kidTransactions[i];
+               string mUrl = TransactionalContext.GetURLFromID(kidID);
                if(mUrl == MiddlewareSystem.GetInstance().MiddlewareURL )
-                  MiddlewareSystem.GetInstance().TransactionMngr.RollBack(str);
+                  MiddlewareSystem.GetInstance().TransactionMngr.RollBack(kidID);
                else{
                  Middleware2MiddlewareLayer middleware = Middleware2MiddlewareLayer.GetConnectionToMiddleware(mUrl);
-                 middleware.TransactionMgr.RollBack(str);
+                 middleware.TransactionMgr.RollBack(kidID);
                }
          }
       }
@@ -117,13 +117,13 @@ namespace PRISMA.Middleware.TransactionManagerLayer
       if(this.state == States.Committed){
 
           for (int i = kidTransactions.Count - 1; i >= 0; i--) { 
-               string str  = (string)kidTransactions[i];
-               string mUrl = TransactionalContext.GetURLFromID(str);
+               string kidID  = (string)kidTransactions[i];
+               string mUrl = TransactionalContext.GetURLFromID(kidID);
                if(mUrl == MiddlewareSystem.GetInstance().MiddlewareURL )
-                  MiddlewareSystem.GetInstance().TransactionMngr.Commit(str);
+                  MiddlewareSystem.GetInstance().TransactionMngr.Commit(kidID);
                else{
                  Middleware2MiddlewareLayer middleware = Middleware2MiddlewareLayer.GetConnectionToMiddleware(mUrl);
-                 middleware.TransactionMgr.Commit(str);
+                 middleware.TransactionMgr.Commit(kidID);
                }
           }
       }

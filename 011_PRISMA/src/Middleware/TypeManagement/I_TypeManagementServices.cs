@@ -13,7 +13,7 @@ namespace PRISMA.Middleware.TypeManagement
 		/// The assembly's bytes come back through the out parameter, separately from the int
 		/// result.
 		/// </summary>
-		int TransferAssembly(string assemblyString,out byte[] fileStream);
+		int TransferAssembly(string assemblyString,out byte[] assemblyBytes);
 		bool HasAssemblyWithThisType(string type,out string assemblyString);
 		/// <summary>
 		/// Obtains the assembly from the middleware at remoteURL.

@@ -136,13 +136,13 @@ namespace PRISMA.Middleware.TypeManagement
 		/// <param name="remoteURL">The URL of the Middleware that has that .</param>
 		private void GetLocationOfType(string type, out string assemblyString, out string remoteURL)
 		{
-			string auxAssemblyString = null;
-			string auxRemoteURL = null;
+			string newestAssemblyString = null;
+			string newestRemoteURL = null;
 			bool remoteTypeFound = false;
 			
 			// Obtains the entire list of known middlewares from MWListManagement
-			Version version1, version2;
-			version2 = new Version (0, 0, 0, 0);
+			Version candidateVersion, newestVersion;
+			newestVersion = new Version (0, 0, 0, 0);
 			Regex regex = new Regex(@"(?<Name>[\w.]+),\sVersion=(?<Version>[\w.]+)",
 				RegexOptions.IgnoreCase);
 			foreach (string middleware in core.MWListManagement.KnownMiddlewaresList)
@@ -158,21 +158,21 @@ namespace PRISMA.Middleware.TypeManagement
 					remoteTypeFound = true;
 					// The version of the assembly is retrieved.
 					string assemblyVersion = regex.Match(assemblyString).Groups["Version"].Value;
-					version1 = new Version (assemblyVersion);
+					candidateVersion = new Version (assemblyVersion);
 					// The version is compared with the maximum one.
-					if (version1 >= version2)
+					if (candidateVersion >= newestVersion)
 					{
-						version2 = version1;
-						auxRemoteURL = middleware;
-						auxAssemblyString = assemblyString;
+						newestVersion = candidateVersion;
+						newestRemoteURL = middleware;
+						newestAssemblyString = assemblyString;
 					}
 				}
 			}
 			if (!remoteTypeFound)
 				throw new Exception ("\"" + type + "\" type has not been found in any middleware");
 			
-			assemblyString = auxAssemblyString;
-			remoteURL = auxRemoteURL;
+			assemblyString = newestAssemblyString;
+			remoteURL = newestRemoteURL;
 		}
 		
 		/// <summary>
@@ -185,9 +185,9 @@ namespace PRISMA.Middleware.TypeManagement
 			// Here we start the comunication to the other middleware.
 			Middleware2MiddlewareLayer mw =
 				Middleware2MiddlewareLayer.GetConnectionToMiddleware(remoteURL);
-			byte [] fileStream;
+			byte [] assemblyBytes;
 			// Calls the remote method to retrieve the assembly file.
-			int total = mw.TypeManagementLayer.TransferAssembly(assemblyString, out fileStream);
+			int total = mw.TypeManagementLayer.TransferAssembly(assemblyString, out assemblyBytes);
 
             // Assembly name. It sets the path just in the place where the assembly will be stored.
             Regex regex = new Regex(@"(?<Name>[\w.]+),\sVersion=(?<Version>[\w.]+)",
@@ -198,7 +198,7 @@ namespace PRISMA.Middleware.TypeManagement
 			// We have the assembly in bytes now. Now we have to create a valid assembly.
 			FileStream downloadedAssemblyFile = new FileStream(transferedAssemblyFile,
 				FileMode.Create, FileAccess.Write, FileShare.None);
-			downloadedAssemblyFile.Write(fileStream, 0, total);
+			downloadedAssemblyFile.Write(assemblyBytes, 0, total);
 			downloadedAssemblyFile.Close();
 			// At this time there is a valid assembly that can be used to load MOBJ.
             return Assembly.LoadFrom(transferedAssemblyFile);
@@ -229,8 +229,8 @@ namespace PRISMA.Middleware.TypeManagement
 		/// Transfers an assembly in the form that .NET understands.
 		/// </summary>
 		/// <param name="assemblyString">The assembly to be retrieved.</param>
-		/// <param name="fileStream">The assembly in .NET format.</param>
-		public int TransferAssembly(string assemblyString, out byte[] fileStream)
+		/// <param name="assemblyBytes">The assembly in .NET format.</param>
+		public int TransferAssembly(string assemblyString, out byte[] assemblyBytes)
 		{
 			// Obtains the assembly
 			string assemblyFile = Assembly.Load(assemblyString).Location;
@@ -241,11 +241,11 @@ namespace PRISMA.Middleware.TypeManagement
 			long fileSize = fsFile.Length;
 			
 			// The total of bytes to be copied.
-			fileStream = new byte [fileSize];
+			assemblyBytes = new byte [fileSize];
 			
 			// When total = 0, we copied all the bytes.
 			// read = total of bytes read 
-			int total = fsFile.Read(fileStream, 0, int.Parse(fsFile.Length.ToString()));
+			int total = fsFile.Read(assemblyBytes, 0, int.Parse(fsFile.Length.ToString()));
 			
 			// Closes the output file
 			fsFile.Close();
