@@ -55,7 +55,7 @@ namespace PRISMA
 
 				if (args.Length > 0)
 				{
-					MWConfiguration loadConf = new MWConfiguration(Coreserver);
+					new MWConfiguration(Coreserver);
 				}
 
 				Console.WriteLine("PRISMA Middleware is running now in this system...");

@@ -272,7 +272,6 @@ namespace PRISMA.Aspects{
                 try{
                     //In order to use out services I need to know what playedRole is calling them
                     this.playedRole=service.PlayedRole;
-                    string methodName=service.MethodDelegate.Method.Name;
 
                     //Todo aspecto asume que está en el dominio
                     serviceIn = true;
@@ -388,11 +387,11 @@ namespace PRISMA.Aspects{
         public AspectMemento GetAspectMemento(string ID){
             //Get the active TXID from the State Protocol
             string parentID=aspectStateCareTaker.ActiveTransaction;
-            AspectMemento aspect=new AspectMemento(ID,parentID);
+            AspectMemento memento=new AspectMemento(ID,parentID);
             // Only the non-public instance fields declared on the concrete type are captured.
             // Fields inherited from AspectBase are not part of the snapshot.
-            aspect.SetState(this.GetType().GetFields(BindingFlags.NonPublic|BindingFlags.Instance|BindingFlags.DeclaredOnly),this);
-            return aspect;
+            memento.SetState(this.GetType().GetFields(BindingFlags.NonPublic|BindingFlags.Instance|BindingFlags.DeclaredOnly),this);
+            return memento;
         }
 
         /// <summary>
@@ -404,8 +403,8 @@ namespace PRISMA.Aspects{
             // The state array holds name, type and value triples, so Length / 3 gives the number
             // of fields. For example, 4 fields give Length 12 and loop 4 times.
             for (int tuple=0;tuple < (state.Length / 3);tuple++){
-                Object _field=this.GetType().GetField((string)state[tuple,0],BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-                ((FieldInfo)_field).SetValue(this, Convert.ChangeType(state[tuple,2],(Type)state[tuple,1]));
+                FieldInfo field=this.GetType().GetField((string)state[tuple,0],BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                field.SetValue(this, Convert.ChangeType(state[tuple,2],(Type)state[tuple,1]));
             }
         }
 

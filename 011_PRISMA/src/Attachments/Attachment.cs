@@ -295,10 +295,9 @@ namespace PRISMA.Attachments{
         		asrv.UnregisterServer();
         	}
         	try{
-				bool live=asrv.IsLive();
+				asrv.IsLive();
         		asrv.ChangeLocationOfMyCouple(this.myPath);
-			}catch(Exception e){
-				string mensaje=e.Message;
+			}catch(Exception){
 			}
 		} 
         #endregion

@@ -190,7 +190,7 @@ namespace PRISMA.Bindings
 
             // The system port's interface is passed on so the component side can bind a matching
             // interface.
-            string interfaceName = ((PRISMA.Components.ISystem) system).OutPorts[systemPortName].InterfaceName;
+            string interfaceName = system.OutPorts[systemPortName].InterfaceName;
             string middlewarePath = middleware.MiddlewareURL;
 
             ComponentBindingServer componentBinding;

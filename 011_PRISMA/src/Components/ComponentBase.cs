@@ -311,9 +311,9 @@ namespace PRISMA.Components
 			IAspect removedAspect = null;
 
 			// The parameter is a System.Type, so the type itself must implement IAspectType.
-			bool aspectTypeOfRemovedAspect = typeof(IAspectType).IsAssignableFrom(aspectType);
+			bool implementsIAspectType = typeof(IAspectType).IsAssignableFrom(aspectType);
 			
-			if(!aspectTypeOfRemovedAspect)
+			if(!implementsIAspectType)
 				throw new IsNotAnExpectedTypeException(this.GetType().ToString(),name,aspectType.ToString(),typeof(IAspectType).ToString());
 
 			for(int index=0; index<aspectList.Count;index++)
@@ -598,7 +598,7 @@ namespace PRISMA.Components
 		{
 			AsyncResult results=null;
 
-			IAspect method;
+			IAspect aspect;
 			object[] parameters = serviceNode.Parameters;
 			string methodName = serviceNode.MethodName;
 			string playedRoleName = serviceNode.PlayedRole;
@@ -608,14 +608,14 @@ namespace PRISMA.Components
 			if(serviceNode.MethodDelegate!=null)
 			{
 				// Invokes the aspect that implements the Service method
-				method = (AspectBase)serviceNode.MethodDelegate.Target;
+				aspect = (AspectBase)serviceNode.MethodDelegate.Target;
 
 				// Unwoven methods go straight to the aspect's own queue; woven ones run through
 				// the weaver, which chains the aspects.
-				if(this.weaver.IsWeaved(method, methodName)==false)
-					results = method.EnqueueService(playedRoleName, serviceNode.MethodDelegate, txID, parameters);			
+				if(this.weaver.IsWeaved(aspect, methodName)==false)
+					results = aspect.EnqueueService(playedRoleName, serviceNode.MethodDelegate, txID, parameters);			
 				else
-					results = weaver.DoWeaving(method, methodName, parameters, playedRoleName, txID);
+					results = weaver.DoWeaving(aspect, methodName, parameters, playedRoleName, txID);
 			}
 
 		

@@ -262,11 +262,11 @@ namespace PRISMA.Components
 
 			
 			// Name of the complementary attachment
-			string Name1, Name2;
-			Attachment.Get2PartsOfName(attachmentName, out Name1, out Name2);
+			string firstPart, secondPart;
+			Attachment.Get2PartsOfName(attachmentName, out firstPart, out secondPart);
 			// The complementary name is built by swapping the two name parts; removing either side
 			// also removes the other.
-			attachmentName = "Attachment" + Name2 + Name1;
+			attachmentName = "Attachment" + secondPart + firstPart;
 
 			bExists = false;
 			foreach (string actAttName in attachmentsList)
@@ -424,7 +424,7 @@ namespace PRISMA.Components
 				// Attachments are stopped after the components and connectors, in the reverse
 				// order of Start.
 				foreach (string actAtt in attachmentsList)
-					((Attachment)middlewareServer.ElementManagementLayer.GetAttachment(actAtt)).Stop();
+					middlewareServer.ElementManagementLayer.GetAttachment(actAtt).Stop();
 			}
 			
 			bindingsManager.Stop();
@@ -497,7 +497,7 @@ namespace PRISMA.Components
 			{
 				// Dispose attachments
 				foreach (string actAtt in attachmentsList)
-					((Attachment) middlewareServer.ElementManagementLayer.GetAttachment(actAtt)).Dispose();
+					middlewareServer.ElementManagementLayer.GetAttachment(actAtt).Dispose();
 				
 				// Connectors are disposed directly while components are removed through the
 				// middleware without a further dispose.

@@ -192,7 +192,7 @@ namespace PRISMA.Components.Weavings
 		{
 			if(functions != null)
 				args = functions.ApplyTransformationFunctions(args, sourceArgs);
-			return ((IAspect)((IAspect)methodDelegate.Target)).EnqueueService("", methodDelegate, txID, args);
+			return ((IAspect)methodDelegate.Target).EnqueueService("", methodDelegate, txID, args);
 		}
 	}
 	#endregion

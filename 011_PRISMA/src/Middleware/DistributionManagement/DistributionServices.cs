@@ -67,7 +67,7 @@ namespace PRISMA.Middleware.DistributionManagement
 			}
 			sourceComponent.IsMoving = true;
 
-			ArrayList subscribers = new ArrayList();
+			ArrayList subscribers;
 			core.ElementManagementLayer.GetPortSubscribers(sourceComponent, out subscribers);
 			sourceComponent.Stop();
 			try

@@ -201,7 +201,6 @@ namespace PRISMA.Middleware.ElementManagement
 		}
 		public void AddComponent(IComponent component)
 		{
-			string componentName=component.componentName;
 			componentList.Add(component);
 			component.MiddlewareServer=core;
 		}
@@ -687,17 +686,17 @@ namespace PRISMA.Middleware.ElementManagement
 		}
 		public ArrayList GetComponentsName()
 		{			
-			ArrayList componentList=new ArrayList();
-			GetInternalComponentsName(ref componentList);
+			ArrayList componentNames=new ArrayList();
+			GetInternalComponentsName(ref componentNames);
 			ArrayList knowMiddlewares=core.MWListManagement.KnownMiddlewaresList;
 			if (knowMiddlewares.Contains(core.MiddlewareURL))
 				knowMiddlewares.Remove(core.MiddlewareURL);
 			foreach(string middleware in knowMiddlewares)	
 			{
 				Middleware2MiddlewareLayer m2m=Middleware2MiddlewareLayer.GetConnectionToMiddleware(middleware);
-				m2m.ElementManagementLayer.GetInternalComponentsName(ref componentList);
+				m2m.ElementManagementLayer.GetInternalComponentsName(ref componentNames);
 			}
-			return componentList;
+			return componentNames;
 		}
 		private void GetInportsComponent(string componentName, ref ArrayList components)
 		{

@@ -122,7 +122,7 @@ namespace PRISMA.Middleware.MiddlewaresListManagement {
                     middleware.MWListManagement.AddMiddlewares(addedUrls);
                 }
             }
-            catch (Exception ex) { string s =  ex.Message; }
+            catch (Exception) { }
         }
         addedUrls.Clear();       
         
@@ -136,10 +136,10 @@ namespace PRISMA.Middleware.MiddlewaresListManagement {
 	/// </summary>
     private void BroadcastDeletedUrlList() {
         SortedList tmp = (SortedList)middlewaresList.Clone();
-        foreach (LOC posibleMWTODelete in tmp.Keys) {
+        foreach (LOC knownMiddleware in tmp.Keys) {
             try {
-                if (!posibleMWTODelete.Equals(mwURL)) {
-                    Middleware2MiddlewareLayer middleware = Middleware2MiddlewareLayer.GetConnectionToMiddleware(posibleMWTODelete.uriName);
+                if (!knownMiddleware.Equals(mwURL)) {
+                    Middleware2MiddlewareLayer middleware = Middleware2MiddlewareLayer.GetConnectionToMiddleware(knownMiddleware.uriName);
                     middleware.MWListManagement.DeleteMiddlewares(deletedUrls);
                 }
             }
@@ -155,12 +155,12 @@ namespace PRISMA.Middleware.MiddlewaresListManagement {
 	/// </summary>
     private void NotifyLeadership() {
         SortedList tmp = (SortedList)middlewaresList.Clone();
-        foreach (LOC posibleMWTODelete in tmp.Keys) {
+        foreach (LOC knownMiddleware in tmp.Keys) {
             try {
-                if (!posibleMWTODelete.Equals(mwURL))
-                    NotifyLeadership(posibleMWTODelete);
+                if (!knownMiddleware.Equals(mwURL))
+                    NotifyLeadership(knownMiddleware);
             }
-            catch (System.Net.Sockets.SocketException) { deletedUrls.Add(posibleMWTODelete); }//no es un error, sino un middleware que se ha caido. 
+            catch (System.Net.Sockets.SocketException) { deletedUrls.Add(knownMiddleware); }//no es un error, sino un middleware que se ha caido. 
             catch (Exception ex) { throw ex; }
         }
     }
@@ -279,7 +279,7 @@ namespace PRISMA.Middleware.MiddlewaresListManagement {
     ///</summary>
     public void AddMiddlewareURL(string middlewareURL) {
       if (IsLeader()) {
-         IPHostEntry host = Dns.Resolve(GetWellFormedURLFrom(middlewareURL));
+         Dns.Resolve(GetWellFormedURLFrom(middlewareURL));
          int timetowait = 1000;
          if(!isRunningPRISMAMiddleware(middlewareURL,timetowait)) throw new Exception("There is not a PRISMA Middleware running in that URL");
          LOC tmp = new LOC(middlewareURL);
@@ -469,7 +469,7 @@ namespace PRISMA.Middleware.MiddlewaresListManagement {
     public ArrayList ReadMWFile(string path){
       FileStream fs = null;
       XmlTextReader r = null;
-      ArrayList middlewaresList = new ArrayList();
+      ArrayList urls = new ArrayList();
       
       try{
         fs = new FileStream(path, FileMode.Open);
@@ -484,7 +484,7 @@ namespace PRISMA.Middleware.MiddlewaresListManagement {
             {
               try{
                 //only read middleware names, not activities.
-                middlewaresList.Add(r.ReadString());                
+                urls.Add(r.ReadString());                
               }catch(XmlException e)
               {
                 MiddlewareSystem.GetInstance().LoggingLayer.AddMessage("XML wrongly formatted in " + path + ".\n" + e.Message);
@@ -511,7 +511,7 @@ namespace PRISMA.Middleware.MiddlewaresListManagement {
         if(r!=null)
           r.Close();
       }
-	  return middlewaresList;		
+	  return urls;		
     }
 
     public void WriteMWFile(){
