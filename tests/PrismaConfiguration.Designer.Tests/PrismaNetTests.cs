@@ -61,8 +61,8 @@ namespace PrismaConfiguration.Designer.Tests
         {
             string root = Root(), config = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).Parent.Name;
             string prismaNet = Path.Combine(project, "Debugging", "PRISMANET"), run = Path.Combine(project, "Designer", "bin", "Debug");
-            CopyTree(Path.Combine(root, "004_PRISMA", "bin", config, "net48"), prismaNet);
-            CopyTree(Path.Combine(root, "006_PRISMA", "bin", config, "net48"), prismaNet);
+            CopyTree(Path.Combine(root, "PRISMA-Server", "bin", config, "net48"), prismaNet);
+            CopyTree(Path.Combine(root, "PRISMA-Framework", "bin", config, "net48"), prismaNet);
             // Started by a Windows path, a program's base folder under Mono is the current folder.
             CopyTree(prismaNet, run);
             Directory.Delete(Path.Combine(run, "data"), true);
@@ -73,7 +73,7 @@ namespace PrismaConfiguration.Designer.Tests
             Directory.CreateDirectory(Path.Combine(project, "Designer", "PRISMANET", "Data"));
             Directory.CreateDirectory(Path.Combine(project, "Designer", "ConfigurationPersistence"));
             string types = Path.Combine(project, "Designer", "ConfigurationPersistence", "ModelTypesExtractor.xml");
-            File.Copy(Path.Combine(root, "004_PRISMA", "data", "ModelTypesExtractor.xml"), types);
+            File.Copy(Path.Combine(root, "PRISMA-Server", "data", "ModelTypesExtractor.xml"), types);
 
             string bin = AppDomain.CurrentDomain.BaseDirectory;
             ProcessStartInfo info = new ProcessStartInfo("mono", string.Join(" ", Path.Combine(bin, "VsHost.exe"),
