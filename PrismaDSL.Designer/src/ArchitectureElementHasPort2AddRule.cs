@@ -45,7 +45,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer  {
 				// If the new port has no shape yet, nothing is moved and no message is shown.
 				if (pShapes.Count > 0)
 				{
-					PortShape ps = pShapes[0] as PortShape;
+					PortShape newPortShape = pShapes[0] as PortShape;
 							
 					// Only bare ports are placed: a port already tied to an interface or playing a
 					// role keeps the place it was given.
@@ -58,13 +58,13 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer  {
 						// bottom corners (6, 7), top middle (8, 9), bottom middle (10, 11). The
 						// new port is moved once per port, so it ends at the last slot that was
 						// not rolled back.
-						foreach (Port id in c.Ports)
+						foreach (Port existingPort in c.Ports)
 						{
 							// Ports that have no shape are skipped and do not use up a slot.
-							ArrayList pS = id.AssociatedPresentationElements;
-							if (pS.Count > 0)
+							ArrayList existingPortShapes = existingPort.AssociatedPresentationElements;
+							if (existingPortShapes.Count > 0)
 							{
-								PortShape pS2 = pS[0] as PortShape;
+								PortShape existingPortShape = existingPortShapes[0] as PortShape;
 								switch (k)
 								{
 									case 0:	
@@ -74,18 +74,18 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer  {
 										// port 0.2 square. The slot is X = 2 - 0.2 = 1.8, just
 										// outside the left edge, and Y = 1 + 2 - 0.2 - 0.15 =
 										// 2.65, near the bottom.
-										SizeD move = new SizeD(ps.AbsoluteBounds.X -  (cs.AbsoluteBounds.X - ps.AbsoluteBounds.Width), ps.AbsoluteBounds.Y - (cs.AbsoluteBounds.Location.Y + cs.AbsoluteBounds.Height - ps.AbsoluteBounds.Height - 0.15));
-										ps.Location -= move;
+										SizeD move = new SizeD(newPortShape.AbsoluteBounds.X -  (cs.AbsoluteBounds.X - newPortShape.AbsoluteBounds.Width), newPortShape.AbsoluteBounds.Y - (cs.AbsoluteBounds.Location.Y + cs.AbsoluteBounds.Height - newPortShape.AbsoluteBounds.Height - 0.15));
+										newPortShape.Location -= move;
 										// The slot counts as taken only if it lines up with this
 										// iteration's port: the same X, and the new Y inside that
 										// port's height. Ports from earlier iterations are not
 										// checked again here.
-										if (ps.Location.Y >= pS2.Location.Y && ps.Location.Y <= (pS2.Location.Y + pS2.AbsoluteBounds.Height) && ps.Location.X == pS2.Location.X && !id.Equals(p))
+										if (newPortShape.Location.Y >= existingPortShape.Location.Y && newPortShape.Location.Y <= (existingPortShape.Location.Y + existingPortShape.AbsoluteBounds.Height) && newPortShape.Location.X == existingPortShape.Location.X && !existingPort.Equals(p))
 										{
 											// Undoing the move puts the port back where the
 											// previous slot left it, not where it was first
 											// dropped.
-											ps.Location += move;
+											newPortShape.Location += move;
 										}
 										k = 1;
 										break;
@@ -93,11 +93,11 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer  {
 									case 1:
 										// Left side, near the top. In the example, Y = 1 + 0.15 =
 										// 1.15 and X stays at 1.8.
-										move = new SizeD(ps.AbsoluteBounds.X - (cs.AbsoluteBounds.X - ps.AbsoluteBounds.Width), ps.AbsoluteBounds.Y - cs.AbsoluteBounds.Location.Y - 0.15);
-										ps.Location -= move;
-										if (ps.Location.Y >= pS2.Location.Y && ps.Location.Y <= (pS2.Location.Y + pS2.AbsoluteBounds.Height) && ps.Location.X == pS2.Location.X && !id.Equals(p))
+										move = new SizeD(newPortShape.AbsoluteBounds.X - (cs.AbsoluteBounds.X - newPortShape.AbsoluteBounds.Width), newPortShape.AbsoluteBounds.Y - cs.AbsoluteBounds.Location.Y - 0.15);
+										newPortShape.Location -= move;
+										if (newPortShape.Location.Y >= existingPortShape.Location.Y && newPortShape.Location.Y <= (existingPortShape.Location.Y + existingPortShape.AbsoluteBounds.Height) && newPortShape.Location.X == existingPortShape.Location.X && !existingPort.Equals(p))
 										{
-											ps.Location += move;
+											newPortShape.Location += move;
 										}
 										k = 2;
 										break;
@@ -105,11 +105,11 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer  {
 									case 2:
 										// Right side, near the bottom. In the example, X = 2 + 3 =
 										// 5, right on the right edge, and Y = 2.65.
-										move = new SizeD(ps.AbsoluteBounds.X - (cs.AbsoluteBounds.X + cs.AbsoluteBounds.Width), ps.AbsoluteBounds.Y - (cs.AbsoluteBounds.Y + cs.AbsoluteBounds.Height - ps.AbsoluteBounds.Height - 0.15));
-										ps.Location -= move;
-										if (ps.Location.Y >= pS2.Location.Y && ps.Location.Y <= (pS2.Location.Y + pS2.AbsoluteBounds.Height) && ps.Location.X == pS2.Location.X && !id.Equals(p))
+										move = new SizeD(newPortShape.AbsoluteBounds.X - (cs.AbsoluteBounds.X + cs.AbsoluteBounds.Width), newPortShape.AbsoluteBounds.Y - (cs.AbsoluteBounds.Y + cs.AbsoluteBounds.Height - newPortShape.AbsoluteBounds.Height - 0.15));
+										newPortShape.Location -= move;
+										if (newPortShape.Location.Y >= existingPortShape.Location.Y && newPortShape.Location.Y <= (existingPortShape.Location.Y + existingPortShape.AbsoluteBounds.Height) && newPortShape.Location.X == existingPortShape.Location.X && !existingPort.Equals(p))
 										{
-											ps.Location += move;
+											newPortShape.Location += move;
 										}
 										k = 3;
 										break;
@@ -117,11 +117,11 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer  {
 									case 3:
 										// Right side, near the top. In the example, X = 5 and Y =
 										// 1.15.
-										move = new SizeD(ps.AbsoluteBounds.X - (cs.AbsoluteBounds.X + cs.AbsoluteBounds.Width), ps.AbsoluteBounds.Y - cs.AbsoluteBounds.Location.Y - 0.15);
-										ps.Location -= move;
-										if (ps.Location.Y >= pS2.Location.Y && ps.Location.Y <= (pS2.Location.Y + pS2.AbsoluteBounds.Height) && ps.Location.X == pS2.Location.X && !id.Equals(p))
+										move = new SizeD(newPortShape.AbsoluteBounds.X - (cs.AbsoluteBounds.X + cs.AbsoluteBounds.Width), newPortShape.AbsoluteBounds.Y - cs.AbsoluteBounds.Location.Y - 0.15);
+										newPortShape.Location -= move;
+										if (newPortShape.Location.Y >= existingPortShape.Location.Y && newPortShape.Location.Y <= (existingPortShape.Location.Y + existingPortShape.AbsoluteBounds.Height) && newPortShape.Location.X == existingPortShape.Location.X && !existingPort.Equals(p))
 										{
-											ps.Location += move;
+											newPortShape.Location += move;
 										}
 										k = 4;
 										break;
@@ -129,15 +129,15 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer  {
 									case 4:
 										// Top-left corner, just above the element. In the example,
 										// X = 2 + 0.15 = 2.15 and Y = 1 - 0.2 = 0.8.
-										move = new SizeD(ps.AbsoluteBounds.X - cs.AbsoluteBounds.X - 0.15, ps.AbsoluteBounds.Y - (cs.AbsoluteBounds.Location.Y - ps.AbsoluteBounds.Height));
-										ps.Location -= move;
+										move = new SizeD(newPortShape.AbsoluteBounds.X - cs.AbsoluteBounds.X - 0.15, newPortShape.AbsoluteBounds.Y - (cs.AbsoluteBounds.Location.Y - newPortShape.AbsoluteBounds.Height));
+										newPortShape.Location -= move;
 										// From this slot on, ports sit along a horizontal edge, so
 										// the test changes axis. It needs the same Y, and the new
 										// X must fall between the other port's X and that X plus
 										// its height.
-										if (ps.Location.X >= pS2.Location.X && ps.Location.X <= (pS2.Location.X + pS2.AbsoluteBounds.Height) && ps.Location.Y == pS2.Location.Y && !id.Equals(p))
+										if (newPortShape.Location.X >= existingPortShape.Location.X && newPortShape.Location.X <= (existingPortShape.Location.X + existingPortShape.AbsoluteBounds.Height) && newPortShape.Location.Y == existingPortShape.Location.Y && !existingPort.Equals(p))
 										{
-											ps.Location += move;
+											newPortShape.Location += move;
 										}
 										k = 5;
 										break;
@@ -145,11 +145,11 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer  {
 									case 5:
 										// Top-right corner. In the example, X = 2 + 3 - 0.2 - 0.15
 										// = 4.65 and Y = 0.8.
-										move = new SizeD(ps.AbsoluteBounds.X - cs.AbsoluteBounds.X - (cs.AbsoluteBounds.Width - ps.AbsoluteBounds.Width - 0.15), ps.AbsoluteBounds.Y - (cs.AbsoluteBounds.Location.Y - ps.AbsoluteBounds.Height));
-										ps.Location -= move;
-										if (ps.Location.X >= pS2.Location.X && ps.Location.X <= (pS2.Location.X + pS2.AbsoluteBounds.Height) && ps.Location.Y == pS2.Location.Y && !id.Equals(p))
+										move = new SizeD(newPortShape.AbsoluteBounds.X - cs.AbsoluteBounds.X - (cs.AbsoluteBounds.Width - newPortShape.AbsoluteBounds.Width - 0.15), newPortShape.AbsoluteBounds.Y - (cs.AbsoluteBounds.Location.Y - newPortShape.AbsoluteBounds.Height));
+										newPortShape.Location -= move;
+										if (newPortShape.Location.X >= existingPortShape.Location.X && newPortShape.Location.X <= (existingPortShape.Location.X + existingPortShape.AbsoluteBounds.Height) && newPortShape.Location.Y == existingPortShape.Location.Y && !existingPort.Equals(p))
 										{
-											ps.Location += move;
+											newPortShape.Location += move;
 										}
 										k = 6;
 										break;
@@ -157,21 +157,21 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer  {
 									case 6:
 										// Bottom-left corner, with the port's top on the bottom
 										// edge. In the example, X = 2.15 and Y = 1 + 2 = 3.
-										move = new SizeD(ps.AbsoluteBounds.X - cs.AbsoluteBounds.X - 0.15, ps.AbsoluteBounds.Y - (cs.AbsoluteBounds.Y + cs.AbsoluteBounds.Height));
-										ps.Location -= move;
-										if (ps.Location.X >= pS2.Location.X && ps.Location.X <= (pS2.Location.X + pS2.AbsoluteBounds.Height) && ps.Location.Y == pS2.Location.Y && !id.Equals(p))
+										move = new SizeD(newPortShape.AbsoluteBounds.X - cs.AbsoluteBounds.X - 0.15, newPortShape.AbsoluteBounds.Y - (cs.AbsoluteBounds.Y + cs.AbsoluteBounds.Height));
+										newPortShape.Location -= move;
+										if (newPortShape.Location.X >= existingPortShape.Location.X && newPortShape.Location.X <= (existingPortShape.Location.X + existingPortShape.AbsoluteBounds.Height) && newPortShape.Location.Y == existingPortShape.Location.Y && !existingPort.Equals(p))
 										{
-											ps.Location += move;
+											newPortShape.Location += move;
 										}
 										k = 7;
 										break;
 									case 7:
 										// Bottom-right corner. In the example, X = 4.65 and Y = 3.
-										move = new SizeD(ps.AbsoluteBounds.X - cs.AbsoluteBounds.X - (cs.AbsoluteBounds.Width - ps.AbsoluteBounds.Width - 0.15), ps.AbsoluteBounds.Y - (cs.AbsoluteBounds.Y + cs.AbsoluteBounds.Height));
-										ps.Location -= move;
-										if (ps.Location.X >= pS2.Location.X && ps.Location.X <= (pS2.Location.X + pS2.AbsoluteBounds.Height) && ps.Location.Y == pS2.Location.Y && !id.Equals(p))
+										move = new SizeD(newPortShape.AbsoluteBounds.X - cs.AbsoluteBounds.X - (cs.AbsoluteBounds.Width - newPortShape.AbsoluteBounds.Width - 0.15), newPortShape.AbsoluteBounds.Y - (cs.AbsoluteBounds.Y + cs.AbsoluteBounds.Height));
+										newPortShape.Location -= move;
+										if (newPortShape.Location.X >= existingPortShape.Location.X && newPortShape.Location.X <= (existingPortShape.Location.X + existingPortShape.AbsoluteBounds.Height) && newPortShape.Location.Y == existingPortShape.Location.Y && !existingPort.Equals(p))
 										{
-											ps.Location += move;
+											newPortShape.Location += move;
 										}
 										k = 8;
 										break;
@@ -179,11 +179,11 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer  {
 									case 8:
 										// Top edge, left of the middle. In the example, X = 2 +
 										// 1.5 - 0.2 - 0.15 = 3.15 and Y = 0.8.
-										move = new SizeD(ps.AbsoluteBounds.X - cs.AbsoluteBounds.X - (cs.AbsoluteBounds.Width / 2 - ps.AbsoluteBounds.Width - 0.15), ps.AbsoluteBounds.Y - (cs.AbsoluteBounds.Y - ps.AbsoluteBounds.Height));
-										ps.Location -= move;
-										if (ps.Location.X >= pS2.Location.X && ps.Location.X <= (pS2.Location.X + pS2.AbsoluteBounds.Height) && ps.Location.Y == pS2.Location.Y && !id.Equals(p))
+										move = new SizeD(newPortShape.AbsoluteBounds.X - cs.AbsoluteBounds.X - (cs.AbsoluteBounds.Width / 2 - newPortShape.AbsoluteBounds.Width - 0.15), newPortShape.AbsoluteBounds.Y - (cs.AbsoluteBounds.Y - newPortShape.AbsoluteBounds.Height));
+										newPortShape.Location -= move;
+										if (newPortShape.Location.X >= existingPortShape.Location.X && newPortShape.Location.X <= (existingPortShape.Location.X + existingPortShape.AbsoluteBounds.Height) && newPortShape.Location.Y == existingPortShape.Location.Y && !existingPort.Equals(p))
 										{
-											ps.Location += move;
+											newPortShape.Location += move;
 										}
 										k = 9;
 										break;
@@ -192,11 +192,11 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer  {
 										// Top edge, right of the middle. The +0.35 offset mirrors
 										// slot 8, so in the example X = 2 + 1.5 - 0.2 + 0.35 =
 										// 3.65.
-										move = new SizeD(ps.AbsoluteBounds.X - cs.AbsoluteBounds.X - (cs.AbsoluteBounds.Width / 2 - ps.AbsoluteBounds.Width + 0.35), ps.AbsoluteBounds.Y - (cs.AbsoluteBounds.Y - ps.AbsoluteBounds.Height));
-										ps.Location -= move;
-										if (ps.Location.X >= pS2.Location.X && ps.Location.X <= (pS2.Location.X + pS2.AbsoluteBounds.Height) && ps.Location.Y == pS2.Location.Y && !id.Equals(p))
+										move = new SizeD(newPortShape.AbsoluteBounds.X - cs.AbsoluteBounds.X - (cs.AbsoluteBounds.Width / 2 - newPortShape.AbsoluteBounds.Width + 0.35), newPortShape.AbsoluteBounds.Y - (cs.AbsoluteBounds.Y - newPortShape.AbsoluteBounds.Height));
+										newPortShape.Location -= move;
+										if (newPortShape.Location.X >= existingPortShape.Location.X && newPortShape.Location.X <= (existingPortShape.Location.X + existingPortShape.AbsoluteBounds.Height) && newPortShape.Location.Y == existingPortShape.Location.Y && !existingPort.Equals(p))
 										{
-											ps.Location += move;
+											newPortShape.Location += move;
 										}
 										k = 10;
 										break;
@@ -204,11 +204,11 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer  {
 									case 10:
 										// Bottom edge, left of the middle. In the example, X =
 										// 3.15 and Y = 3.
-										move = new SizeD(ps.AbsoluteBounds.X - cs.AbsoluteBounds.X - (cs.AbsoluteBounds.Width / 2 - ps.AbsoluteBounds.Width - 0.15), ps.AbsoluteBounds.Y - (cs.AbsoluteBounds.Y + cs.AbsoluteBounds.Height));
-										ps.Location -= move;
-										if (ps.Location.X >= pS2.Location.X && ps.Location.X <= (pS2.Location.X + pS2.AbsoluteBounds.Height) && ps.Location.Y == pS2.Location.Y && !id.Equals(p))
+										move = new SizeD(newPortShape.AbsoluteBounds.X - cs.AbsoluteBounds.X - (cs.AbsoluteBounds.Width / 2 - newPortShape.AbsoluteBounds.Width - 0.15), newPortShape.AbsoluteBounds.Y - (cs.AbsoluteBounds.Y + cs.AbsoluteBounds.Height));
+										newPortShape.Location -= move;
+										if (newPortShape.Location.X >= existingPortShape.Location.X && newPortShape.Location.X <= (existingPortShape.Location.X + existingPortShape.AbsoluteBounds.Height) && newPortShape.Location.Y == existingPortShape.Location.Y && !existingPort.Equals(p))
 										{
-											ps.Location += move;
+											newPortShape.Location += move;
 										}
 										k = 11;
 										break;
@@ -216,11 +216,11 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer  {
 									case 11:
 										// Bottom edge, right of the middle. In the example, X =
 										// 3.65 and Y = 3.
-										move = new SizeD(ps.AbsoluteBounds.X - cs.AbsoluteBounds.X - (cs.AbsoluteBounds.Width / 2 - ps.AbsoluteBounds.Width + 0.35), ps.AbsoluteBounds.Y - (cs.AbsoluteBounds.Y + cs.AbsoluteBounds.Height));
-										ps.Location -= move;
-										if (ps.Location.X >= pS2.Location.X && ps.Location.X <= (pS2.Location.X + pS2.AbsoluteBounds.Height) && ps.Location.Y == pS2.Location.Y && !id.Equals(p))
+										move = new SizeD(newPortShape.AbsoluteBounds.X - cs.AbsoluteBounds.X - (cs.AbsoluteBounds.Width / 2 - newPortShape.AbsoluteBounds.Width + 0.35), newPortShape.AbsoluteBounds.Y - (cs.AbsoluteBounds.Y + cs.AbsoluteBounds.Height));
+										newPortShape.Location -= move;
+										if (newPortShape.Location.X >= existingPortShape.Location.X && newPortShape.Location.X <= (existingPortShape.Location.X + existingPortShape.AbsoluteBounds.Height) && newPortShape.Location.Y == existingPortShape.Location.Y && !existingPort.Equals(p))
 										{
-											ps.Location += move;
+											newPortShape.Location += move;
 										}
 										k = 12;
 										break;
@@ -242,24 +242,24 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer  {
 						// connector's bounds.
 						Conector ct = cts.ModelElement as Conector;
 					
-						foreach (Port id in ct.Ports)
+						foreach (Port existingPort in ct.Ports)
 						{
-							ArrayList pS = id.AssociatedPresentationElements;
-							if (pS.Count > 0)
+							ArrayList existingPortShapes = existingPort.AssociatedPresentationElements;
+							if (existingPortShapes.Count > 0)
 							{
-								PortShape pS2 = pS[0] as PortShape;
+								PortShape existingPortShape = existingPortShapes[0] as PortShape;
 								// The counter is not reset between blocks; it goes on from where
 								// any earlier block that ran left it.
 								switch (k)
 								{
 									case 0:
 										//Faz um movimento da porta:
-										SizeD move = new SizeD(ps.AbsoluteBounds.X - (cts.AbsoluteBounds.X - ps.AbsoluteBounds.Width), ps.AbsoluteBounds.Y - (cts.AbsoluteBounds.Location.Y + cts.AbsoluteBounds.Height - ps.AbsoluteBounds.Height - 0.15));
-										ps.Location -= move;
+										SizeD move = new SizeD(newPortShape.AbsoluteBounds.X - (cts.AbsoluteBounds.X - newPortShape.AbsoluteBounds.Width), newPortShape.AbsoluteBounds.Y - (cts.AbsoluteBounds.Location.Y + cts.AbsoluteBounds.Height - newPortShape.AbsoluteBounds.Height - 0.15));
+										newPortShape.Location -= move;
 										//Se não, faz o movimento inverso:
-										if (ps.Location.Y >= pS2.Location.Y && ps.Location.Y <= (pS2.Location.Y + pS2.AbsoluteBounds.Height) && ps.Location.X == pS2.Location.X && !id.Equals(p))
+										if (newPortShape.Location.Y >= existingPortShape.Location.Y && newPortShape.Location.Y <= (existingPortShape.Location.Y + existingPortShape.AbsoluteBounds.Height) && newPortShape.Location.X == existingPortShape.Location.X && !existingPort.Equals(p))
 										{
-											ps.Location += move;
+											newPortShape.Location += move;
 										}
 										// Advances even when the move was undone, so a taken slot
 										// is skipped and not tried again.
@@ -267,110 +267,110 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer  {
 										break;
 					
 									case 1:
-										move = new SizeD(ps.AbsoluteBounds.X - (cts.AbsoluteBounds.X - ps.AbsoluteBounds.Width), ps.AbsoluteBounds.Y - cts.AbsoluteBounds.Location.Y - 0.15);
-										ps.Location -= move;
-										if (ps.Location.Y >= pS2.Location.Y && ps.Location.Y <= (pS2.Location.Y + pS2.AbsoluteBounds.Height) && ps.Location.X == pS2.Location.X && !id.Equals(p))
+										move = new SizeD(newPortShape.AbsoluteBounds.X - (cts.AbsoluteBounds.X - newPortShape.AbsoluteBounds.Width), newPortShape.AbsoluteBounds.Y - cts.AbsoluteBounds.Location.Y - 0.15);
+										newPortShape.Location -= move;
+										if (newPortShape.Location.Y >= existingPortShape.Location.Y && newPortShape.Location.Y <= (existingPortShape.Location.Y + existingPortShape.AbsoluteBounds.Height) && newPortShape.Location.X == existingPortShape.Location.X && !existingPort.Equals(p))
 										{
-											ps.Location += move;
+											newPortShape.Location += move;
 										}
 										k = 2;
 										break;
 										
 									case 2:
-										move = new SizeD(ps.AbsoluteBounds.X - (cts.AbsoluteBounds.X + cts.AbsoluteBounds.Width), ps.AbsoluteBounds.Y - (cts.AbsoluteBounds.Y + cts.AbsoluteBounds.Height - ps.AbsoluteBounds.Height - 0.15));
-										ps.Location -= move;
-										if (ps.Location.Y >= pS2.Location.Y && ps.Location.Y <= (pS2.Location.Y + pS2.AbsoluteBounds.Height) && ps.Location.X == pS2.Location.X && !id.Equals(p))
+										move = new SizeD(newPortShape.AbsoluteBounds.X - (cts.AbsoluteBounds.X + cts.AbsoluteBounds.Width), newPortShape.AbsoluteBounds.Y - (cts.AbsoluteBounds.Y + cts.AbsoluteBounds.Height - newPortShape.AbsoluteBounds.Height - 0.15));
+										newPortShape.Location -= move;
+										if (newPortShape.Location.Y >= existingPortShape.Location.Y && newPortShape.Location.Y <= (existingPortShape.Location.Y + existingPortShape.AbsoluteBounds.Height) && newPortShape.Location.X == existingPortShape.Location.X && !existingPort.Equals(p))
 										{
-											ps.Location += move;
+											newPortShape.Location += move;
 										}
 										k = 3;
 										break;
 										
 									case 3:
-										move = new SizeD(ps.AbsoluteBounds.X - (cts.AbsoluteBounds.X + cts.AbsoluteBounds.Width), ps.AbsoluteBounds.Y - cts.AbsoluteBounds.Location.Y - 0.15);
-										ps.Location -= move;
-										if (ps.Location.Y >= pS2.Location.Y && ps.Location.Y <= (pS2.Location.Y + pS2.AbsoluteBounds.Height) && ps.Location.X == pS2.Location.X && !id.Equals(p))
+										move = new SizeD(newPortShape.AbsoluteBounds.X - (cts.AbsoluteBounds.X + cts.AbsoluteBounds.Width), newPortShape.AbsoluteBounds.Y - cts.AbsoluteBounds.Location.Y - 0.15);
+										newPortShape.Location -= move;
+										if (newPortShape.Location.Y >= existingPortShape.Location.Y && newPortShape.Location.Y <= (existingPortShape.Location.Y + existingPortShape.AbsoluteBounds.Height) && newPortShape.Location.X == existingPortShape.Location.X && !existingPort.Equals(p))
 										{
-											ps.Location += move;
+											newPortShape.Location += move;
 										}
 										k = 4;
 										break;
 										
 									case 4:
-										move = new SizeD(ps.AbsoluteBounds.X - cts.AbsoluteBounds.X - 0.15, ps.AbsoluteBounds.Y - (cts.AbsoluteBounds.Location.Y - ps.AbsoluteBounds.Height));
-										ps.Location -= move;
-										if (ps.Location.X >= pS2.Location.X && ps.Location.X <= (pS2.Location.X + pS2.AbsoluteBounds.Height) && ps.Location.Y == pS2.Location.Y && !id.Equals(p))
+										move = new SizeD(newPortShape.AbsoluteBounds.X - cts.AbsoluteBounds.X - 0.15, newPortShape.AbsoluteBounds.Y - (cts.AbsoluteBounds.Location.Y - newPortShape.AbsoluteBounds.Height));
+										newPortShape.Location -= move;
+										if (newPortShape.Location.X >= existingPortShape.Location.X && newPortShape.Location.X <= (existingPortShape.Location.X + existingPortShape.AbsoluteBounds.Height) && newPortShape.Location.Y == existingPortShape.Location.Y && !existingPort.Equals(p))
 										{
-											ps.Location += move;
+											newPortShape.Location += move;
 										}
 										k = 5;
 										break;
 									
 									case 5:
-										move = new SizeD(ps.AbsoluteBounds.X - cts.AbsoluteBounds.X - (cts.AbsoluteBounds.Width - ps.AbsoluteBounds.Width - 0.15), ps.AbsoluteBounds.Y - (cts.AbsoluteBounds.Location.Y - ps.AbsoluteBounds.Height));
-										ps.Location -= move;
-										if (ps.Location.X >= pS2.Location.X && ps.Location.X <= (pS2.Location.X + pS2.AbsoluteBounds.Height) && ps.Location.Y == pS2.Location.Y && !id.Equals(p))
+										move = new SizeD(newPortShape.AbsoluteBounds.X - cts.AbsoluteBounds.X - (cts.AbsoluteBounds.Width - newPortShape.AbsoluteBounds.Width - 0.15), newPortShape.AbsoluteBounds.Y - (cts.AbsoluteBounds.Location.Y - newPortShape.AbsoluteBounds.Height));
+										newPortShape.Location -= move;
+										if (newPortShape.Location.X >= existingPortShape.Location.X && newPortShape.Location.X <= (existingPortShape.Location.X + existingPortShape.AbsoluteBounds.Height) && newPortShape.Location.Y == existingPortShape.Location.Y && !existingPort.Equals(p))
 										{
-											ps.Location += move;
+											newPortShape.Location += move;
 										}
 										k = 6;
 										break;
 										
 									case 6:
-										move = new SizeD(ps.AbsoluteBounds.X - cts.AbsoluteBounds.X - 0.15, ps.AbsoluteBounds.Y - (cts.AbsoluteBounds.Y + cts.AbsoluteBounds.Height));
-										ps.Location -= move;
-										if (ps.Location.X >= pS2.Location.X && ps.Location.X <= (pS2.Location.X + pS2.AbsoluteBounds.Height) && ps.Location.Y == pS2.Location.Y && !id.Equals(p))
+										move = new SizeD(newPortShape.AbsoluteBounds.X - cts.AbsoluteBounds.X - 0.15, newPortShape.AbsoluteBounds.Y - (cts.AbsoluteBounds.Y + cts.AbsoluteBounds.Height));
+										newPortShape.Location -= move;
+										if (newPortShape.Location.X >= existingPortShape.Location.X && newPortShape.Location.X <= (existingPortShape.Location.X + existingPortShape.AbsoluteBounds.Height) && newPortShape.Location.Y == existingPortShape.Location.Y && !existingPort.Equals(p))
 										{
-											ps.Location += move;
+											newPortShape.Location += move;
 										}
 										k = 7;
 										break;
 									case 7:
-										move = new SizeD(ps.AbsoluteBounds.X - cts.AbsoluteBounds.X - (cts.AbsoluteBounds.Width - ps.AbsoluteBounds.Width - 0.15), ps.AbsoluteBounds.Y - (cts.AbsoluteBounds.Y + cts.AbsoluteBounds.Height));
-										ps.Location -= move;
-										if (ps.Location.X >= pS2.Location.X && ps.Location.X <= (pS2.Location.X + pS2.AbsoluteBounds.Height) && ps.Location.Y == pS2.Location.Y && !id.Equals(p))
+										move = new SizeD(newPortShape.AbsoluteBounds.X - cts.AbsoluteBounds.X - (cts.AbsoluteBounds.Width - newPortShape.AbsoluteBounds.Width - 0.15), newPortShape.AbsoluteBounds.Y - (cts.AbsoluteBounds.Y + cts.AbsoluteBounds.Height));
+										newPortShape.Location -= move;
+										if (newPortShape.Location.X >= existingPortShape.Location.X && newPortShape.Location.X <= (existingPortShape.Location.X + existingPortShape.AbsoluteBounds.Height) && newPortShape.Location.Y == existingPortShape.Location.Y && !existingPort.Equals(p))
 										{
-											ps.Location += move;
+											newPortShape.Location += move;
 										}
 										k = 8;
 										break;
 										
 									case 8:
-										move = new SizeD(ps.AbsoluteBounds.X - cts.AbsoluteBounds.X - (cts.AbsoluteBounds.Width / 2 - ps.AbsoluteBounds.Width - 0.15), ps.AbsoluteBounds.Y - (cts.AbsoluteBounds.Y - ps.AbsoluteBounds.Height));
-										ps.Location -= move;
-										if (ps.Location.X >= pS2.Location.X && ps.Location.X <= (pS2.Location.X + pS2.AbsoluteBounds.Height) && ps.Location.Y == pS2.Location.Y && !id.Equals(p))
+										move = new SizeD(newPortShape.AbsoluteBounds.X - cts.AbsoluteBounds.X - (cts.AbsoluteBounds.Width / 2 - newPortShape.AbsoluteBounds.Width - 0.15), newPortShape.AbsoluteBounds.Y - (cts.AbsoluteBounds.Y - newPortShape.AbsoluteBounds.Height));
+										newPortShape.Location -= move;
+										if (newPortShape.Location.X >= existingPortShape.Location.X && newPortShape.Location.X <= (existingPortShape.Location.X + existingPortShape.AbsoluteBounds.Height) && newPortShape.Location.Y == existingPortShape.Location.Y && !existingPort.Equals(p))
 										{
-											ps.Location += move;
+											newPortShape.Location += move;
 										}
 										k = 9;
 										break;
 										
 									case 9:
-										move = new SizeD(ps.AbsoluteBounds.X - cts.AbsoluteBounds.X - (cts.AbsoluteBounds.Width / 2 - ps.AbsoluteBounds.Width + 0.35), ps.AbsoluteBounds.Y - (cts.AbsoluteBounds.Y - ps.AbsoluteBounds.Height));
-										ps.Location -= move;
-										if (ps.Location.X >= pS2.Location.X && ps.Location.X <= (pS2.Location.X + pS2.AbsoluteBounds.Height) && ps.Location.Y == pS2.Location.Y && !id.Equals(p))
+										move = new SizeD(newPortShape.AbsoluteBounds.X - cts.AbsoluteBounds.X - (cts.AbsoluteBounds.Width / 2 - newPortShape.AbsoluteBounds.Width + 0.35), newPortShape.AbsoluteBounds.Y - (cts.AbsoluteBounds.Y - newPortShape.AbsoluteBounds.Height));
+										newPortShape.Location -= move;
+										if (newPortShape.Location.X >= existingPortShape.Location.X && newPortShape.Location.X <= (existingPortShape.Location.X + existingPortShape.AbsoluteBounds.Height) && newPortShape.Location.Y == existingPortShape.Location.Y && !existingPort.Equals(p))
 										{
-											ps.Location += move;
+											newPortShape.Location += move;
 										}
 										k = 10;
 										break;
 										
 									case 10:
-										move = new SizeD(ps.AbsoluteBounds.X - cts.AbsoluteBounds.X - (cts.AbsoluteBounds.Width / 2 - ps.AbsoluteBounds.Width - 0.15), ps.AbsoluteBounds.Y - (cts.AbsoluteBounds.Y + cts.AbsoluteBounds.Height));
-										ps.Location -= move;
-										if (ps.Location.X >= pS2.Location.X && ps.Location.X <= (pS2.Location.X + pS2.AbsoluteBounds.Height) && ps.Location.Y == pS2.Location.Y && !id.Equals(p))
+										move = new SizeD(newPortShape.AbsoluteBounds.X - cts.AbsoluteBounds.X - (cts.AbsoluteBounds.Width / 2 - newPortShape.AbsoluteBounds.Width - 0.15), newPortShape.AbsoluteBounds.Y - (cts.AbsoluteBounds.Y + cts.AbsoluteBounds.Height));
+										newPortShape.Location -= move;
+										if (newPortShape.Location.X >= existingPortShape.Location.X && newPortShape.Location.X <= (existingPortShape.Location.X + existingPortShape.AbsoluteBounds.Height) && newPortShape.Location.Y == existingPortShape.Location.Y && !existingPort.Equals(p))
 										{
-											ps.Location += move;
+											newPortShape.Location += move;
 										}
 										k = 11;
 										break;
 										
 									case 11:
-										move = new SizeD(ps.AbsoluteBounds.X - cts.AbsoluteBounds.X - (cts.AbsoluteBounds.Width / 2 - ps.AbsoluteBounds.Width + 0.35), ps.AbsoluteBounds.Y - (cts.AbsoluteBounds.Y + cts.AbsoluteBounds.Height));
-										ps.Location -= move;
-										if (ps.Location.X >= pS2.Location.X && ps.Location.X <= (pS2.Location.X + pS2.AbsoluteBounds.Height) && ps.Location.Y == pS2.Location.Y && !id.Equals(p))
+										move = new SizeD(newPortShape.AbsoluteBounds.X - cts.AbsoluteBounds.X - (cts.AbsoluteBounds.Width / 2 - newPortShape.AbsoluteBounds.Width + 0.35), newPortShape.AbsoluteBounds.Y - (cts.AbsoluteBounds.Y + cts.AbsoluteBounds.Height));
+										newPortShape.Location -= move;
+										if (newPortShape.Location.X >= existingPortShape.Location.X && newPortShape.Location.X <= (existingPortShape.Location.X + existingPortShape.AbsoluteBounds.Height) && newPortShape.Location.Y == existingPortShape.Location.Y && !existingPort.Equals(p))
 										{
-											ps.Location += move;
+											newPortShape.Location += move;
 										}
 										k = 12;
 										break;
@@ -389,133 +389,133 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer  {
 						// system's bounds.
 						Sistem st = sts.ModelElement as Sistem;
 					
-						foreach (Port id in st.Ports)
+						foreach (Port existingPort in st.Ports)
 						{
-							ArrayList pS = id.AssociatedPresentationElements;
-							if (pS.Count > 0)
+							ArrayList existingPortShapes = existingPort.AssociatedPresentationElements;
+							if (existingPortShapes.Count > 0)
 							{
-								PortShape pS2 = pS[0] as PortShape;
+								PortShape existingPortShape = existingPortShapes[0] as PortShape;
 								// As in the blocks above, slots 0 to 3 test along Y and slots 4 to
 								// 11 test along X.
 								switch (k)
 								{
 									case 0:
 										//Faz um movimento da porta:
-										SizeD move = new SizeD(ps.AbsoluteBounds.X - (sts.AbsoluteBounds.X - ps.AbsoluteBounds.Width), ps.AbsoluteBounds.Y - (sts.AbsoluteBounds.Location.Y + sts.AbsoluteBounds.Height - ps.AbsoluteBounds.Height - 0.15));
-										ps.Location -= move;
+										SizeD move = new SizeD(newPortShape.AbsoluteBounds.X - (sts.AbsoluteBounds.X - newPortShape.AbsoluteBounds.Width), newPortShape.AbsoluteBounds.Y - (sts.AbsoluteBounds.Location.Y + sts.AbsoluteBounds.Height - newPortShape.AbsoluteBounds.Height - 0.15));
+										newPortShape.Location -= move;
 										//Se não, faz o movimento inverso:
-										if (ps.Location.Y >= pS2.Location.Y && ps.Location.Y <= (pS2.Location.Y + pS2.AbsoluteBounds.Height) && ps.Location.X == pS2.Location.X && !id.Equals(p))
+										if (newPortShape.Location.Y >= existingPortShape.Location.Y && newPortShape.Location.Y <= (existingPortShape.Location.Y + existingPortShape.AbsoluteBounds.Height) && newPortShape.Location.X == existingPortShape.Location.X && !existingPort.Equals(p))
 										{
-											ps.Location += move;
+											newPortShape.Location += move;
 										}
 										k = 1;
 										break;
 					
 									case 1:
-										move = new SizeD(ps.AbsoluteBounds.X - (sts.AbsoluteBounds.X - ps.AbsoluteBounds.Width), ps.AbsoluteBounds.Y - sts.AbsoluteBounds.Location.Y - 0.15);
-										ps.Location -= move;
-										if (ps.Location.Y >= pS2.Location.Y && ps.Location.Y <= (pS2.Location.Y + pS2.AbsoluteBounds.Height) && ps.Location.X == pS2.Location.X && !id.Equals(p))
+										move = new SizeD(newPortShape.AbsoluteBounds.X - (sts.AbsoluteBounds.X - newPortShape.AbsoluteBounds.Width), newPortShape.AbsoluteBounds.Y - sts.AbsoluteBounds.Location.Y - 0.15);
+										newPortShape.Location -= move;
+										if (newPortShape.Location.Y >= existingPortShape.Location.Y && newPortShape.Location.Y <= (existingPortShape.Location.Y + existingPortShape.AbsoluteBounds.Height) && newPortShape.Location.X == existingPortShape.Location.X && !existingPort.Equals(p))
 										{
-											ps.Location += move;
+											newPortShape.Location += move;
 										}
 										k = 2;
 										break;
 										
 									case 2:
-										move = new SizeD(ps.AbsoluteBounds.X - (sts.AbsoluteBounds.X + sts.AbsoluteBounds.Width), ps.AbsoluteBounds.Y - (sts.AbsoluteBounds.Y + sts.AbsoluteBounds.Height - ps.AbsoluteBounds.Height - 0.15));
-										ps.Location -= move;
-										if (ps.Location.Y >= pS2.Location.Y && ps.Location.Y <= (pS2.Location.Y + pS2.AbsoluteBounds.Height) && ps.Location.X == pS2.Location.X && !id.Equals(p))
+										move = new SizeD(newPortShape.AbsoluteBounds.X - (sts.AbsoluteBounds.X + sts.AbsoluteBounds.Width), newPortShape.AbsoluteBounds.Y - (sts.AbsoluteBounds.Y + sts.AbsoluteBounds.Height - newPortShape.AbsoluteBounds.Height - 0.15));
+										newPortShape.Location -= move;
+										if (newPortShape.Location.Y >= existingPortShape.Location.Y && newPortShape.Location.Y <= (existingPortShape.Location.Y + existingPortShape.AbsoluteBounds.Height) && newPortShape.Location.X == existingPortShape.Location.X && !existingPort.Equals(p))
 										{
-											ps.Location += move;
+											newPortShape.Location += move;
 										}
 										k = 3;
 										break;
 										
 									case 3:
-										move = new SizeD(ps.AbsoluteBounds.X - (sts.AbsoluteBounds.X + sts.AbsoluteBounds.Width), ps.AbsoluteBounds.Y - sts.AbsoluteBounds.Location.Y - 0.15);
-										ps.Location -= move;
-										if (ps.Location.Y >= pS2.Location.Y && ps.Location.Y <= (pS2.Location.Y + pS2.AbsoluteBounds.Height) && ps.Location.X == pS2.Location.X && !id.Equals(p))
+										move = new SizeD(newPortShape.AbsoluteBounds.X - (sts.AbsoluteBounds.X + sts.AbsoluteBounds.Width), newPortShape.AbsoluteBounds.Y - sts.AbsoluteBounds.Location.Y - 0.15);
+										newPortShape.Location -= move;
+										if (newPortShape.Location.Y >= existingPortShape.Location.Y && newPortShape.Location.Y <= (existingPortShape.Location.Y + existingPortShape.AbsoluteBounds.Height) && newPortShape.Location.X == existingPortShape.Location.X && !existingPort.Equals(p))
 										{
-											ps.Location += move;
+											newPortShape.Location += move;
 										}
 										k = 4;
 										break;
 										
 									case 4:
-										move = new SizeD(ps.AbsoluteBounds.X - sts.AbsoluteBounds.X - 0.15, ps.AbsoluteBounds.Y - (sts.AbsoluteBounds.Location.Y - ps.AbsoluteBounds.Height));
-										ps.Location -= move;
-										if (ps.Location.X >= pS2.Location.X && ps.Location.X <= (pS2.Location.X + pS2.AbsoluteBounds.Height) && ps.Location.Y == pS2.Location.Y && !id.Equals(p))
+										move = new SizeD(newPortShape.AbsoluteBounds.X - sts.AbsoluteBounds.X - 0.15, newPortShape.AbsoluteBounds.Y - (sts.AbsoluteBounds.Location.Y - newPortShape.AbsoluteBounds.Height));
+										newPortShape.Location -= move;
+										if (newPortShape.Location.X >= existingPortShape.Location.X && newPortShape.Location.X <= (existingPortShape.Location.X + existingPortShape.AbsoluteBounds.Height) && newPortShape.Location.Y == existingPortShape.Location.Y && !existingPort.Equals(p))
 										{
-											ps.Location += move;
+											newPortShape.Location += move;
 										}
 										k = 5;
 										break;
 									
 									case 5:
-										move = new SizeD(ps.AbsoluteBounds.X - sts.AbsoluteBounds.X - (sts.AbsoluteBounds.Width - ps.AbsoluteBounds.Width - 0.15), ps.AbsoluteBounds.Y - (sts.AbsoluteBounds.Location.Y - ps.AbsoluteBounds.Height));
-										ps.Location -= move;
-										if (ps.Location.X >= pS2.Location.X && ps.Location.X <= (pS2.Location.X + pS2.AbsoluteBounds.Height) && ps.Location.Y == pS2.Location.Y && !id.Equals(p))
+										move = new SizeD(newPortShape.AbsoluteBounds.X - sts.AbsoluteBounds.X - (sts.AbsoluteBounds.Width - newPortShape.AbsoluteBounds.Width - 0.15), newPortShape.AbsoluteBounds.Y - (sts.AbsoluteBounds.Location.Y - newPortShape.AbsoluteBounds.Height));
+										newPortShape.Location -= move;
+										if (newPortShape.Location.X >= existingPortShape.Location.X && newPortShape.Location.X <= (existingPortShape.Location.X + existingPortShape.AbsoluteBounds.Height) && newPortShape.Location.Y == existingPortShape.Location.Y && !existingPort.Equals(p))
 										{
-											ps.Location += move;
+											newPortShape.Location += move;
 										}
 										k = 6;
 										break;
 										
 									case 6:
-										move = new SizeD(ps.AbsoluteBounds.X - sts.AbsoluteBounds.X - 0.15, ps.AbsoluteBounds.Y - (sts.AbsoluteBounds.Y + sts.AbsoluteBounds.Height));
-										ps.Location -= move;
-										if (ps.Location.X >= pS2.Location.X && ps.Location.X <= (pS2.Location.X + pS2.AbsoluteBounds.Height) && ps.Location.Y == pS2.Location.Y && !id.Equals(p))
+										move = new SizeD(newPortShape.AbsoluteBounds.X - sts.AbsoluteBounds.X - 0.15, newPortShape.AbsoluteBounds.Y - (sts.AbsoluteBounds.Y + sts.AbsoluteBounds.Height));
+										newPortShape.Location -= move;
+										if (newPortShape.Location.X >= existingPortShape.Location.X && newPortShape.Location.X <= (existingPortShape.Location.X + existingPortShape.AbsoluteBounds.Height) && newPortShape.Location.Y == existingPortShape.Location.Y && !existingPort.Equals(p))
 										{
-											ps.Location += move;
+											newPortShape.Location += move;
 										}
 										k = 7;
 										break;
 									case 7:
-										move = new SizeD(ps.AbsoluteBounds.X - sts.AbsoluteBounds.X - (sts.AbsoluteBounds.Width - ps.AbsoluteBounds.Width - 0.15), ps.AbsoluteBounds.Y - (sts.AbsoluteBounds.Y + sts.AbsoluteBounds.Height));
-										ps.Location -= move;
-										if (ps.Location.X >= pS2.Location.X && ps.Location.X <= (pS2.Location.X + pS2.AbsoluteBounds.Height) && ps.Location.Y == pS2.Location.Y && !id.Equals(p))
+										move = new SizeD(newPortShape.AbsoluteBounds.X - sts.AbsoluteBounds.X - (sts.AbsoluteBounds.Width - newPortShape.AbsoluteBounds.Width - 0.15), newPortShape.AbsoluteBounds.Y - (sts.AbsoluteBounds.Y + sts.AbsoluteBounds.Height));
+										newPortShape.Location -= move;
+										if (newPortShape.Location.X >= existingPortShape.Location.X && newPortShape.Location.X <= (existingPortShape.Location.X + existingPortShape.AbsoluteBounds.Height) && newPortShape.Location.Y == existingPortShape.Location.Y && !existingPort.Equals(p))
 										{
-											ps.Location += move;
+											newPortShape.Location += move;
 										}
 										k = 8;
 										break;
 										
 									case 8:
-										move = new SizeD(ps.AbsoluteBounds.X - sts.AbsoluteBounds.X - (sts.AbsoluteBounds.Width / 2 - ps.AbsoluteBounds.Width - 0.15), ps.AbsoluteBounds.Y - (sts.AbsoluteBounds.Y - ps.AbsoluteBounds.Height));
-										ps.Location -= move;
-										if (ps.Location.X >= pS2.Location.X && ps.Location.X <= (pS2.Location.X + pS2.AbsoluteBounds.Height) && ps.Location.Y == pS2.Location.Y && !id.Equals(p))
+										move = new SizeD(newPortShape.AbsoluteBounds.X - sts.AbsoluteBounds.X - (sts.AbsoluteBounds.Width / 2 - newPortShape.AbsoluteBounds.Width - 0.15), newPortShape.AbsoluteBounds.Y - (sts.AbsoluteBounds.Y - newPortShape.AbsoluteBounds.Height));
+										newPortShape.Location -= move;
+										if (newPortShape.Location.X >= existingPortShape.Location.X && newPortShape.Location.X <= (existingPortShape.Location.X + existingPortShape.AbsoluteBounds.Height) && newPortShape.Location.Y == existingPortShape.Location.Y && !existingPort.Equals(p))
 										{
-											ps.Location += move;
+											newPortShape.Location += move;
 										}
 										k = 9;
 										break;
 										
 									case 9:
-										move = new SizeD(ps.AbsoluteBounds.X - sts.AbsoluteBounds.X - (sts.AbsoluteBounds.Width / 2 - ps.AbsoluteBounds.Width + 0.35), ps.AbsoluteBounds.Y - (sts.AbsoluteBounds.Y - ps.AbsoluteBounds.Height));
-										ps.Location -= move;
-										if (ps.Location.X >= pS2.Location.X && ps.Location.X <= (pS2.Location.X + pS2.AbsoluteBounds.Height) && ps.Location.Y == pS2.Location.Y && !id.Equals(p))
+										move = new SizeD(newPortShape.AbsoluteBounds.X - sts.AbsoluteBounds.X - (sts.AbsoluteBounds.Width / 2 - newPortShape.AbsoluteBounds.Width + 0.35), newPortShape.AbsoluteBounds.Y - (sts.AbsoluteBounds.Y - newPortShape.AbsoluteBounds.Height));
+										newPortShape.Location -= move;
+										if (newPortShape.Location.X >= existingPortShape.Location.X && newPortShape.Location.X <= (existingPortShape.Location.X + existingPortShape.AbsoluteBounds.Height) && newPortShape.Location.Y == existingPortShape.Location.Y && !existingPort.Equals(p))
 										{
-											ps.Location += move;
+											newPortShape.Location += move;
 										}
 										k = 10;
 										break;
 										
 									case 10:
-										move = new SizeD(ps.AbsoluteBounds.X - sts.AbsoluteBounds.X - (sts.AbsoluteBounds.Width / 2 - ps.AbsoluteBounds.Width - 0.15), ps.AbsoluteBounds.Y - (sts.AbsoluteBounds.Y + sts.AbsoluteBounds.Height));
-										ps.Location -= move;
-										if (ps.Location.X >= pS2.Location.X && ps.Location.X <= (pS2.Location.X + pS2.AbsoluteBounds.Height) && ps.Location.Y == pS2.Location.Y && !id.Equals(p))
+										move = new SizeD(newPortShape.AbsoluteBounds.X - sts.AbsoluteBounds.X - (sts.AbsoluteBounds.Width / 2 - newPortShape.AbsoluteBounds.Width - 0.15), newPortShape.AbsoluteBounds.Y - (sts.AbsoluteBounds.Y + sts.AbsoluteBounds.Height));
+										newPortShape.Location -= move;
+										if (newPortShape.Location.X >= existingPortShape.Location.X && newPortShape.Location.X <= (existingPortShape.Location.X + existingPortShape.AbsoluteBounds.Height) && newPortShape.Location.Y == existingPortShape.Location.Y && !existingPort.Equals(p))
 										{
-											ps.Location += move;
+											newPortShape.Location += move;
 										}
 										k = 11;
 										break;
 										
 									case 11:
-										move = new SizeD(ps.AbsoluteBounds.X - sts.AbsoluteBounds.X - (sts.AbsoluteBounds.Width / 2 - ps.AbsoluteBounds.Width + 0.35), ps.AbsoluteBounds.Y - (sts.AbsoluteBounds.Y + sts.AbsoluteBounds.Height));
-										ps.Location -= move;
-										if (ps.Location.X >= pS2.Location.X && ps.Location.X <= (pS2.Location.X + pS2.AbsoluteBounds.Height) && ps.Location.Y == pS2.Location.Y && !id.Equals(p))
+										move = new SizeD(newPortShape.AbsoluteBounds.X - sts.AbsoluteBounds.X - (sts.AbsoluteBounds.Width / 2 - newPortShape.AbsoluteBounds.Width + 0.35), newPortShape.AbsoluteBounds.Y - (sts.AbsoluteBounds.Y + sts.AbsoluteBounds.Height));
+										newPortShape.Location -= move;
+										if (newPortShape.Location.X >= existingPortShape.Location.X && newPortShape.Location.X <= (existingPortShape.Location.X + existingPortShape.AbsoluteBounds.Height) && newPortShape.Location.Y == existingPortShape.Location.Y && !existingPort.Equals(p))
 										{
-											ps.Location += move;
+											newPortShape.Location += move;
 										}
 										k = 12;
 										break;

@@ -228,25 +228,25 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                 #region Calculate
                                 // Example: owner X 2.0, width 3.0, port width 0.2 gives a target X
                                 // of 4.8.
-                                double actualMappedXsor = (portShape.AbsoluteBounds.X -
+                                double moveX = (portShape.AbsoluteBounds.X -
                                     ( (componentElementShape.AbsoluteBounds.X + componentElementShape.AbsoluteBounds.Width) -
                                     portShape.AbsoluteBounds.Width)
                                 );
 
                                 // Example: owner Y 1.0 gives a target Y of 1.15.
-                                SizeD changeSor = new SizeD(actualMappedXsor,
+                                SizeD move = new SizeD(moveX,
                                     portShape.AbsoluteBounds.Y - 
                                     componentElementShape.AbsoluteBounds.Location.Y - 0.15);
                                 #endregion
 
-                                portShape.Location = portShape.Location - changeSor;
+                                portShape.Location = portShape.Location - move;
                                 
                                 if ((portShape.Location.Y >= psh.Location.Y) &&
                                     (portShape.Location.Y <= psh.Location.Y + psh.AbsoluteBounds.Height) &&
                                     (portShape.Location.X == psh.Location.X) &&
                                     port.Equals(p)!=true)
                                 {
-                                    portShape.Location = portShape.Location + changeSor;
+                                    portShape.Location = portShape.Location + move;
                                 }
 
                                 // The next visited port uses slot 4.
@@ -261,16 +261,16 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                             {
                                 #region Calculate
                                 // Example: owner X 2.0 gives a target X of 2.15.
-                                double actualMappedXsor = (portShape.AbsoluteBounds.X -
+                                double moveX = (portShape.AbsoluteBounds.X -
                                     componentElementShape.AbsoluteBounds.X - 0.15);
 
                                 // Example: owner Y 1.0, port height 0.2 gives a target Y of 0.8.
-                                SizeD changeSor = new SizeD(actualMappedXsor,
+                                SizeD move = new SizeD(moveX,
                                     portShape.AbsoluteBounds.Y - 
                                     (componentElementShape.AbsoluteBounds.Location.Y - portShape.AbsoluteBounds.Height));
                                 #endregion
 
-                                portShape.Location = portShape.Location - changeSor;
+                                portShape.Location = portShape.Location - move;
                                 
                                 // Corner and centre slots use a different test: X at or right of
                                 // p's left edge and Y exactly equal. The <= clause is implied by
@@ -280,7 +280,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                     portShape.Location.Y == psh.Location.Y &&
                                     port.Equals(p)!=true)
                                 {
-                                    portShape.Location = portShape.Location + changeSor;
+                                    portShape.Location = portShape.Location + move;
                                 }
 
                                 // The next visited port uses slot 5.
@@ -297,25 +297,25 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                 // The parentheses close before the port width, so port.Width is
                                 // added to the target, not subtracted. Example: owner X 2.0, width
                                 // 3.0, port width 0.2 gives 5.2.
-                                double actualMappedXsor = (portShape.AbsoluteBounds.X -
+                                double moveX = (portShape.AbsoluteBounds.X -
                                     componentElementShape.AbsoluteBounds.X -
                                     componentElementShape.AbsoluteBounds.Width) -
                                     portShape.AbsoluteBounds.Width;
 
                                 // Example: owner Y 1.0, port height 0.2 gives a target Y of 0.8.
-                                SizeD changeSor = new SizeD(actualMappedXsor,
+                                SizeD move = new SizeD(moveX,
                                     portShape.AbsoluteBounds.Y - 
                                     (componentElementShape.AbsoluteBounds.Location.Y - portShape.AbsoluteBounds.Height));
                                 #endregion
 
-                                portShape.Location = portShape.Location - changeSor;
+                                portShape.Location = portShape.Location - move;
                                 
                                 if ((portShape.Location.X >= psh.Location.X) &&
                                     (portShape.Location.Y <= psh.Location.Y) &&
                                     portShape.Location.Y == psh.Location.Y &&
                                     port.Equals(p)!=true)
                                 {
-                                    portShape.Location = portShape.Location + changeSor;
+                                    portShape.Location = portShape.Location + move;
                                 }
 
                                 // The next visited port uses slot 6.
@@ -448,7 +448,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                 // Target X = owner.X + owner.Width - port.Width - owner.Width / 2
                                 // + 0.15. Example: owner X 2.0, width 3.0, port width 0.2 gives 2
                                 // + 3 - 0.2 - 1.5 + 0.15 = 3.45.
-                                double actualMappedXsor = (portShape.AbsoluteBounds.X -
+                                double moveX = (portShape.AbsoluteBounds.X -
                                     ( (componentElementShape.AbsoluteBounds.X + componentElementShape.AbsoluteBounds.Width) -
                                     portShape.AbsoluteBounds.Width )
                                     - ( (componentElementShape.AbsoluteBounds.Width) / 2)
@@ -456,7 +456,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 
                                 // Target Y is flush with the bottom edge. Example: owner Y 1.0,
                                 // height 2.0, port height 0.2 gives 2.8.
-                                SizeD changeSor = new SizeD(actualMappedXsor,
+                                SizeD move = new SizeD(moveX,
                                     portShape.AbsoluteBounds.Y -
                                     (
                                     ( (componentElementShape.AbsoluteBounds.Location.Y) +
@@ -465,7 +465,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                 );
                                 #endregion
 
-                                portShape.Location = portShape.Location - changeSor;
+                                portShape.Location = portShape.Location - move;
 
                                 // This slot uses the corner-style test: X at or right of p and Y
                                 // exactly equal.
@@ -474,7 +474,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                     portShape.Location.Y == psh.Location.Y &&
                                     port.Equals(p)!=true)
                                 {
-                                    portShape.Location = portShape.Location + changeSor;
+                                    portShape.Location = portShape.Location + move;
                                 }
                                     
                                 // The next visited port uses slot 10.
@@ -490,13 +490,13 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                 #region Calculate
                                 // Example: with the same numbers as slot 9, the target X is 2 + 3
                                 // - 0.2 - 1.5 - 0.35 = 2.95.
-                                double actualMappedXsor = (portShape.AbsoluteBounds.X -
+                                double moveX = (portShape.AbsoluteBounds.X -
                                     ( (componentElementShape.AbsoluteBounds.X + componentElementShape.AbsoluteBounds.Width) -
                                     portShape.AbsoluteBounds.Width )
                                     - ( (componentElementShape.AbsoluteBounds.Width) / 2)
                                 + 0.35);
 
-                                SizeD changeSor = new SizeD(actualMappedXsor,
+                                SizeD move = new SizeD(moveX,
                                     portShape.AbsoluteBounds.Y -
                                     (
                                     ( (componentElementShape.AbsoluteBounds.Location.Y) +
@@ -505,14 +505,14 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                 );
                                 #endregion
 
-                                portShape.Location = portShape.Location - changeSor;
+                                portShape.Location = portShape.Location - move;
 
                                 if ((portShape.Location.X >= psh.Location.X) &&
                                     (portShape.Location.Y <= psh.Location.Y) &&
                                     portShape.Location.Y == psh.Location.Y &&
                                     port.Equals(p)!=true)
                                 {
-                                    portShape.Location = portShape.Location + changeSor;
+                                    portShape.Location = portShape.Location + move;
                                 }
                                     
                                 // The next visited port uses slot 11.
@@ -526,12 +526,12 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                             case 11: // Center Bottom
                             {
                                 #region Calculate
-                                double actualMappedXsor = (portShape.AbsoluteBounds.X -
+                                double moveX = (portShape.AbsoluteBounds.X -
                                     ( (componentElementShape.AbsoluteBounds.X + componentElementShape.AbsoluteBounds.Width) -
                                     portShape.AbsoluteBounds.Width )
                                     - ((componentElementShape.AbsoluteBounds.Width) / 2)
                                 - 0.15);
-                                SizeD changeSor = new SizeD(actualMappedXsor,
+                                SizeD move = new SizeD(moveX,
                                     portShape.AbsoluteBounds.Y -
                                     (
                                     ( (componentElementShape.AbsoluteBounds.Location.Y) +
@@ -540,14 +540,14 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                 );
                                 #endregion
 
-                                portShape.Location = portShape.Location - changeSor;
+                                portShape.Location = portShape.Location - move;
                                 
                                 if ((portShape.Location.X >= psh.Location.X) &&
                                     (portShape.Location.Y <= psh.Location.Y) &&
                                     portShape.Location.Y == psh.Location.Y &&
                                     port.Equals(p)!=true)
                                 {
-                                    portShape.Location = portShape.Location + changeSor;
+                                    portShape.Location = portShape.Location + move;
                                 }
                                     
                                 // The next visited port uses slot 12.
@@ -561,12 +561,12 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                             case 12: // Center Bottom
                             {
                                 #region Calculate
-                                double actualMappedXsor = (portShape.AbsoluteBounds.X -
+                                double moveX = (portShape.AbsoluteBounds.X -
                                     ( (componentElementShape.AbsoluteBounds.X + componentElementShape.AbsoluteBounds.Width) -
                                     portShape.AbsoluteBounds.Width )
                                     - ((componentElementShape.AbsoluteBounds.Width) / 2)
                                 + 0.35);
-                                SizeD changeSor = new SizeD(actualMappedXsor,
+                                SizeD move = new SizeD(moveX,
                                     portShape.AbsoluteBounds.Y -
                                     (
                                     ( (componentElementShape.AbsoluteBounds.Location.Y) +
@@ -575,14 +575,14 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                 );
                                 #endregion
 
-                                portShape.Location = portShape.Location - changeSor;
+                                portShape.Location = portShape.Location - move;
                                 
                                 if ((portShape.Location.X >= psh.Location.X) &&
                                     (portShape.Location.Y <= psh.Location.Y) &&
                                     portShape.Location.Y == psh.Location.Y &&
                                     port.Equals(p)!=true)
                                 {
-                                    portShape.Location = portShape.Location + changeSor;
+                                    portShape.Location = portShape.Location + move;
                                 }
 
                                 // Unlike the other slots, this case leaves i unchanged, so any
@@ -741,23 +741,23 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                 #region Calculate
                                 // Example: owner X 2.0, width 3.0, port width 0.2 gives a target X
                                 // of 4.8.
-                                double actualMappedXsor = (portShape.AbsoluteBounds.X -
+                                double moveX = (portShape.AbsoluteBounds.X -
                                     ( (connectorElementShape.AbsoluteBounds.X + connectorElementShape.AbsoluteBounds.Width) -
                                     portShape.AbsoluteBounds.Width)
                                 );
 
-                                SizeD changeSor = new SizeD(actualMappedXsor,
+                                SizeD move = new SizeD(moveX,
                                     portShape.AbsoluteBounds.Y - 
                                     connectorElementShape.AbsoluteBounds.Location.Y- 0.15);
                                 #endregion
 
-                                portShape.Location = portShape.Location - changeSor;
+                                portShape.Location = portShape.Location - move;
                                 
                                 if ((portShape.Location.Y >= psh.Location.Y) &&
                                     (portShape.Location.Y <= psh.Location.Y + psh.AbsoluteBounds.Height) &&
                                     (portShape.Location.X == psh.Location.X) && port.Equals(p)!=true)
                                 {
-                                    portShape.Location = portShape.Location + changeSor;
+                                    portShape.Location = portShape.Location + move;
                                 }
 
                                 // The next visited port uses slot 4.
@@ -773,21 +773,21 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                 #region Calculate
                                 // Example: owner X 2.0 gives a target X of 2.15. The Y target for
                                 // owner Y 1.0 and port height 0.2 is 0.8.
-                                double actualMappedXsor = (portShape.AbsoluteBounds.X -
+                                double moveX = (portShape.AbsoluteBounds.X -
                                     connectorElementShape.AbsoluteBounds.X - 0.15);
-                                SizeD changeSor = new SizeD(actualMappedXsor,
+                                SizeD move = new SizeD(moveX,
                                     portShape.AbsoluteBounds.Y - 
                                     (connectorElementShape.AbsoluteBounds.Location.Y - portShape.AbsoluteBounds.Height));
                                 #endregion
 
-                                portShape.Location = portShape.Location - changeSor;
+                                portShape.Location = portShape.Location - move;
                                 
                                 // Corner-style test: X at or right of p and Y exactly equal.
                                 if ((portShape.Location.X >= psh.Location.X) &&
                                     (portShape.Location.Y <= psh.Location.Y) &&
                                     portShape.Location.Y == psh.Location.Y && port.Equals(p)!=true)
                                 {
-                                    portShape.Location = portShape.Location + changeSor;
+                                    portShape.Location = portShape.Location + move;
                                 }
 
                                 // The next visited port uses slot 5.
@@ -803,23 +803,23 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                 #region Calculate
                                 // Example: owner X 2.0, width 3.0, port width 0.2 gives a target X
                                 // of 5.2.
-                                double actualMappedXsor = (portShape.AbsoluteBounds.X -
+                                double moveX = (portShape.AbsoluteBounds.X -
                                     connectorElementShape.AbsoluteBounds.X -
                                     connectorElementShape.AbsoluteBounds.Width) -
                                     portShape.AbsoluteBounds.Width;
 
-                                SizeD changeSor = new SizeD(actualMappedXsor,
+                                SizeD move = new SizeD(moveX,
                                     portShape.AbsoluteBounds.Y - 
                                     (connectorElementShape.AbsoluteBounds.Location.Y - portShape.AbsoluteBounds.Height));
                                 #endregion
 
-                                portShape.Location = portShape.Location - changeSor;
+                                portShape.Location = portShape.Location - move;
 
                                 if ((portShape.Location.X >= psh.Location.X) &&
                                     (portShape.Location.Y <= psh.Location.Y) &&
                                     portShape.Location.Y == psh.Location.Y && port.Equals(p)!=true)
                                 {
-                                    portShape.Location = portShape.Location + changeSor;
+                                    portShape.Location = portShape.Location + move;
                                 }
 
                                 // The next visited port uses slot 6.
@@ -938,13 +938,13 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                 #region Calculate
                                 // Example: owner X 2.0, width 3.0, port width 0.2 gives a target X
                                 // of 3.45.
-                                double actualMappedXsor = (portShape.AbsoluteBounds.X -
+                                double moveX = (portShape.AbsoluteBounds.X -
                                     ( (connectorElementShape.AbsoluteBounds.X + connectorElementShape.AbsoluteBounds.Width) -
                                     portShape.AbsoluteBounds.Width )
                                     - ((connectorElementShape.AbsoluteBounds.Width) / 2)
                                 - 0.15);
 
-                                SizeD changeSor = new SizeD(actualMappedXsor,
+                                SizeD move = new SizeD(moveX,
                                     portShape.AbsoluteBounds.Y - 
                                     (
                                     ( (connectorElementShape.AbsoluteBounds.Location.Y) +
@@ -953,13 +953,13 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                 );
                                 #endregion
 
-                                portShape.Location = portShape.Location - changeSor;
+                                portShape.Location = portShape.Location - move;
                                 
                                 if ((portShape.Location.X >= psh.Location.X) &&
                                     (portShape.Location.Y <= psh.Location.Y) &&
                                     portShape.Location.Y == psh.Location.Y && port.Equals(p)!=true)
                                 {
-                                    portShape.Location = portShape.Location + changeSor;
+                                    portShape.Location = portShape.Location + move;
                                 }
 
                                 // The next visited port uses slot 10.
@@ -973,13 +973,13 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                             case 10: // Left Center
                             {
                                 #region Calculate
-                                double actualMappedXsor = (portShape.AbsoluteBounds.X -
+                                double moveX = (portShape.AbsoluteBounds.X -
                                     ( (connectorElementShape.AbsoluteBounds.X + connectorElementShape.AbsoluteBounds.Width) -
                                     portShape.AbsoluteBounds.Width )
                                     - ((connectorElementShape.AbsoluteBounds.Width) / 2)
                                 + 0.35);
 
-                                SizeD changeSor = new SizeD(actualMappedXsor,
+                                SizeD move = new SizeD(moveX,
                                     portShape.AbsoluteBounds.Y -
                                     (
                                     ( (connectorElementShape.AbsoluteBounds.Location.Y) +
@@ -988,13 +988,13 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                 );
                                 #endregion
 
-                                portShape.Location = portShape.Location - changeSor;
+                                portShape.Location = portShape.Location - move;
 
                                 if ((portShape.Location.X >= psh.Location.X) &&
                                     (portShape.Location.Y <= psh.Location.Y) &&
                                     portShape.Location.Y == psh.Location.Y && port.Equals(p)!=true)
                                 {
-                                    portShape.Location = portShape.Location + changeSor;
+                                    portShape.Location = portShape.Location + move;
                                 }
 
                                 // The next visited port uses slot 11.
@@ -1008,12 +1008,12 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                             case 11: // Center Bottom
                             {
                                 #region Calculate
-                                double actualMappedXsor = (portShape.AbsoluteBounds.X -
+                                double moveX = (portShape.AbsoluteBounds.X -
                                     ( (connectorElementShape.AbsoluteBounds.X + connectorElementShape.AbsoluteBounds.Width) -
                                     portShape.AbsoluteBounds.Width )
                                     - ((connectorElementShape.AbsoluteBounds.Width) / 2)
                                 - 0.15);
-                                SizeD changeSor = new SizeD(actualMappedXsor,
+                                SizeD move = new SizeD(moveX,
                                     portShape.AbsoluteBounds.Y -
                                     (
                                     ( (connectorElementShape.AbsoluteBounds.Location.Y) +
@@ -1022,13 +1022,13 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                 );
                                 #endregion
 
-                                portShape.Location = portShape.Location - changeSor;
+                                portShape.Location = portShape.Location - move;
 
                                 if ((portShape.Location.X >= psh.Location.X) &&
                                     (portShape.Location.Y <= psh.Location.Y) &&
                                     portShape.Location.Y == psh.Location.Y && port.Equals(p)!=true)
                                 {
-                                    portShape.Location = portShape.Location + changeSor;
+                                    portShape.Location = portShape.Location + move;
                                 }
 
                                 // The next visited port uses slot 12.
@@ -1042,12 +1042,12 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                             case 12: // Center Bottom
                             {
                                 #region Calculate
-                                double actualMappedXsor = (portShape.AbsoluteBounds.X -
+                                double moveX = (portShape.AbsoluteBounds.X -
                                     ( (connectorElementShape.AbsoluteBounds.X + connectorElementShape.AbsoluteBounds.Width) -
                                     portShape.AbsoluteBounds.Width )
                                     - ((connectorElementShape.AbsoluteBounds.Width) / 2)
                                 + 0.35);
-                                SizeD changeSor = new SizeD(actualMappedXsor,
+                                SizeD move = new SizeD(moveX,
                                     portShape.AbsoluteBounds.Y -
                                     (
                                     ( (connectorElementShape.AbsoluteBounds.Location.Y) +
@@ -1056,13 +1056,13 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                 );
                                 #endregion
 
-                                portShape.Location = portShape.Location - changeSor;
+                                portShape.Location = portShape.Location - move;
 
                                 if ((portShape.Location.X >= psh.Location.X) &&
                                     (portShape.Location.Y <= psh.Location.Y) &&
                                     portShape.Location.Y == psh.Location.Y && port.Equals(p)!=true)
                                 {
-                                    portShape.Location = portShape.Location + changeSor;
+                                    portShape.Location = portShape.Location + move;
                                 }
 
                                 // The counter is not advanced here, so any later port computes
@@ -1212,22 +1212,22 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                             {
                                 #region Calculate
                                 // Example: owner X 2.0, port width 0.2 gives a target X of 1.8.
-                                double actualMappedXsor = (portShape.AbsoluteBounds.X -
+                                double moveX = (portShape.AbsoluteBounds.X -
                                     ( systemElementShape.AbsoluteBounds.X
                                     - portShape.AbsoluteBounds.Width)
                                     );
 
-                                SizeD changeSor = new SizeD(actualMappedXsor,
+                                SizeD move = new SizeD(moveX,
                                     portShape.AbsoluteBounds.Y - systemElementShape.AbsoluteBounds.Location.Y - 0.15);
                                 #endregion
 
-                                portShape.Location = portShape.Location - changeSor;
+                                portShape.Location = portShape.Location - move;
 
                                 if ((portShape.Location.Y >= psh.Location.Y) &&
                                     (portShape.Location.Y <= psh.Location.Y + psh.AbsoluteBounds.Height) &&
                                     (portShape.Location.X == psh.Location.X) && port.Equals(p)!=true)
                                 {
-                                    portShape.Location = portShape.Location + changeSor;
+                                    portShape.Location = portShape.Location + move;
                                 }
 
                                 // The next visited port uses slot 4.
@@ -1243,21 +1243,21 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                 #region Calculate
                                 // Example: owner X 2.0 gives 2.15. Owner Y 1.0 and port height 0.2
                                 // give a target Y of 0.8.
-                                double actualMappedXsor = (portShape.AbsoluteBounds.X -
+                                double moveX = (portShape.AbsoluteBounds.X -
                                     systemElementShape.AbsoluteBounds.X - 0.15);
 
-                                SizeD changeSor = new SizeD(actualMappedXsor,
+                                SizeD move = new SizeD(moveX,
                                     portShape.AbsoluteBounds.Y - 
                                     (systemElementShape.AbsoluteBounds.Location.Y - portShape.AbsoluteBounds.Height));
                                 #endregion
 
-                                portShape.Location = portShape.Location - changeSor;
+                                portShape.Location = portShape.Location - move;
                                 
                                 if ((portShape.Location.X >= psh.Location.X) &&
                                     (portShape.Location.Y <= psh.Location.Y) &&
                                     portShape.Location.Y == psh.Location.Y && port.Equals(p)!=true)
                                 {
-                                    portShape.Location = portShape.Location + changeSor;
+                                    portShape.Location = portShape.Location + move;
                                 }
 
                                 // The next visited port uses slot 5.
@@ -1273,24 +1273,24 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                 #region Calculate
                                 // Example: owner X 2.0, width 3.0, port width 0.2 gives a target X
                                 // of 5.2.
-                                double actualMappedXsor = (portShape.AbsoluteBounds.X -
+                                double moveX = (portShape.AbsoluteBounds.X -
                                     systemElementShape.AbsoluteBounds.X -
                                     systemElementShape.AbsoluteBounds.Width) -
                                     portShape.AbsoluteBounds.Width;
 
-                                SizeD changeSor = new SizeD(actualMappedXsor,
+                                SizeD move = new SizeD(moveX,
                                     portShape.AbsoluteBounds.Y -
                                     (systemElementShape.AbsoluteBounds.Location.Y -  portShape.AbsoluteBounds.Height)
                                     );
                                 #endregion
 
-                                portShape.Location = portShape.Location - changeSor;
+                                portShape.Location = portShape.Location - move;
                                 
                                 if ((portShape.Location.X >= psh.Location.X) &&
                                     (portShape.Location.Y <= psh.Location.Y) &&
                                     portShape.Location.Y == psh.Location.Y && port.Equals(p)!=true)
                                 {
-                                    portShape.Location = portShape.Location + changeSor;
+                                    portShape.Location = portShape.Location + move;
                                 }
 
                                 // The next visited port uses slot 6.
@@ -1415,13 +1415,13 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                 #region Calculate
                                 // Example: owner X 2.0, width 3.0, port width 0.2 gives a target X
                                 // of 3.45.
-                                double actualMappedXsor = (portShape.AbsoluteBounds.X -
+                                double moveX = (portShape.AbsoluteBounds.X -
                                     ( (systemElementShape.AbsoluteBounds.X + systemElementShape.AbsoluteBounds.Width) -
                                     portShape.AbsoluteBounds.Width )
                                     - ((systemElementShape.AbsoluteBounds.Width) / 2)
                                 ) - 0.15;
 
-                                SizeD changeSor = new SizeD(actualMappedXsor,
+                                SizeD move = new SizeD(moveX,
                                     portShape.AbsoluteBounds.Y -
                                     (
                                     ( (systemElementShape.AbsoluteBounds.Location.Y) +
@@ -1430,13 +1430,13 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                 );
                                 #endregion
 
-                                portShape.Location = portShape.Location - changeSor;
+                                portShape.Location = portShape.Location - move;
                                 
                                 if ((portShape.Location.X >= psh.Location.X) &&
                                     (portShape.Location.Y <= psh.Location.Y) &&
                                     portShape.Location.Y == psh.Location.Y && port.Equals(p)!=true)
                                 {
-                                    portShape.Location = portShape.Location + changeSor;
+                                    portShape.Location = portShape.Location + move;
                                 }
 
                                 // The next visited port uses slot 10.
@@ -1450,13 +1450,13 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                             case 10: // Left Center
                             {
                                 #region Calculate
-                                double actualMappedXsor = (portShape.AbsoluteBounds.X -
+                                double moveX = (portShape.AbsoluteBounds.X -
                                     ( (systemElementShape.AbsoluteBounds.X + systemElementShape.AbsoluteBounds.Width) -
                                     portShape.AbsoluteBounds.Width )
                                     - ((systemElementShape.AbsoluteBounds.Width) / 2)
                                 + 0.35);
 
-                                SizeD changeSor = new SizeD(actualMappedXsor,
+                                SizeD move = new SizeD(moveX,
                                     portShape.AbsoluteBounds.Y -
                                     (
                                     ( (systemElementShape.AbsoluteBounds.Location.Y) +
@@ -1465,13 +1465,13 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                 );
                                 #endregion
 
-                                portShape.Location = portShape.Location - changeSor;
+                                portShape.Location = portShape.Location - move;
 
                                 if ((portShape.Location.X >= psh.Location.X) &&
                                     (portShape.Location.Y <= psh.Location.Y) &&
                                     portShape.Location.Y == psh.Location.Y && port.Equals(p)!=true)
                                 {
-                                    portShape.Location = portShape.Location + changeSor;
+                                    portShape.Location = portShape.Location + move;
                                 }
                                     
                                 // The next visited port uses slot 11.
@@ -1485,13 +1485,13 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                             case 11: // Center Bottom
                             {
                                 #region Calculate
-                                double actualMappedXsor = (portShape.AbsoluteBounds.X -
+                                double moveX = (portShape.AbsoluteBounds.X -
                                     ( (systemElementShape.AbsoluteBounds.X + systemElementShape.AbsoluteBounds.Width) -
                                     portShape.AbsoluteBounds.Width )
                                     - ((systemElementShape.AbsoluteBounds.Width) / 2)
                                 ) - 0.15;
 
-                                SizeD changeSor = new SizeD(actualMappedXsor,
+                                SizeD move = new SizeD(moveX,
                                     portShape.AbsoluteBounds.Y -
                                     (
                                     ( (systemElementShape.AbsoluteBounds.Location.Y) +
@@ -1500,13 +1500,13 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                 );
                                 #endregion
 
-                                portShape.Location = portShape.Location - changeSor;
+                                portShape.Location = portShape.Location - move;
 
                                 if ((portShape.Location.X >= psh.Location.X) &&
                                     (portShape.Location.Y <= psh.Location.Y) &&
                                     portShape.Location.Y == psh.Location.Y && port.Equals(p)!=true)
                                 {
-                                    portShape.Location = portShape.Location + changeSor;
+                                    portShape.Location = portShape.Location + move;
                                 }
 
                                 // The next visited port uses slot 12.
@@ -1520,13 +1520,13 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                             case 12: // Center Bottom
                             {
                                 #region Calculate
-                                double actualMappedXsor = (portShape.AbsoluteBounds.X -
+                                double moveX = (portShape.AbsoluteBounds.X -
                                     ( (systemElementShape.AbsoluteBounds.X + systemElementShape.AbsoluteBounds.Width) -
                                     portShape.AbsoluteBounds.Width )
                                     - ((systemElementShape.AbsoluteBounds.Width) / 2)
                                 + 0.35);
 
-                                SizeD changeSor = new SizeD(actualMappedXsor,
+                                SizeD move = new SizeD(moveX,
                                     portShape.AbsoluteBounds.Y -
                                     (
                                     ( (systemElementShape.AbsoluteBounds.Location.Y) +
@@ -1535,13 +1535,13 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                 );
                                 #endregion
 
-                                portShape.Location = portShape.Location - changeSor;
+                                portShape.Location = portShape.Location - move;
 
                                 if ((portShape.Location.X >= psh.Location.X) &&
                                     (portShape.Location.Y <= psh.Location.Y) &&
                                     portShape.Location.Y == psh.Location.Y && port.Equals(p)!=true)
                                 {
-                                    portShape.Location = portShape.Location + changeSor;
+                                    portShape.Location = portShape.Location + move;
                                 }
 
                                 // The counter stays at 12, so any later port repeats this slot.

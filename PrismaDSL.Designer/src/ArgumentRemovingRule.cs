@@ -27,28 +27,28 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
             string service = argument.Service.Name;
             // An argument's owner is either an interface service or an aspect service, so at most
             // one of these two casts is non-null.
-            IService proofS = argument.Service as IService;
-            AService proofAS = argument.Service as AService;
+            IService ownerIService = argument.Service as IService;
+            AService ownerAService = argument.Service as AService;
             ArchitecturalModel model;
             bool isThereOther = false;
             bool propagateChanges = true;
             
             // Take the model
-            if(proofS != null) model = proofS.Interface.ArchitecturalModel;
-            else model = proofAS.Aspect.ArchitecturalModel;    
+            if(ownerIService != null) model = ownerIService.Interface.ArchitecturalModel;
+            else model = ownerAService.Aspect.ArchitecturalModel;    
             // Search service in interfaces
             foreach (Interface i in model.Interfaces){
                 // Only interfaces are searched here, and the service that owns this argument
                 // is not counted as a match.
                 foreach (IService s in i.IServices){
-                    if (s.Name == service && s != proofS){
+                    if (s.Name == service && s != ownerIService){
                         // The flag is only ever set to true, so further matches change nothing.
                         if (!isThereOther) isThereOther = true;
                     }
                 }
             }
             // Propagate changes
-            if (proofS != null && !proofS.IsRemoving)
+            if (ownerIService != null && !ownerIService.IsRemoving)
             {
                 // Ask for propagateChanges
                 if (isThereOther && !ConfigurationPersistence.IsDoIt()){
@@ -76,12 +76,12 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                     if (isThereOther)
                     {
                         if (ConfigurationPersistence.getLauncher() == "")
-                            ConfigurationPersistence.DoIt(proofS.Name + proofS.Interface.Name);
+                            ConfigurationPersistence.DoIt(ownerIService.Name + ownerIService.Interface.Name);
                         foreach (Interface i in model.Interfaces)
                         {
                             foreach (IService s in i.IServices)
                             {
-                                if (s.Name == proofS.Name)
+                                if (s.Name == ownerIService.Name)
                                 {
                                     // Arguments are matched by name only, so every same-named
                                     // argument in every same-named service is removed.
@@ -103,7 +103,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                         {
                             foreach (AService s in aspect.AServices)
                             {
-                                if (s.Name == proofS.Name)
+                                if (s.Name == ownerIService.Name)
                                 {
                                     List<Argument> found = new List<Argument>();
                                     foreach (Argument arg in s.Arguments)
@@ -120,10 +120,10 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                         }
                         // This closes the mark set before the loops, using the same key. Without
                         // it, IsDoIt would stay set and later removals would skip the question.
-                        ConfigurationPersistence.DontIt(proofS.Name + proofS.Interface.Name);
+                        ConfigurationPersistence.DontIt(ownerIService.Name + ownerIService.Interface.Name);
                     }
                 }
-            }else if (proofAS != null && !proofAS.IsRemoving)
+            }else if (ownerAService != null && !ownerAService.IsRemoving)
             {
                 // Ask for propagateChanges
                 if (isThereOther && !ConfigurationPersistence.IsDoIt())
@@ -145,12 +145,12 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                     {
                         // The key here is the aspect service name joined to its aspect name.
                         if (ConfigurationPersistence.getLauncher() == "")
-                            ConfigurationPersistence.DoIt(proofAS.Name + proofAS.Aspect.Name);
+                            ConfigurationPersistence.DoIt(ownerAService.Name + ownerAService.Aspect.Name);
                         foreach (Interface i in model.Interfaces)
                         {
                             foreach (IService s in i.IServices)
                             {
-                                if (s.Name == proofAS.Name)
+                                if (s.Name == ownerAService.Name)
                                 {
                                     List<Argument> found = new List<Argument>();
                                     foreach (Argument arg in s.Arguments)
@@ -171,7 +171,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                         {
                             foreach (AService s in aspect.AServices)
                             {
-                                if (s.Name == proofAS.Name)
+                                if (s.Name == ownerAService.Name)
                                 {
                                     List<Argument> found = new List<Argument>();
                                     foreach (Argument arg in s.Arguments)
@@ -187,7 +187,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                             }
                         }
                         // Uses the same key as the DoIt call above so that the mark is cleared.
-                        ConfigurationPersistence.DontIt(proofAS.Name + proofAS.Aspect.Name);
+                        ConfigurationPersistence.DontIt(ownerAService.Name + ownerAService.Aspect.Name);
                     }
                 }
             }

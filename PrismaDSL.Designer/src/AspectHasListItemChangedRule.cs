@@ -25,11 +25,11 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
             // This handles re-parenting a list item from one aspect to another, which neither the
             // add rule nor the remove rule covers.
             if (e == null) throw new System.ArgumentNullException("e");
-            Aspect opdPortsCompartment = e.OldRolePlayer as Aspect;
+            Aspect oldAspect = e.OldRolePlayer as Aspect;
             // A role player that is not an Aspect becomes null here; both values go to the helper
             // so that the compartments of the old and new owners are refreshed.
-            Aspect newopdPortsCompartment = e.NewRolePlayer as Aspect;
-            CompartmentRuleHelper.HandleRolePlayerChangedRule(e.ElementLink, opdPortsCompartment, newopdPortsCompartment);
+            Aspect newAspect = e.NewRolePlayer as Aspect;
+            CompartmentRuleHelper.HandleRolePlayerChangedRule(e.ElementLink, oldAspect, newAspect);
         }
     }
 }

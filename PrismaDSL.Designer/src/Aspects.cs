@@ -224,13 +224,13 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 		/// <param name="e">InterfaceHasIService is the language link between Interface and IService</param>
 		public override void ElementRemoved(ElementRemovedEventArgs e)
 		{
-			InterfaceHasIService IntXserviceI = e.ModelElement as InterfaceHasIService;
+			InterfaceHasIService removedLink = e.ModelElement as InterfaceHasIService;
 			Interface I;
 			IService serI;
-			if (IntXserviceI != null)
+			if (removedLink != null)
 			{
-				I = IntXserviceI.Interface;
-				serI = IntXserviceI.IServices;
+				I = removedLink.Interface;
+				serI = removedLink.IServices;
 				foreach (Aspect A in I.Aspect)
 				{
 					foreach (Interface intf in A.Interfaces)
@@ -267,25 +267,25 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 		/// <param name="e">IService is the language element to be added.</param>
 		public override void ElementAdded(ElementAddedEventArgs e)
 		{
-			IService isinter = e.ModelElement as IService;
+			IService addedService = e.ModelElement as IService;
 
-			if (isinter != null)
+			if (addedService != null)
 			{
-				Interface inter = isinter.Interface;
+				Interface inter = addedService.Interface;
 				foreach (Aspect aspect in inter.Aspect)
 				{
 					bool EXITS = false;
 					// An existing aspect service with the same name is reused rather than
 					// duplicated; the new service gets a name but no arguments.
 					foreach (AService serInAA in aspect.AServices){
-						if (serInAA.Name == isinter.Name){
+						if (serInAA.Name == addedService.Name){
 							EXITS = true;
 							break;
 						}
 					}
 					if (!EXITS){
 						AService serAspect = AService.CreateAService(aspect.Store);
-						serAspect.Name = isinter.Name;
+						serAspect.Name = addedService.Name;
 						aspect.AServices.Add(serAspect);
 					}
 				}

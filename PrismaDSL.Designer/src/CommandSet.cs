@@ -207,8 +207,8 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                 // The first element link of the diagram is taken as evidence that the diagram
                 // holds content. If that link is not a nesting link, the model is reported as
                 // empty.
-                ParentShapeContainsNestedChildShapes disj = l[0] as ParentShapeContainsNestedChildShapes;
-                if (disj != null)
+                ParentShapeContainsNestedChildShapes nestingLink = l[0] as ParentShapeContainsNestedChildShapes;
+                if (nestingLink != null)
                 {
                     CurrentData.ValidationController.ValidateCustom(
                         ((ModelingDocData)CurrentData).Store, "InterfacePartialVerification"); // all model elements
@@ -255,36 +255,36 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                 DomainModel.Aspect aspectHypothesis = null;
 
                 IList l = p.GetElementLinks();
-                ParentShapeContainsNestedChildShapes disj = l[0] as ParentShapeContainsNestedChildShapes;
-                if (disj != null)
+                ParentShapeContainsNestedChildShapes nestingLink = l[0] as ParentShapeContainsNestedChildShapes;
+                if (nestingLink != null)
                 {
                     // The nested shape is tried against each shape type. At most one cast
                     // succeeds, so at most one hypothesis is non-null.
-                    InterfaceShape interfaceShape = disj.NestedChildShapes as InterfaceShape;
+                    InterfaceShape interfaceShape = nestingLink.NestedChildShapes as InterfaceShape;
                     if (interfaceShape != null)
                         interfaceHypothesis = interfaceShape.ModelElement as DomainModel.Interface;
 
-                    PortShape portShape = disj.NestedChildShapes as PortShape;
+                    PortShape portShape = nestingLink.NestedChildShapes as PortShape;
                     if (portShape != null)
                         portHypothesis = portShape.ModelElement as DomainModel.Port;
 
-                    ConectorShape conShape = disj.NestedChildShapes as ConectorShape;
+                    ConectorShape conShape = nestingLink.NestedChildShapes as ConectorShape;
                     if (conShape != null)
                         connectorHypothesis = conShape.ModelElement as DomainModel.Conector;
 
-                    ComponentShape compShape = disj.NestedChildShapes as ComponentShape;
+                    ComponentShape compShape = nestingLink.NestedChildShapes as ComponentShape;
                     if (compShape != null)
                         componentHypothesis = compShape.ModelElement as DomainModel.Component;
 
-                    SystemShape sisShape = disj.NestedChildShapes as SystemShape;
+                    SystemShape sisShape = nestingLink.NestedChildShapes as SystemShape;
                     if (sisShape != null)
                         sisHypothesis = sisShape.ModelElement as DomainModel.Sistem;
 
-                    WeavingShape weavShape = disj.NestedChildShapes as WeavingShape;
+                    WeavingShape weavShape = nestingLink.NestedChildShapes as WeavingShape;
                     if (weavShape != null)
                         WeavingHypothesis = weavShape.ModelElement as DomainModel.Weaving;
 
-                    AspectShape aspShape = disj.NestedChildShapes as AspectShape;
+                    AspectShape aspShape = nestingLink.NestedChildShapes as AspectShape;
                     if (aspShape != null)
                         aspectHypothesis = aspShape.ModelElement as DomainModel.Aspect;
 
@@ -441,34 +441,34 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                 DomainModel.Aspect aspectHypothesis = null;
 
                 IList l = p.GetElementLinks();
-                ParentShapeContainsNestedChildShapes disj = l[0] as ParentShapeContainsNestedChildShapes;
-                if (disj != null)
+                ParentShapeContainsNestedChildShapes nestingLink = l[0] as ParentShapeContainsNestedChildShapes;
+                if (nestingLink != null)
                 {
-                    InterfaceShape interfaceShape = disj.NestedChildShapes as InterfaceShape;
+                    InterfaceShape interfaceShape = nestingLink.NestedChildShapes as InterfaceShape;
                     if (interfaceShape != null)
                         interfaceHypothesis = interfaceShape.ModelElement as DomainModel.Interface;
 
-                    PortShape portShape = disj.NestedChildShapes as PortShape;
+                    PortShape portShape = nestingLink.NestedChildShapes as PortShape;
                     if (portShape != null)
                         portHypothesis = portShape.ModelElement as DomainModel.Port;
 
-                    ConectorShape conShape = disj.NestedChildShapes as ConectorShape;
+                    ConectorShape conShape = nestingLink.NestedChildShapes as ConectorShape;
                     if (conShape != null)
                         connectorHypothesis = conShape.ModelElement as DomainModel.Conector;
 
-                    ComponentShape compShape = disj.NestedChildShapes as ComponentShape;
+                    ComponentShape compShape = nestingLink.NestedChildShapes as ComponentShape;
                     if (compShape != null)
                         componentHypothesis = compShape.ModelElement as DomainModel.Component;
 
-                    SystemShape sisShape = disj.NestedChildShapes as SystemShape;
+                    SystemShape sisShape = nestingLink.NestedChildShapes as SystemShape;
                     if (sisShape != null)
                         sisHypothesis = sisShape.ModelElement as DomainModel.Sistem;
 
-                    WeavingShape weavShape = disj.NestedChildShapes as WeavingShape;
+                    WeavingShape weavShape = nestingLink.NestedChildShapes as WeavingShape;
                     if (weavShape != null)
                         WeavingHypothesis = weavShape.ModelElement as DomainModel.Weaving;
 
-                    AspectShape aspShape = disj.NestedChildShapes as AspectShape;
+                    AspectShape aspShape = nestingLink.NestedChildShapes as AspectShape;
                     if (aspShape != null)
                         aspectHypothesis = aspShape.ModelElement as DomainModel.Aspect;
 
@@ -650,34 +650,34 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                 DomainModel.Aspect aspectHypothesis = null;
 
                 IList l = p.GetElementLinks();
-                ParentShapeContainsNestedChildShapes disj = l[0] as ParentShapeContainsNestedChildShapes;
-                if (disj != null)
+                ParentShapeContainsNestedChildShapes nestingLink = l[0] as ParentShapeContainsNestedChildShapes;
+                if (nestingLink != null)
                 {
-                    InterfaceShape interfaceShape = disj.NestedChildShapes as InterfaceShape;
+                    InterfaceShape interfaceShape = nestingLink.NestedChildShapes as InterfaceShape;
                     if (interfaceShape != null)
                         interfaceHypothesis = interfaceShape.ModelElement as DomainModel.Interface;
 
-                    PortShape portShape = disj.NestedChildShapes as PortShape;
+                    PortShape portShape = nestingLink.NestedChildShapes as PortShape;
                     if (portShape != null)
                         portHypothesis = portShape.ModelElement as DomainModel.Port;
 
-                    ConectorShape conShape = disj.NestedChildShapes as ConectorShape;
+                    ConectorShape conShape = nestingLink.NestedChildShapes as ConectorShape;
                     if (conShape != null)
                         connectorHypothesis = conShape.ModelElement as DomainModel.Conector;
 
-                    ComponentShape compShape = disj.NestedChildShapes as ComponentShape;
+                    ComponentShape compShape = nestingLink.NestedChildShapes as ComponentShape;
                     if (compShape != null)
                         componentHypothesis = compShape.ModelElement as DomainModel.Component;
 
-                    SystemShape sisShape = disj.NestedChildShapes as SystemShape;
+                    SystemShape sisShape = nestingLink.NestedChildShapes as SystemShape;
                     if (sisShape != null)
                         sisHypothesis = sisShape.ModelElement as DomainModel.Sistem;
 
-                    WeavingShape weavShape = disj.NestedChildShapes as WeavingShape;
+                    WeavingShape weavShape = nestingLink.NestedChildShapes as WeavingShape;
                     if (weavShape != null)
                         WeavingHypothesis = weavShape.ModelElement as DomainModel.Weaving;
 
-                    AspectShape aspShape = disj.NestedChildShapes as AspectShape;
+                    AspectShape aspShape = nestingLink.NestedChildShapes as AspectShape;
                     if (aspShape != null)
                         aspectHypothesis = aspShape.ModelElement as DomainModel.Aspect;
 
@@ -854,35 +854,35 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                 DomainModel.Weaving WeavingHypothesis = null;
                 DomainModel.Aspect aspectHypothesis = null;
                 IList l = p.GetElementLinks();
-                ParentShapeContainsNestedChildShapes disj = l[0] as ParentShapeContainsNestedChildShapes;
+                ParentShapeContainsNestedChildShapes nestingLink = l[0] as ParentShapeContainsNestedChildShapes;
                 DomainModel.Sistem sis;
-                if (disj != null)
+                if (nestingLink != null)
                 {
-                    InterfaceShape interfaceShape = disj.NestedChildShapes as InterfaceShape;
+                    InterfaceShape interfaceShape = nestingLink.NestedChildShapes as InterfaceShape;
                     if (interfaceShape != null)
                         interfaceHypothesis = interfaceShape.ModelElement as DomainModel.Interface;
 
-                    PortShape portShape = disj.NestedChildShapes as PortShape;
+                    PortShape portShape = nestingLink.NestedChildShapes as PortShape;
                     if (portShape != null)
                         portHypothesis = portShape.ModelElement as DomainModel.Port;
 
-                    ConectorShape conShape = disj.NestedChildShapes as ConectorShape;
+                    ConectorShape conShape = nestingLink.NestedChildShapes as ConectorShape;
                     if (conShape != null)
                         connectorHypothesis = conShape.ModelElement as DomainModel.Conector;
 
-                    ComponentShape compShape = disj.NestedChildShapes as ComponentShape;
+                    ComponentShape compShape = nestingLink.NestedChildShapes as ComponentShape;
                     if (compShape != null)
                         componentHypothesis = compShape.ModelElement as DomainModel.Component;
 
-                    SystemShape sisShape = disj.NestedChildShapes as SystemShape;
+                    SystemShape sisShape = nestingLink.NestedChildShapes as SystemShape;
                     if (sisShape != null)
                         sisHypothesis = sisShape.ModelElement as DomainModel.Sistem;
 
-                    WeavingShape weavShape = disj.NestedChildShapes as WeavingShape;
+                    WeavingShape weavShape = nestingLink.NestedChildShapes as WeavingShape;
                     if (weavShape != null)
                         WeavingHypothesis = weavShape.ModelElement as DomainModel.Weaving;
 
-                    AspectShape aspShape = disj.NestedChildShapes as AspectShape;
+                    AspectShape aspShape = nestingLink.NestedChildShapes as AspectShape;
                     if (aspShape != null)
                         aspectHypothesis = aspShape.ModelElement as DomainModel.Aspect;
 
@@ -1382,17 +1382,17 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
             if (cnShape != null)
             {
 
-                DomainModel.ArchitecturalElement componentHypothesis = cnShape.ModelElement as DomainModel.ArchitecturalElement;
+                DomainModel.ArchitecturalElement selectedConnector = cnShape.ModelElement as DomainModel.ArchitecturalElement;
                 int count = 1; //connector
                 int statePlaceCount = 0;
-                foreach (DomainModel.Port po in componentHypothesis.Ports)
+                foreach (DomainModel.Port po in selectedConnector.Ports)
                 {
                     count++;
                     if (po.Interface != null)
                         count++;
                 }
 
-                foreach (DomainModel.Aspect asp in componentHypothesis.Aspects)
+                foreach (DomainModel.Aspect asp in selectedConnector.Aspects)
                 {
                     foreach (DomainModel.State s in asp.Protocol.States)
                     {
@@ -1409,9 +1409,9 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                 ModelElement[] modelElements = new ModelElement[count];
                 int auxiliarCount = 1;
 
-                modelElements[0] = componentHypothesis;
+                modelElements[0] = selectedConnector;
 
-                foreach (DomainModel.Port po in componentHypothesis.Ports)
+                foreach (DomainModel.Port po in selectedConnector.Ports)
                 {
                     modelElements[auxiliarCount] = po;
                     auxiliarCount++;
@@ -1423,7 +1423,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                     }
                 }
 
-                foreach (DomainModel.Aspect asp in componentHypothesis.Aspects)
+                foreach (DomainModel.Aspect asp in selectedConnector.Aspects)
                 {
                     modelElements[auxiliarCount] = asp;
                     auxiliarCount++;
@@ -1659,7 +1659,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
             SystemShape sisShape = p as SystemShape;
             if (sisShape != null)
             {
-                DomainModel.ArchitecturalElement componentHypothesis = sisShape.ModelElement as DomainModel.ArchitecturalElement;
+                DomainModel.ArchitecturalElement selectedSystem = sisShape.ModelElement as DomainModel.ArchitecturalElement;
                 DomainModel.Sistem sis = sisShape.ModelElement as DomainModel.Sistem;
                 int count = 1; //system
                 int statePlaceCount = 0;
@@ -1692,9 +1692,9 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                 ModelElement[] modelElements = new ModelElement[count];
                 int auxiliarCount = 1;
 
-                modelElements[0] = componentHypothesis;
+                modelElements[0] = selectedSystem;
 
-                foreach (DomainModel.Port po in componentHypothesis.Ports)
+                foreach (DomainModel.Port po in selectedSystem.Ports)
                 {
                     modelElements[auxiliarCount] = po;
                     auxiliarCount++;
@@ -1706,7 +1706,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                     }
                 }
 
-                foreach (DomainModel.Aspect asp in componentHypothesis.Aspects)
+                foreach (DomainModel.Aspect asp in selectedSystem.Aspects)
                 {
                     modelElements[auxiliarCount] = asp;
                     auxiliarCount++;
@@ -1895,8 +1895,8 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
             if (p is PrismaDSLDiagram)
             {
                 IList l = p.GetElementLinks();
-                ParentShapeContainsNestedChildShapes disj = l[0] as ParentShapeContainsNestedChildShapes;
-                if (disj != null)
+                ParentShapeContainsNestedChildShapes nestingLink = l[0] as ParentShapeContainsNestedChildShapes;
+                if (nestingLink != null)
                 {
                     CurrentData.ValidationController.ValidateCustom(
                         ((ModelingDocData)CurrentData).Store, "AttachmentPartialVerification"); // all model elements
@@ -1962,8 +1962,8 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
             if (p is PrismaDSLDiagram)
             {
                 IList l = p.GetElementLinks();
-                ParentShapeContainsNestedChildShapes disj = l[0] as ParentShapeContainsNestedChildShapes;
-                if (disj != null)
+                ParentShapeContainsNestedChildShapes nestingLink = l[0] as ParentShapeContainsNestedChildShapes;
+                if (nestingLink != null)
                 {
                     // CurrentData is null when the active document is not a PrismaDSL document.
                     // The cast to ModelingDocData is only reached once that has been checked.

@@ -347,13 +347,13 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 		/// <param name="newAbsoluteBounds">New absolute bounds.</param>
 		public static void MoveEnclosedShapes(Integration_AspectShape container, RectangleD oldAbsoluteBounds, RectangleD newAbsoluteBounds)
 		{
-			PointD oldLocation = newAbsoluteBounds.Location;
-			PointD newLocation = oldAbsoluteBounds.Location;
+			PointD newLocation = newAbsoluteBounds.Location;
+			PointD oldLocation = oldAbsoluteBounds.Location;
 			// The offset is the new location minus the old. Example: old bounds at (1,1) and new
 			// bounds at (3,2) give an offset of (2,1), which is added to each moved shape.
-			SizeD safteyMargin = new SizeD(oldLocation.X - newLocation.X, oldLocation.Y - newLocation.Y);
+			SizeD offset = new SizeD(newLocation.X - oldLocation.X, newLocation.Y - oldLocation.Y);
 			// An empty offset means a pure resize, so nothing is moved.
-			if (!safteyMargin.IsEmpty)
+			if (!offset.IsEmpty)
 			{
 				// Only siblings under the same parent are candidates. Shapes nested inside this
 				// shape are not reached by this loop.
@@ -364,7 +364,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 					// bounds. A shape that only overlaps the edge stays put.
 					if (node != null && node.CanMove && oldAbsoluteBounds.Contains(node.AbsoluteBoundingBox))
 					{
-						node.Location = PointD.Add(node.Location, safteyMargin);
+						node.Location = PointD.Add(node.Location, offset);
 					}
 				}
 			}

@@ -249,12 +249,12 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                         }
                         else
                         {
-                            ArrayList tmp = IServiceModifier.getIServices();
-                            ArrayList tmp2 = IServiceModifier.getAServices();
+                            ArrayList renamedIServiceKeys = IServiceModifier.getIServices();
+                            ArrayList renamedAServiceKeys = IServiceModifier.getAServices();
                             visitedService = ((Microsoft.VisualStudio.Modeling.NamedElement)imput).Name + "From" + ((Microsoft.VisualStudio.Modeling.NamedElement)imput.Interface).Name;
                             // Services already renamed in this chain are skipped. Without this,
                             // each cascaded rename would start the propagation again.
-                            if (!tmp.Contains(visitedService))
+                            if (!renamedIServiceKeys.Contains(visitedService))
                             {
                                 if (IServiceModifier.getWhat() == "IServiceIn")
                                 {
@@ -268,7 +268,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                                 // The old-name check, together with the recorded
                                                 // keys, makes sure each matching service in another
                                                 // interface is renamed at most once.
-                                                if (((Microsoft.VisualStudio.Modeling.NamedElement)serv).Name == ((object)e.OldValue).ToString() && !tmp.Contains(visitedService))
+                                                if (((Microsoft.VisualStudio.Modeling.NamedElement)serv).Name == ((object)e.OldValue).ToString() && !renamedIServiceKeys.Contains(visitedService))
                                                 {
                                                     IServiceModifier.addIService(visitedService);
                                                     ((Microsoft.VisualStudio.Modeling.NamedElement)serv).Name = ((object)e.NewValue).ToString();
@@ -285,7 +285,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                                         // interface's. They are checked against a separate
                                                         // list from the interface-service keys.
                                                         visitedService = ((Microsoft.VisualStudio.Modeling.NamedElement)aserv).Name + "From" + ((Microsoft.VisualStudio.Modeling.NamedElement)aserv.Aspect).Name;
-                                                        if (((Microsoft.VisualStudio.Modeling.NamedElement)aserv).Name == ((object)e.OldValue).ToString() && !tmp2.Contains(visitedService))
+                                                        if (((Microsoft.VisualStudio.Modeling.NamedElement)aserv).Name == ((object)e.OldValue).ToString() && !renamedAServiceKeys.Contains(visitedService))
                                                         {
                                                             IServiceModifier.addAService(visitedService);
                                                             ((Microsoft.VisualStudio.Modeling.NamedElement)aserv).Name = ((object)e.NewValue).ToString();
@@ -497,7 +497,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
         {
             global::TORRADOR.DALLARIA.PrismaDSL.DomainModel.Attachment att = e.ModelElement as global::TORRADOR.DALLARIA.PrismaDSL.DomainModel.Attachment;
             global::TORRADOR.DALLARIA.PrismaDSL.DomainModel.Attachment attToImprove;
-            bool yes = false;
+            bool duplicateNameFound = false;
 
             // Only changes to the attachment's name are checked. Other attributes pass through.
             if (att != null && ((MetaDataInfo)e.MetaAttribute).Id.Equals(global::TORRADOR.DALLARIA.PrismaDSL.DomainModel.Attachment.NameMetaAttributeGuid))
@@ -509,7 +509,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                 foreach (global::TORRADOR.DALLARIA.PrismaDSL.DomainModel.ArchitecturalElement archiEle in att.AtSource.ArchitecturalModel.ArchitecturalElements)
                 {
                     // Once a duplicate is found, the remaining elements are not searched.
-                    if (!yes)
+                    if (!duplicateNameFound)
                     {
                         foreach (global::TORRADOR.DALLARIA.PrismaDSL.DomainModel.Port port in archiEle.Ports)
                         {
@@ -524,14 +524,14 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                     // The comparison uses the new value, so the attachment's own
                                     // name never causes a match, thanks to the Equals exclusion.
                                     if (attToImprove.Name == ((object)e.NewValue).ToString() && !att.Equals(attToImprove))
-                                        yes = true;
+                                        duplicateNameFound = true;
                                 }
                             }
 
                         }
                     }
                 }
-                if (yes)
+                if (duplicateNameFound)
                 {
                     // A duplicate name rolls back the whole transaction, which restores the old
                     // name.

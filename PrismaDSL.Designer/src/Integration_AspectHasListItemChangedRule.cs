@@ -20,11 +20,11 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
             // When a list item moves to a different owner, both the old and the new integration
             // aspect must have their compartments redrawn.
             if (e == null) throw new System.ArgumentNullException("e");
-            Integration_Aspect opdPortsCompartment = e.OldRolePlayer as Integration_Aspect;
+            Integration_Aspect oldIntegrationAspect = e.OldRolePlayer as Integration_Aspect;
             // Either role player can be null when it is not an Integration_Aspect; the helper
             // receives both as they are.
-            Integration_Aspect newopdPortsCompartment = e.NewRolePlayer as Integration_Aspect;
-            CompartmentRuleHelper.HandleRolePlayerChangedRule(e.ElementLink, opdPortsCompartment, newopdPortsCompartment);
+            Integration_Aspect newIntegrationAspect = e.NewRolePlayer as Integration_Aspect;
+            CompartmentRuleHelper.HandleRolePlayerChangedRule(e.ElementLink, oldIntegrationAspect, newIntegrationAspect);
         }
     }
 }

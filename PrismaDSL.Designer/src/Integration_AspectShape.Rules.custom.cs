@@ -111,8 +111,8 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
             // Reacts only to changes of the absolute bounds; other attribute changes are ignored.
             if (element != null && e.MetaAttribute.Id == NodeShape.AbsoluteBoundsMetaAttributeGuid)
             {
-                RectangleD locincrease = (RectangleD)e.NewValue;
-                RectangleD locdecrease = (RectangleD)e.OldValue;
+                RectangleD newBounds = (RectangleD)e.NewValue;
+                RectangleD oldBounds = (RectangleD)e.OldValue;
                 // Assumes the shape's element is an Integration_Aspect with a protocol; if it is
                 // not, the cast yields null and the next line throws.
                 Integration_Aspect component = element.ModelElement as Integration_Aspect;
@@ -127,8 +127,8 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                         SubStateShape ss = pe as SubStateShape;
                         // Only the position change is used, e.g. (10,5) to (30,20) gives offset
                         // (20,15). A resize alone gives a zero offset.
-                        SizeD offset = new SizeD(locincrease.Location.X - locdecrease.Location.X,
-                                                (locincrease.Location.Y - locdecrease.Location.Y));
+                        SizeD offset = new SizeD(newBounds.Location.X - oldBounds.Location.X,
+                                                (newBounds.Location.Y - oldBounds.Location.Y));
 
                         // Each state kind is tested on its own, so a shape that matches more than
                         // one of these types would move more than once.

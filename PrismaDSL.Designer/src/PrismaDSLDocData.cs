@@ -235,9 +235,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
         /// </summary>
         protected override Microsoft.VisualStudio.Modeling.Utilities.Diagram CreateDefaultDiagram(ModelElement mappedElement)
         {
-            PrismaDSLDiagram newFlowchart = null;
-            newFlowchart = PrismaDSLDiagram.CreatePrismaDSLDiagram(this.Store);
-            return newFlowchart;
+            return PrismaDSLDiagram.CreatePrismaDSLDiagram(this.Store);
         }
         #endregion
     }

@@ -79,29 +79,29 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                     {
                         valuation.Assignment = ca[1].Trim();
                         string[] sp;
-                        string[] mu;
+                        string[] modifierAndService;
                         // sp[1] is missing when the text has ']' but no '['; the modifier part
                         // is then taken as empty.
                         sp = ca[0].Split('[');
 
                         // trim(), we remove first and last blank spaces
-                        mu = (sp.Length > 1 ? sp[1] : "").Trim().Split(' ');
+                        modifierAndService = (sp.Length > 1 ? sp[1] : "").Trim().Split(' ');
 
                         // The loop runs over every service of the aspect, so the branch that has
                         // no valid modifier is applied once per service.
                         foreach (AService srv in valuation.Aspect.AServices)
                         {
                             // if is a "correct" service we can search for correct modifier and service
-                            if (mu.Length >= 2 && (mu[0] == "In" || mu[0] == "Out" || mu[0] == "InOut"))
+                            if (modifierAndService.Length >= 2 && (modifierAndService[0] == "In" || modifierAndService[0] == "Out" || modifierAndService[0] == "InOut"))
                             {
                                 // The comparison is exact and case sensitive; when no name
                                 // matches, Service and AspectService keep their earlier values.
-                                if (srv.Name == mu[1].Trim())
+                                if (srv.Name == modifierAndService[1].Trim())
                                 {
                                     valuation.Service = srv;
                                     valuation.AspectService = srv.Name;
 
-                                    if (mu[0].Trim() == srv.Modifier.ToString())
+                                    if (modifierAndService[0].Trim() == srv.Modifier.ToString())
                                     {
                                         valuation.ServiceModifier = srv.Modifier;
                                     }
@@ -111,11 +111,11 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                         // or only Out.
                                         if (srv.Modifier.Equals(AServiceModifier.InOut))
                                         {
-                                            if (mu[0].Trim() == "In")
+                                            if (modifierAndService[0].Trim() == "In")
                                             {
                                                 valuation.ServiceModifier = AServiceModifier.In;
                                             }
-                                            if (mu[0].Trim() == "Out")
+                                            if (modifierAndService[0].Trim() == "Out")
                                             {
                                                 valuation.ServiceModifier = AServiceModifier.Out;
                                             }

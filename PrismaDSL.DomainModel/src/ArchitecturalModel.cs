@@ -483,11 +483,11 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 
             if (string.IsNullOrEmpty(newObjectNameLabel))
             {
-                string vssdkImplClassName = this.GetType().Namespace + ".Properties.Resources";
-                System.Type vssdkImplClassType = System.Reflection.Assembly.GetAssembly(this.GetType()).GetType(vssdkImplClassName, false);
-                if (vssdkImplClassType != null)
+                string propertiesResourcesTypeName = this.GetType().Namespace + ".Properties.Resources";
+                System.Type propertiesResourcesType = System.Reflection.Assembly.GetAssembly(this.GetType()).GetType(propertiesResourcesTypeName, false);
+                if (propertiesResourcesType != null)
                 {
-                    System.Reflection.PropertyInfo newObjectNameLabelProperty = vssdkImplClassType.GetProperty("NewConceptName", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
+                    System.Reflection.PropertyInfo newObjectNameLabelProperty = propertiesResourcesType.GetProperty("NewConceptName", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
                     if (newObjectNameLabelProperty != null)
                     {
                         newObjectNameLabel = newObjectNameLabelProperty.GetValue(null, new object[0]) as string;

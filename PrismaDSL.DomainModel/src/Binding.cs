@@ -699,9 +699,9 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 					
 					// Aspect is dereferenced without a null check, so the PlayedRole must have an
 					// aspect.
-					foreach (Interface port in playedRole.Aspect.Interfaces)
+					foreach (Interface aspectInterface in playedRole.Aspect.Interfaces)
 					{
-						names.Add(port.Name);
+						names.Add(aspectInterface.Name);
 					}
 				}         
 				return new StandardValuesCollection(names);

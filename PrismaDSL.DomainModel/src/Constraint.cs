@@ -116,56 +116,56 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 			}
 			// Look up the name format in DomainModel_Resource
 
-			string ucCheckforDomainModel_Resource = this.GetType().Namespace + ".DomainModel_Resource";
+			string domainModelResourceTypeName = this.GetType().Namespace + ".DomainModel_Resource";
 			// The resource class is looked up by name in this element's own assembly. The false
 			// argument makes a missing type return null instead of throwing, so an assembly
 			// without this resource class falls through to the next lookup.
-			Type resources = System.Reflection.Assembly.GetAssembly(this.GetType()).GetType(ucCheckforDomainModel_Resource,false);
-            string nameDefaultConstraintAtribute = "";
+			Type resources = System.Reflection.Assembly.GetAssembly(this.GetType()).GetType(domainModelResourceTypeName,false);
+            string nameFormat = "";
             if (resources != null)
             {
                 // Both static and instance, public and non-public flags are given so the lookup
                 // succeeds however the resource property was generated. The value is read with a
                 // null target, which works only for a static property.
-                System.Reflection.PropertyInfo newObjectName = resources.GetProperty("NewObjectName", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-                if (newObjectName != null)
+                System.Reflection.PropertyInfo nameFormatProperty = resources.GetProperty("NewObjectName", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                if (nameFormatProperty != null)
                 {
                     // The "as string" cast turns a property of any other type into null. That null
                     // is then treated the same as a missing format.
-                    nameDefaultConstraintAtribute = newObjectName.GetValue(null, new object[0]) as string;
+                    nameFormat = nameFormatProperty.GetValue(null, new object[0]) as string;
                  }
             }
 
 				// Couldn't find the DomainModel_Resource, check Properties.Resources
-               if (string.IsNullOrEmpty(nameDefaultConstraintAtribute))
+               if (string.IsNullOrEmpty(nameFormat))
                 {
-                    string useractiveLinternaressourcesfile = this.GetType().Namespace + ".Properties.Resources";
-                    Type resources1 = System.Reflection.Assembly.GetAssembly(this.GetType()).GetType(useractiveLinternaressourcesfile, false);
-                    if (resources1 != null)
+                    string propertiesResourcesTypeName = this.GetType().Namespace + ".Properties.Resources";
+                    Type propertiesResourcesType = System.Reflection.Assembly.GetAssembly(this.GetType()).GetType(propertiesResourcesTypeName, false);
+                    if (propertiesResourcesType != null)
                     {
-                       System.Reflection.PropertyInfo newObjectName = resources1.GetProperty("NewConceptName", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-                       if (newObjectName != null)
+                       System.Reflection.PropertyInfo nameFormatProperty = propertiesResourcesType.GetProperty("NewConceptName", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                       if (nameFormatProperty != null)
                        {
                            // Any format read here must contain at most the placeholders {0} and
                            // {1}, because only two arguments are passed when the name is built.
-                           nameDefaultConstraintAtribute = newObjectName.GetValue(null, new object[0]) as string;
+                           nameFormat = nameFormatProperty.GetValue(null, new object[0]) as string;
                        }
 
                     }
                 }
 
-            if (String.IsNullOrEmpty(nameDefaultConstraintAtribute))
+            if (String.IsNullOrEmpty(nameFormat))
             {
                 // This fallback applies when neither resource class exists, when neither property
                 // is found, or when either property yields null or an empty string. It keeps the
                 // format valid for String.Format with the root name as {0} and the counter as {1}.
-                nameDefaultConstraintAtribute = "{0} {1}";
+                nameFormat = "{0} {1}";
             }
             // The counter advances after it is formatted into the name. With the "{0} {1}"
             // fallback, a root name of "Constraint" and a count of 4, the result is "Constraint 4"
             // and the counter becomes 5.
             return String.Format(System.Globalization.CultureInfo.CurrentCulture,
-						 nameDefaultConstraintAtribute,
+						 nameFormat,
 						 rootName ,
 						 count++
 						 );

@@ -814,16 +814,16 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 			// Looks for a resource type by name in this type's own assembly; absence is tolerated
 			// because GetType is called with throwOnError false.
 			string resourceFullName = string.Concat(this.GetType().Namespace, ".DomainModel_Resource");
-			System.Type snippetType = System.Reflection.Assembly.GetAssembly(this.GetType()).GetType(resourceFullName, false);
+			System.Type resourceType = System.Reflection.Assembly.GetAssembly(this.GetType()).GetType(resourceFullName, false);
 			string newObjName = "";
-			if (snippetType != null)
+			if (resourceType != null)
 			{
-				System.Reflection.PropertyInfo snippetPropInfo = snippetType.GetProperty("NewObjectName", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
-				if (snippetPropInfo != null)
+				System.Reflection.PropertyInfo nameFormatProperty = resourceType.GetProperty("NewObjectName", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
+				if (nameFormatProperty != null)
 				{
 					// Read as a static property with null as the target; a non-string value gives
 					// null and falls through to the next source.
-					newObjName = snippetPropInfo.GetValue(null, new object[] {}) as string;
+					newObjName = nameFormatProperty.GetValue(null, new object[] {}) as string;
 				}
 			}
 			
@@ -831,13 +831,13 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 			if (string.IsNullOrEmpty(newObjName))
 			{
 				resourceFullName = string.Concat(this.GetType().Namespace, ".Properties.Resources");
-				snippetType = System.Reflection.Assembly.GetAssembly(this.GetType()).GetType(resourceFullName, false);
-				if (snippetType != null)
+				resourceType = System.Reflection.Assembly.GetAssembly(this.GetType()).GetType(resourceFullName, false);
+				if (resourceType != null)
 				{
-					System.Reflection.PropertyInfo snippetPropInfo = snippetType.GetProperty("NewConceptName", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
-					if (snippetPropInfo != null)
+					System.Reflection.PropertyInfo nameFormatProperty = resourceType.GetProperty("NewConceptName", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
+					if (nameFormatProperty != null)
 					{
-						newObjName = snippetPropInfo.GetValue(null, new object[] {}) as string;
+						newObjName = nameFormatProperty.GetValue(null, new object[] {}) as string;
 					}
 				}
 			}
