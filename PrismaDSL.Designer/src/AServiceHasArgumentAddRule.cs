@@ -86,7 +86,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 														// doit2 must be false here; it is reset after every
 														// matching service, otherwise one duplicate would
 														// block the copies that follow.
-														foreach (Argument a in ((Service)iservice).Arguments)
+														foreach (Argument a in iservice.Arguments)
 														{
 															if (a.Name == arg.Name)
 																doit2 = true;
@@ -102,7 +102,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 															ar2.Name = arg.Name;
 															ar2.Domain = arg.Domain;
 															ar2.Modifier = arg.Modifier;
-															((Service)iservice).Arguments.Add(ar2);
+															iservice.Arguments.Add(ar2);
 															doit = true;
 														}
 														doit2 = false;
@@ -119,7 +119,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 																{
 																	if (aservice.Name == antName)
 																	{
-																		foreach (Argument a in ((Service)aservice).Arguments)
+																		foreach (Argument a in aservice.Arguments)
 																		{
 																			if (a.Name == arg.Name)
 																				doit2 = true;
@@ -131,7 +131,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 																			ar2.Name = arg.Name;
 																			ar2.Domain = arg.Domain;
 																			ar2.Modifier = arg.Modifier;
-																			((Service)aservice).Arguments.Add(ar2);
+																			aservice.Arguments.Add(ar2);
 																		}
 																		doit2 = false;
 																	}
@@ -156,7 +156,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 												{
 													if (aservice2.Name == antName)
 													{
-														foreach (Argument a in ((Service)aservice2).Arguments)
+														foreach (Argument a in aservice2.Arguments)
 														{
 															if (a.Name == arg.Name)
 																doit2 = true;
@@ -168,7 +168,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 															ar2.Name = arg.Name;
 															ar2.Domain = arg.Domain;
 															ar2.Modifier = arg.Modifier;
-															((Service)aservice2).Arguments.Add(ar2);
+															aservice2.Arguments.Add(ar2);
 														}
 														doit2 = false;
 													}
@@ -185,7 +185,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 													{
 														if (iservice.Name == antName)
 														{
-															foreach (Argument a in ((Service)iservice).Arguments)
+															foreach (Argument a in iservice.Arguments)
 															{
 																if (a.Name == arg.Name)
 																	doit2 = true;
@@ -197,7 +197,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 																ar2.Name = arg.Name;
 																ar2.Domain = arg.Domain;
 																ar2.Modifier = arg.Modifier;
-																((Service)iservice).Arguments.Add(ar2);
+																iservice.Arguments.Add(ar2);
 																// iS is reassigned but is not read again on this
 																// path.
 																iS = iservice;
@@ -212,7 +212,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 																	{
 																		if (aservice.Name == antName)
 																		{
-																			foreach (Argument a in ((Service)aservice).Arguments)
+																			foreach (Argument a in aservice.Arguments)
 																			{
 																				if (a.Name == arg.Name)
 																					doit2 = true;
@@ -224,7 +224,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 																				ar2.Name = arg.Name;
 																				ar2.Domain = arg.Domain;
 																				ar2.Modifier = arg.Modifier;
-																				((Service)aservice).Arguments.Add(ar2);
+																				aservice.Arguments.Add(ar2);
 																			}
 																			doit2 = false;
 																		}
@@ -260,7 +260,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 												// argument.
 												if (aservice3.Name == iS.Name)
 												{
-													foreach (Argument a in ((Service)aservice3).Arguments)
+													foreach (Argument a in aservice3.Arguments)
 													{
 														if (a.Name == arg.Name)
 															doit2 = true;
@@ -271,7 +271,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 														ar2.Name = arg.Name;
 														ar2.Domain = arg.Domain;
 														ar2.Modifier = arg.Modifier;
-														((Service)aservice3).Arguments.Add(ar2);
+														aservice3.Arguments.Add(ar2);
 													}
 													doit2 = false;
 												}
@@ -286,7 +286,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 											{
 												if (iservice2.Name == aS.Name)
 												{
-													foreach (Argument a in ((Service)iservice2).Arguments)
+													foreach (Argument a in iservice2.Arguments)
 													{
 														if (a.Name == arg.Name)
 															doit2 = true;
@@ -302,7 +302,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 														ar2.Name = arg.Name;
 														ar2.Domain = arg.Domain;
 														ar2.Modifier = arg.Modifier;
-														((Service)iservice2).Arguments.Add(ar2);
+														iservice2.Arguments.Add(ar2);
 													}
 													doit2 = false;
 												}
@@ -319,7 +319,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 														{
 															if (aservice3.Name == iS.Name)
 															{
-																foreach (Argument a in ((Service)aservice3).Arguments)
+																foreach (Argument a in aservice3.Arguments)
 																{
 																	if (a.Name == arg.Name)
 																		doit2 = true;
@@ -330,7 +330,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 																	ar2.Name = arg.Name;
 																	ar2.Domain = arg.Domain;
 																	ar2.Modifier = arg.Modifier;
-																	((Service)aservice3).Arguments.Add(ar2);
+																	aservice3.Arguments.Add(ar2);
 																}
 																doit2 = false;
 															}

@@ -85,13 +85,13 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                     if (begin != null)
                     foreach (StateHasState stateHasState in state.GetElementLinks(state.Source.SourceRole.Id))
                     {
-                        stateHasState.AspectService = ((NamedElement)begin).Name;
+                        stateHasState.AspectService = begin.Name;
                     }
 
                     if (end != null)
                     foreach (StateHasState stateHasState in state.GetElementLinks(state.Target.SourceRole.Id))
                     {
-                        stateHasState.AspectService = ((NamedElement)end).Name;
+                        stateHasState.AspectService = end.Name;
                     }
                 }
             }

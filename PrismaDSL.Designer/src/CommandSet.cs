@@ -211,7 +211,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                 if (nestingLink != null)
                 {
                     CurrentData.ValidationController.ValidateCustom(
-                        ((ModelingDocData)CurrentData).Store, "InterfacePartialVerification"); // all model elements
+                        CurrentData.Store, "InterfacePartialVerification"); // all model elements
                 }
                 else
                 {
@@ -1899,7 +1899,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                 if (nestingLink != null)
                 {
                     CurrentData.ValidationController.ValidateCustom(
-                        ((ModelingDocData)CurrentData).Store, "AttachmentPartialVerification"); // all model elements
+                        CurrentData.Store, "AttachmentPartialVerification"); // all model elements
                 }
                 else
                 {
@@ -1971,7 +1971,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                     {
                         ValidationCategory cat = ValidationCategory.Open;
                         cat |= ValidationCategory.Menu;
-                        CurrentData.ValidationController.Validate(((ModelingDocData)CurrentData).Store, cat);
+                        CurrentData.ValidationController.Validate(CurrentData.Store, cat);
                     }
                 }
                 else
@@ -2410,10 +2410,10 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
         /// </summary>
         internal void OnMenuValidate(object sender, EventArgs e)
         {
-                if ((CurrentData != null) && (((ModelingDocData)CurrentData).Store != null))
+                if ((CurrentData != null) && (CurrentData.Store != null))
                 {
                     ValidationCategory cat = ValidationCategory.Open | ValidationCategory.Menu;
-                    CurrentData.ValidationController.Validate(((ModelingDocData)CurrentData).Store, cat);
+                    CurrentData.ValidationController.Validate(CurrentData.Store, cat);
                 }
         }
         

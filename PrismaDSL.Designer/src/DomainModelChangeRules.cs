@@ -34,11 +34,11 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 
 
 
-                    if (imput != null && e.NewValue != e.OldValue && ((MetaDataInfo)e.MetaAttribute).Id.Equals(global::Microsoft.VisualStudio.Modeling.NamedElement.NameMetaAttributeGuid))
+                    if (imput != null && e.NewValue != e.OldValue && e.MetaAttribute.Id.Equals(global::Microsoft.VisualStudio.Modeling.NamedElement.NameMetaAttributeGuid))
                     {
                         // Services are tracked by keys in the form old name + "From" + interface
                         // name. For example, renaming Pay in interface IBank gives "PayFromIBank".
-                        visitedService = ((object)e.OldValue).ToString() + "From" + ((Microsoft.VisualStudio.Modeling.NamedElement)imput.Interface).Name;
+                        visitedService = e.OldValue.ToString() + "From" + imput.Interface.Name;
                         
                         IServiceModifier.addVisitedService(visitedService);
                         // An empty stored service means this rename starts a new chain and was
@@ -50,10 +50,10 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                             // Stores the new-name key of the service that started the chain. Later
                             // checks compare against it so the starting service never counts as a
                             // match in another interface.
-                            IServiceModifier.setService(((Microsoft.VisualStudio.Modeling.NamedElement)imput).Name + "From" + ((Microsoft.VisualStudio.Modeling.NamedElement)imput.Interface).Name);
+                            IServiceModifier.setService(imput.Name + "From" + imput.Interface.Name);
                             // Stores the old-name key so that, when the rule fires again for this
                             // service, the check at line 205 skips it.
-                            IServiceModifier.addIService(((object)e.OldValue).ToString() + "From" + ((Microsoft.VisualStudio.Modeling.NamedElement)imput.Interface).Name);
+                            IServiceModifier.addIService(e.OldValue.ToString() + "From" + imput.Interface.Name);
 
                             foreach (Interface interfaz in imput.Interface.ArchitecturalModel.Interfaces)
                             {
@@ -61,12 +61,12 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                 {
                                     foreach (IService serv in interfaz.IServices)
                                     {
-                                        visitedService = ((Microsoft.VisualStudio.Modeling.NamedElement)serv).Name + "From" + ((Microsoft.VisualStudio.Modeling.NamedElement)serv.Interface).Name;
+                                        visitedService = serv.Name + "From" + serv.Interface.Name;
 
                                         // flagIn means another interface already has a service
                                         // under the old name, so the rename may need to be carried
                                         // there.
-                                        if (((Microsoft.VisualStudio.Modeling.NamedElement)serv).Name == ((object)e.OldValue).ToString() && visitedService != service)
+                                        if (serv.Name == e.OldValue.ToString() && visitedService != service)
                                         {
 
                                             flagIn = true;
@@ -78,7 +78,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                         // flagAdd means another interface already has a service
                                         // under the new name. imputOrigen keeps the last such
                                         // service seen, and its arguments are copied later.
-                                        if (((Microsoft.VisualStudio.Modeling.NamedElement)serv).Name == ((object)e.NewValue).ToString() && visitedService != service)
+                                        if (serv.Name == e.NewValue.ToString() && visitedService != service)
                                         {
                                             flagAdd = true;
                                             imputOrigen = serv;
@@ -107,9 +107,9 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                     foreach (IService serv in interfaz.IServices)
                                     {
 
-                                        if (((Microsoft.VisualStudio.Modeling.NamedElement)serv).Name == ((object)e.OldValue).ToString())
+                                        if (serv.Name == e.OldValue.ToString())
                                         {
-                                            visitedService = ((Microsoft.VisualStudio.Modeling.NamedElement)serv).Name + "From" + ((Microsoft.VisualStudio.Modeling.NamedElement)serv.Interface).Name;
+                                            visitedService = serv.Name + "From" + serv.Interface.Name;
                                             // Collects a key for every service with the old name,
                                             // in every interface, including this one.
                                             services.Add(visitedService);
@@ -118,11 +118,11 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                     }
                                 }
 
-                                visitedService = ((object)e.OldValue).ToString() + "From" + ((Microsoft.VisualStudio.Modeling.NamedElement)imput.Interface).Name;
+                                visitedService = e.OldValue.ToString() + "From" + imput.Interface.Name;
                                 services.Add(visitedService);
                                 IServiceModifier.setInvolvedServices(services);
 
-                                DialogResult dialogResult = MessageBox.Show("The service " + ((object)e.OldValue).ToString() + " is also in other interfaces. Do you want to propagate the changes?", "Interface Service", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                                DialogResult dialogResult = MessageBox.Show("The service " + e.OldValue.ToString() + " is also in other interfaces. Do you want to propagate the changes?", "Interface Service", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                                 if (dialogResult == DialogResult.No)
                                 {
 
@@ -141,15 +141,15 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                         {
                                             if (!imput.Interface.Equals(interfaz))
                                             {
-                                                visitedService = ((Microsoft.VisualStudio.Modeling.NamedElement)serv).Name + "From" + ((Microsoft.VisualStudio.Modeling.NamedElement)serv.Interface).Name;
-                                                if (((Microsoft.VisualStudio.Modeling.NamedElement)serv).Name == ((object)e.OldValue).ToString())
+                                                visitedService = serv.Name + "From" + serv.Interface.Name;
+                                                if (serv.Name == e.OldValue.ToString())
                                                 {
                                                     // The key is recorded before the rename. The rename
                                                     // fires this rule again for serv, and the recorded
                                                     // key lets that run recognise an already handled
                                                     // service.
                                                     IServiceModifier.addIService(visitedService);
-                                                    ((Microsoft.VisualStudio.Modeling.NamedElement)serv).Name = ((object)e.NewValue).ToString();
+                                                    serv.Name = e.NewValue.ToString();
 
 
                                                     // Only aspect services of the same interface whose
@@ -162,11 +162,11 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                                             // serv has been renamed by now, so this key holds
                                                             // the new name, unlike the old-name keys stored at
                                                             // line 124.
-                                                            visitedService = ((Microsoft.VisualStudio.Modeling.NamedElement)serv).Name + "From" + ((Microsoft.VisualStudio.Modeling.NamedElement)serv.Interface).Name;
-                                                            if (((Microsoft.VisualStudio.Modeling.NamedElement)aserv).Name == ((object)e.OldValue).ToString())
+                                                            visitedService = serv.Name + "From" + serv.Interface.Name;
+                                                            if (aserv.Name == e.OldValue.ToString())
                                                             {
                                                                 IServiceModifier.addAService(visitedService);
-                                                                ((Microsoft.VisualStudio.Modeling.NamedElement)aserv).Name = ((object)e.NewValue).ToString();
+                                                                aserv.Name = e.NewValue.ToString();
                                                             }
                                                         }
 
@@ -186,11 +186,11 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                 // Only this service's own key is involved in the add case.
                                 // services is still empty here unless the flagIn block above has
                                 // already filled it.
-                                visitedService = ((object)e.OldValue).ToString() + "From" + ((Microsoft.VisualStudio.Modeling.NamedElement)imput.Interface).Name;
+                                visitedService = e.OldValue.ToString() + "From" + imput.Interface.Name;
                                 services.Add(visitedService);
                                 IServiceModifier.setInvolvedServices(services);
 
-                                DialogResult dialogResult = MessageBox.Show("The service " + ((object)e.NewValue).ToString() + " is also in other interfaces. Do you want to transform this service?", "Interface Service", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                                DialogResult dialogResult = MessageBox.Show("The service " + e.NewValue.ToString() + " is also in other interfaces. Do you want to transform this service?", "Interface Service", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                                 if (dialogResult == DialogResult.No)
                                 {
 
@@ -225,22 +225,22 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 
                                     // Each copy takes Name, Domain and Modifier from the source
                                     // argument. Other properties of the source are not copied.
-                                    foreach (global::TORRADOR.DALLARIA.PrismaDSL.DomainModel.Argument argument in ((global::TORRADOR.DALLARIA.PrismaDSL.DomainModel.Service)imputOrigen).Arguments)
+                                    foreach (global::TORRADOR.DALLARIA.PrismaDSL.DomainModel.Argument argument in imputOrigen.Arguments)
                                     {
                                         // Marks the argument additions below, which happen in this
                                         // transaction as each argument is added.
                                         InvolvedArguments.setDoing("Adding");
                                         global::TORRADOR.DALLARIA.PrismaDSL.DomainModel.Argument argumento = TORRADOR.DALLARIA.PrismaDSL.DomainModel.Argument.CreateArgument(((ModelElement)imput).Store);
-                                        ((Microsoft.VisualStudio.Modeling.NamedElement)argumento).Name = ((Microsoft.VisualStudio.Modeling.NamedElement)argument).Name;
+                                        argumento.Name = argument.Name;
                                         argumento.Domain = argument.Domain;
                                         argumento.Modifier = argument.Modifier;
-                                        ((global::TORRADOR.DALLARIA.PrismaDSL.DomainModel.Service)imput).Arguments.Add(argumento);
+                                        imput.Arguments.Add(argumento);
 
                                    
                                         // Argument keys use the form argument + "In" + service +
                                         // "From" + interface. For example, amount on Pay in IBank
                                         // gives "amountInPayFromIBank".
-                                        involvedArguments.Add(((Microsoft.VisualStudio.Modeling.NamedElement)argumento).Name + "In" + ((Microsoft.VisualStudio.Modeling.NamedElement)argumento.Service).Name + "From" + ((Microsoft.VisualStudio.Modeling.NamedElement)imput.Interface).Name);
+                                        involvedArguments.Add(argumento.Name + "In" + argumento.Service.Name + "From" + imput.Interface.Name);
                                     }
 
                                 }
@@ -251,7 +251,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                         {
                             ArrayList renamedIServiceKeys = IServiceModifier.getIServices();
                             ArrayList renamedAServiceKeys = IServiceModifier.getAServices();
-                            visitedService = ((Microsoft.VisualStudio.Modeling.NamedElement)imput).Name + "From" + ((Microsoft.VisualStudio.Modeling.NamedElement)imput.Interface).Name;
+                            visitedService = imput.Name + "From" + imput.Interface.Name;
                             // Services already renamed in this chain are skipped. Without this,
                             // each cascaded rename would start the propagation again.
                             if (!renamedIServiceKeys.Contains(visitedService))
@@ -264,14 +264,14 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                         {
                                             foreach (IService serv in interfaz.IServices)
                                             {
-                                                visitedService = ((Microsoft.VisualStudio.Modeling.NamedElement)serv).Name + "From" + ((Microsoft.VisualStudio.Modeling.NamedElement)serv.Interface).Name;
+                                                visitedService = serv.Name + "From" + serv.Interface.Name;
                                                 // The old-name check, together with the recorded
                                                 // keys, makes sure each matching service in another
                                                 // interface is renamed at most once.
-                                                if (((Microsoft.VisualStudio.Modeling.NamedElement)serv).Name == ((object)e.OldValue).ToString() && !renamedIServiceKeys.Contains(visitedService))
+                                                if (serv.Name == e.OldValue.ToString() && !renamedIServiceKeys.Contains(visitedService))
                                                 {
                                                     IServiceModifier.addIService(visitedService);
-                                                    ((Microsoft.VisualStudio.Modeling.NamedElement)serv).Name = ((object)e.NewValue).ToString();
+                                                    serv.Name = e.NewValue.ToString();
 
                                                 }
                                                 // Aspect services are visited for every service in
@@ -284,11 +284,11 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                                         // Aspect-service keys use the aspect's name, not the
                                                         // interface's. They are checked against a separate
                                                         // list from the interface-service keys.
-                                                        visitedService = ((Microsoft.VisualStudio.Modeling.NamedElement)aserv).Name + "From" + ((Microsoft.VisualStudio.Modeling.NamedElement)aserv.Aspect).Name;
-                                                        if (((Microsoft.VisualStudio.Modeling.NamedElement)aserv).Name == ((object)e.OldValue).ToString() && !renamedAServiceKeys.Contains(visitedService))
+                                                        visitedService = aserv.Name + "From" + aserv.Aspect.Name;
+                                                        if (aserv.Name == e.OldValue.ToString() && !renamedAServiceKeys.Contains(visitedService))
                                                         {
                                                             IServiceModifier.addAService(visitedService);
-                                                            ((Microsoft.VisualStudio.Modeling.NamedElement)aserv).Name = ((object)e.NewValue).ToString();
+                                                            aserv.Name = e.NewValue.ToString();
                                                         }
                                                     }
                                                 }
@@ -307,8 +307,8 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                         {
                                             foreach (IService serv in interfaz.IServices)
                                             {
-                                                visitedService = ((Microsoft.VisualStudio.Modeling.NamedElement)serv).Name + "From" + ((Microsoft.VisualStudio.Modeling.NamedElement)serv.Interface).Name;
-                                                if (((Microsoft.VisualStudio.Modeling.NamedElement)serv).Name == ((object)e.NewValue).ToString() && visitedService != service)
+                                                visitedService = serv.Name + "From" + serv.Interface.Name;
+                                                if (serv.Name == e.NewValue.ToString() && visitedService != service)
                                                 {
                                                     imputOrigen = serv;
                                                 }
@@ -320,9 +320,9 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 
                                     // The user is only asked when the service already has
                                     // arguments. With no arguments, nothing in this branch runs.
-                                    if (((Service)imput).Arguments.Count > 0)
+                                    if (imput.Arguments.Count > 0)
                                     {
-                                        DialogResult dialogResult = MessageBox.Show("The service " + ((object)e.OldValue).ToString() + " has arguments. Are you sure of transform it?", "Interface Service", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                                        DialogResult dialogResult = MessageBox.Show("The service " + e.OldValue.ToString() + " has arguments. Are you sure of transform it?", "Interface Service", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                                         if (dialogResult == DialogResult.No)
                                         {
                                             // Answering No undoes this cascaded rename.
@@ -347,17 +347,17 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                             }
                                                 
                                                     if (imputOrigen != null)
-                                                    foreach (global::TORRADOR.DALLARIA.PrismaDSL.DomainModel.Argument argument in ((TORRADOR.DALLARIA.PrismaDSL.DomainModel.Service)imputOrigen).Arguments)
+                                                    foreach (global::TORRADOR.DALLARIA.PrismaDSL.DomainModel.Argument argument in imputOrigen.Arguments)
                                                     {
                                                         InvolvedArguments.setDoing("Adding");
                                                         global::TORRADOR.DALLARIA.PrismaDSL.DomainModel.Argument argumento = TORRADOR.DALLARIA.PrismaDSL.DomainModel.Argument.CreateArgument(((ModelElement)imput).Store);
-                                                        ((Microsoft.VisualStudio.Modeling.NamedElement)argumento).Name = ((Microsoft.VisualStudio.Modeling.NamedElement)argument).Name;
+                                                        argumento.Name = argument.Name;
                                                         argumento.Domain = argument.Domain;
                                                         argumento.Modifier = argument.Modifier;
-                                                        ((TORRADOR.DALLARIA.PrismaDSL.DomainModel.Service)imput).Arguments.Add(argumento);
+                                                        imput.Arguments.Add(argumento);
 
                                                        
-                                                        involvedArguments.Add(((Microsoft.VisualStudio.Modeling.NamedElement)argumento).Name + "In" + ((Microsoft.VisualStudio.Modeling.NamedElement)argumento.Service).Name + "From" + ((Microsoft.VisualStudio.Modeling.NamedElement)imput.Interface).Name);
+                                                        involvedArguments.Add(argumento.Name + "In" + argumento.Service.Name + "From" + imput.Interface.Name);
                                                     }
 
 
@@ -403,7 +403,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
             string algo = "";
             // Splitting on spaces and joining the pieces removes every space, not just leading and
             // trailing ones. For example, " Get Customer Data " becomes "GetCustomerData".
-            string[] auxiliarIService = ((Microsoft.VisualStudio.Modeling.NamedElement)imput).Name.Trim().Split(' ');
+            string[] auxiliarIService = imput.Name.Trim().Split(' ');
 
             // Split always returns at least one element, so this branch always runs and the name
             // is always reassigned.
@@ -411,7 +411,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
             {
                 for (int i = 0; i < auxiliarIService.Length; i++)
                     algo = algo + auxiliarIService[i];
-                ((Microsoft.VisualStudio.Modeling.NamedElement)imput).Name = algo;
+                imput.Name = algo;
             }
         }
     }
@@ -424,7 +424,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
             // Before the aspect service itself is removed, each of its arguments is detached from
             // all its links and then removed.
             ArrayList arguments = new ArrayList();
-            foreach (global::TORRADOR.DALLARIA.PrismaDSL.DomainModel.Argument argument in ((Service)ISAService).Arguments)
+            foreach (global::TORRADOR.DALLARIA.PrismaDSL.DomainModel.Argument argument in ISAService.Arguments)
                 arguments.Add(argument);
             foreach (global::TORRADOR.DALLARIA.PrismaDSL.DomainModel.Argument argument in arguments)
             {
@@ -449,7 +449,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 
             global::TORRADOR.DALLARIA.PrismaDSL.DomainModel.IA_PlayedRole rol = e.ModelElement as global::TORRADOR.DALLARIA.PrismaDSL.DomainModel.IA_PlayedRole;
 
-            Guid metaAttributeGuid = ((MetaDataInfo)e.MetaAttribute).Id;
+            Guid metaAttributeGuid = e.MetaAttribute.Id;
             // Reacts only to the interface-name attribute. The role is bound to the integration
             // aspect's interface whose name equals the new value.
             if (metaAttributeGuid.Equals(global::TORRADOR.DALLARIA.PrismaDSL.DomainModel.IA_PlayedRole.IA_InterfaceMetaAttributeGuid))
@@ -458,7 +458,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                 {
                     // If several interfaces share the name, the last one wins. If none match, the
                     // role's Interface stays as it was.
-                    if (((Microsoft.VisualStudio.Modeling.NamedElement)tmp).Name == ((object)e.NewValue).ToString())
+                    if (tmp.Name == e.NewValue.ToString())
                         rol.Interface = tmp;
                 }
             }
@@ -470,7 +470,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
         public override void ElementAttributeChanged(ElementAttributeChangedEventArgs e)
         {
             global::TORRADOR.DALLARIA.PrismaDSL.DomainModel.TransformationArgument TA = e.ModelElement as global::TORRADOR.DALLARIA.PrismaDSL.DomainModel.TransformationArgument;
-            Guid metaAttributeGuid = ((MetaDataInfo)e.MetaAttribute).Id;
+            Guid metaAttributeGuid = e.MetaAttribute.Id;
             if (metaAttributeGuid.Equals(global::Microsoft.VisualStudio.Modeling.NamedElement.NameMetaAttributeGuid))
             {
                 foreach (global::TORRADOR.DALLARIA.PrismaDSL.DomainModel.TransformationArgument nextTA in TA.TransformationFunction.TransformationArgument)
@@ -478,9 +478,9 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                     // The argument is excluded from its own comparison, so only a different
                     // argument with the same name in the same transformation function triggers the
                     // error.
-                    if (((Microsoft.VisualStudio.Modeling.NamedElement)nextTA).Name == ((Microsoft.VisualStudio.Modeling.NamedElement)TA).Name && !nextTA.Equals(TA))
+                    if (nextTA.Name == TA.Name && !nextTA.Equals(TA))
                     {
-                        MessageBox.Show("The argument " + ((Microsoft.VisualStudio.Modeling.NamedElement)nextTA).Name + " is already in transformation function " + ((Microsoft.VisualStudio.Modeling.NamedElement)TA.TransformationFunction).Name + ".", "Transformation Argument Error");
+                        MessageBox.Show("The argument " + nextTA.Name + " is already in transformation function " + TA.TransformationFunction.Name + ".", "Transformation Argument Error");
                         // Rolling back restores the previous name after the message box is closed.
                         e.ModelElement.TransactionManager.CurrentTransaction.Rollback();
 
@@ -500,7 +500,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
             bool duplicateNameFound = false;
 
             // Only changes to the attachment's name are checked. Other attributes pass through.
-            if (att != null && ((MetaDataInfo)e.MetaAttribute).Id.Equals(global::TORRADOR.DALLARIA.PrismaDSL.DomainModel.Attachment.NameMetaAttributeGuid))
+            if (att != null && e.MetaAttribute.Id.Equals(global::TORRADOR.DALLARIA.PrismaDSL.DomainModel.Attachment.NameMetaAttributeGuid))
             {
 
                 // Attachments are found through the links of every port on every element in the
@@ -523,7 +523,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 
                                     // The comparison uses the new value, so the attachment's own
                                     // name never causes a match, thanks to the Equals exclusion.
-                                    if (attToImprove.Name == ((object)e.NewValue).ToString() && !att.Equals(attToImprove))
+                                    if (attToImprove.Name == e.NewValue.ToString() && !att.Equals(attToImprove))
                                         duplicateNameFound = true;
                                 }
                             }

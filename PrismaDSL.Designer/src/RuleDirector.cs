@@ -40,7 +40,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 					{
 						// The cast assumes that every shared IService is a Service; any other
 						// implementation throws here.
-						foreach (Argument arg in ((Service)sr).Arguments)
+						foreach (Argument arg in sr.Arguments)
 						{
 							interfacesList.Add(arg.Name + "In" + arg.Service.Name + "From" + i.Name);
 							foreach (Aspect aspect in i.Aspect)
