@@ -41,23 +41,23 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
 
 
 			// add new menu commands
-            MenuCommand command = new  CommandContextBoundMenuCommand(ServiceProvider,new EventHandler(OnMenuViewModelExplorer), new CommandID(GuidList.guidPrismaConfigurationCmdSet, 0x100), new Guid[] { GuidList.guidEditorFactory });
+            MenuCommand command = new  CommandContextBoundMenuCommand(ServiceProvider,new EventHandler(OnMenuViewModelExplorer), new CommandID(GuidList.guidPrismaConfigurationCmdSet, (int)PackageCommandIdList.cmdIdViewExplorer), new Guid[] { GuidList.guidEditorFactory });
                     // Order of addition here is the order the commands are registered.
                     commandList.Add(command);
 
-					// Command 0x414 validates from the menu; its visibility is decided in
+					// The VerificateModel command validates from the menu; its visibility is decided in
 					// OnStatusVerificateModel.
 					command = new DynamicStatusMenuCommand(
 						new EventHandler(OnStatusVerificateModel),
 						new EventHandler(OnMenuVerificateModel),
-						new CommandID(GuidList.guidPrismaConfigurationCmdSet, 0x414));
+						new CommandID(GuidList.guidPrismaConfigurationCmdSet, (int)CustomCommandIdList.cmdIdVerificateModel));
 					commandList.Add(command);
 					
-					// Command 0x415 is always enabled, whatever the selection.
+					// The PrismaNet command is always enabled, whatever the selection.
 					command = new DynamicStatusMenuCommand(
 						new EventHandler(OnStatusPrismaNet),
 						new EventHandler(OnMenuPrismaNet),
-						new CommandID(GuidList.guidPrismaConfigurationCmdSet, 0x415));
+						new CommandID(GuidList.guidPrismaConfigurationCmdSet, (int)CustomCommandIdList.cmdIdPrismaNetLaunch));
 					commandList.Add(command);
                     // Registers the shared ValidateModel command id, so the status and handler
                     // here take over that standard command while this editor is active.
@@ -92,10 +92,10 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
 			PresentationElement presentationElement = SingleSelection as PresentationElement;
 			if (presentationElement is PrismaConfigurationDiagram)
 			{
-				IList list = presentationElement.GetElementLinks();
+				IList links = presentationElement.GetElementLinks();
 				// Only the first link is checked; a diagram with no nested-shape link as its first
 				// link counts as an empty model.
-				ParentShapeContainsNestedChildShapes parentShapeContains = list.Count > 0 ? list[0] as ParentShapeContainsNestedChildShapes : null;
+				ParentShapeContainsNestedChildShapes parentShapeContains = links.Count > 0 ? links[0] as ParentShapeContainsNestedChildShapes : null;
 				if (parentShapeContains != null)
 				{
 					// Without an open document or store, nothing happens and no message is shown.
@@ -133,39 +133,39 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
             //Select the target Prisma Configuration directory
             MessageBox.Show("Select folder to Prisma Configuration Language", "Info");
             FolderBrowserDialog folderSelect = new FolderBrowserDialog();
-            String s;
+            String xmlPath;
             if (folderSelect.ShowDialog() == DialogResult.OK)
             {
                 //Lauch the PrismaNet's server and framework using the app.config saved in the new files
-                string s1 = folderSelect.SelectedPath + "\\Debugging\\PRISMANET\\PRISMA-Server.exe";
-                string s2 = folderSelect.SelectedPath + "\\Debugging\\PRISMANET\\App.config";
+                string exePath = folderSelect.SelectedPath + "\\Debugging\\PRISMANET\\PRISMA-Server.exe";
+                string appConfigPath = folderSelect.SelectedPath + "\\Debugging\\PRISMANET\\App.config";
 
                 // The config path is quoted so that folders containing spaces arrive as one
                 // argument.
-                System.Diagnostics.Process.Start(s1, "\"" + s2 + "\"");
-                s1 = folderSelect.SelectedPath + "\\Debugging\\PRISMANET\\PRISMA-Framework.exe";
-                System.Diagnostics.Process.Start(s1);
+                System.Diagnostics.Process.Start(exePath, "\"" + appConfigPath + "\"");
+                exePath = folderSelect.SelectedPath + "\\Debugging\\PRISMANET\\PRISMA-Framework.exe";
+                System.Diagnostics.Process.Start(exePath);
 
                 //Open the .xml file and copy it to PrismaNet directory
-                s = "..\\..\\ConfigurationPersistence\\ModelTypesExtractor.xml";
+                xmlPath = "..\\..\\ConfigurationPersistence\\ModelTypesExtractor.xml";
                 // Open throws if the source file is missing; Create truncates or creates each
                 // target.
-                FileStream swReader = File.Open(s, FileMode.Open);
-                s = "..\\..\\PRISMANET\\Data\\ModelTypesExtractor.xml";
-                FileStream swReader2 = File.Open(s, FileMode.Create);
-                s = "..\\..\\..\\Designer\\bin\\Debug\\Data\\ModelTypesExtractor.xml";
-                FileStream swReader3 = File.Open(s, FileMode.Create);
+                FileStream sourceXml = File.Open(xmlPath, FileMode.Open);
+                xmlPath = "..\\..\\PRISMANET\\Data\\ModelTypesExtractor.xml";
+                FileStream prismaNetDataXml = File.Open(xmlPath, FileMode.Create);
+                xmlPath = "..\\..\\..\\Designer\\bin\\Debug\\Data\\ModelTypesExtractor.xml";
+                FileStream designerDataXml = File.Open(xmlPath, FileMode.Create);
 
-                Byte[] aux = null;
-                aux = new Byte[swReader.Length];
-                // A single Read call is used for the whole file, with the length cast to int, so
-                // the file must fit in an int.
-                swReader.Read(aux, 0, (int)aux.Length);
-                swReader2.Write(aux, 0, (int)aux.Length);
-                swReader3.Write(aux, 0, (int)aux.Length);
-                swReader.Close();
-                swReader2.Close();
-                swReader3.Close();
+                Byte[] xmlBytes = null;
+                xmlBytes = new Byte[sourceXml.Length];
+                // A single Read call is used for the whole file, so the file must fit in one
+                // array.
+                sourceXml.Read(xmlBytes, 0, xmlBytes.Length);
+                prismaNetDataXml.Write(xmlBytes, 0, xmlBytes.Length);
+                designerDataXml.Write(xmlBytes, 0, xmlBytes.Length);
+                sourceXml.Close();
+                prismaNetDataXml.Close();
+                designerDataXml.Close();
             }
             else
             {
@@ -181,12 +181,12 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
         internal void OnMenuViewModelExplorer(object sender, EventArgs e)
         {
             //Select the right DomainModel to ViewModel
-            PrismaConfigurationModelExplorer wp = ModelExplorer;
+            PrismaConfigurationModelExplorer explorer = ModelExplorer;
             // ModelExplorer is null when the tool window is not a
             // PrismaConfigurationModelExplorer.
-            if (wp != null)
+            if (explorer != null)
             {
-                wp.Show();
+                explorer.Show();
             }
         }
         

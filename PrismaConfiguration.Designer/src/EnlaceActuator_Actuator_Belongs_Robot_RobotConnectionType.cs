@@ -16,20 +16,20 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
 		/// Determines whether a robot shape and an actuator shape may be connected, in either order.
 		/// A robot may own only one actuator.
 		/// </summary>
-		public override bool CanCreateConnection(Microsoft.VisualStudio.Modeling.Diagrams.ShapeElement archElemShape1, Microsoft.VisualStudio.Modeling.Diagrams.ShapeElement archElemShape2, ref string connectionWarning)
+		public override bool CanCreateConnection(Microsoft.VisualStudio.Modeling.Diagrams.ShapeElement sourceShape, Microsoft.VisualStudio.Modeling.Diagrams.ShapeElement targetShape, ref string connectionWarning)
 		{
 			int linkCount = 0;
 			int maxLinks = 1;
 			// TopLevelShape resolves a click on a nested shape to its outermost shape, so dropping
 			// on a robot's inner decorator still counts as the robot.
-			RobotShape robotShape = Microsoft.VisualStudio.Modeling.Utilities.ConnectorConnectAction.TopLevelShape(archElemShape1) as RobotShape;
-			ActuatorShape actuatorShape = Microsoft.VisualStudio.Modeling.Utilities.ConnectorConnectAction.TopLevelShape(archElemShape2) as ActuatorShape;
+			RobotShape robotShape = Microsoft.VisualStudio.Modeling.Utilities.ConnectorConnectAction.TopLevelShape(sourceShape) as RobotShape;
+			ActuatorShape actuatorShape = Microsoft.VisualStudio.Modeling.Utilities.ConnectorConnectAction.TopLevelShape(targetShape) as ActuatorShape;
 			if (robotShape == null || actuatorShape == null)
 			{
 				// The user may drag from either end, so the second attempt swaps the roles; only a
 				// robot paired with an actuator passes.
-				robotShape = Microsoft.VisualStudio.Modeling.Utilities.ConnectorConnectAction.TopLevelShape(archElemShape2) as RobotShape;
-				actuatorShape = Microsoft.VisualStudio.Modeling.Utilities.ConnectorConnectAction.TopLevelShape(archElemShape1) as ActuatorShape;
+				robotShape = Microsoft.VisualStudio.Modeling.Utilities.ConnectorConnectAction.TopLevelShape(targetShape) as RobotShape;
+				actuatorShape = Microsoft.VisualStudio.Modeling.Utilities.ConnectorConnectAction.TopLevelShape(sourceShape) as ActuatorShape;
 			}
 			if (robotShape == null || actuatorShape == null)
 			{

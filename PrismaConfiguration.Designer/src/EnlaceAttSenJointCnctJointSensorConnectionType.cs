@@ -89,11 +89,11 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
         /// Shape 1 must be a CnctJointShape and shape 2 a SensorShape, or the link is refused with
         /// no warning.
         /// </summary>
-        public override bool CanCreateConnection(ShapeElement archElemShape1, ShapeElement archElemShape2, ref string connectionWarning)
+        public override bool CanCreateConnection(ShapeElement sourceShape, ShapeElement targetShape, ref string connectionWarning)
         {///0->1
 
-                CnctJointShape origen = ConnectorConnectAction.TopLevelShape(archElemShape1) as CnctJointShape;
-                SensorShape destino = ConnectorConnectAction.TopLevelShape(archElemShape2) as SensorShape;
+                CnctJointShape origen = ConnectorConnectAction.TopLevelShape(sourceShape) as CnctJointShape;
+                SensorShape destino = ConnectorConnectAction.TopLevelShape(targetShape) as SensorShape;
 
                 if (origen == null || destino == null) { return false; }
 

@@ -96,21 +96,21 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
         /// <summary>
         /// Accepts the two shapes in either order, robot then joint or joint then robot.
         /// </summary>
-        public override bool CanCreateConnection(ShapeElement archElemShape1, ShapeElement archElemShape2, ref string connectionWarning)
+        public override bool CanCreateConnection(ShapeElement sourceShape, ShapeElement targetShape, ref string connectionWarning)
         {   
         
                 int multiCnctJoint_CnctJoint_MaxLowerBound = 0;
                  int multiCnctJoint_CnctJoint_MaxUpperBound = 1;
-            RobotShape origen = ConnectorConnectAction.TopLevelShape(archElemShape1) as RobotShape;
-            CnctJointShape destino = ConnectorConnectAction.TopLevelShape(archElemShape2) as CnctJointShape;
+            RobotShape origen = ConnectorConnectAction.TopLevelShape(sourceShape) as RobotShape;
+            CnctJointShape destino = ConnectorConnectAction.TopLevelShape(targetShape) as CnctJointShape;
 
 
 		
             // When the first reading does not match, the roles are swapped and tried again.
             if (origen == null || destino == null)
                 {
-                    origen = ConnectorConnectAction.TopLevelShape(archElemShape2) as RobotShape;
-                    destino = ConnectorConnectAction.TopLevelShape(archElemShape1) as CnctJointShape;
+                    origen = ConnectorConnectAction.TopLevelShape(targetShape) as RobotShape;
+                    destino = ConnectorConnectAction.TopLevelShape(sourceShape) as CnctJointShape;
                 }
 
                     if (origen == null || destino == null){
@@ -124,7 +124,6 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
 
 
                     IList enlacesOrigen = origenM.GetElementLinks();
-                    IList enlacesDestino = destinoM.GetElementLinks();
 
 
 

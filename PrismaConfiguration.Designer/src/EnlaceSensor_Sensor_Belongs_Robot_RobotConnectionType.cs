@@ -16,19 +16,19 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
 		/// Determines whether a robot shape and a sensor shape may be connected, in either order.
 		/// A robot may own only one sensor.
 		/// </summary>
-		public override bool CanCreateConnection(Microsoft.VisualStudio.Modeling.Diagrams.ShapeElement archElemShape1, Microsoft.VisualStudio.Modeling.Diagrams.ShapeElement archElemShape2, ref string connectionWarning)
+		public override bool CanCreateConnection(Microsoft.VisualStudio.Modeling.Diagrams.ShapeElement sourceShape, Microsoft.VisualStudio.Modeling.Diagrams.ShapeElement targetShape, ref string connectionWarning)
 		{
 			int linkCount = 0;
 			int maxLinks = 1;
 			// TopLevelShape maps a nested child shape to its outermost shape before the type test.
-			RobotShape robotShape = Microsoft.VisualStudio.Modeling.Utilities.ConnectorConnectAction.TopLevelShape(archElemShape1) as RobotShape;
-			SensorShape sensorShape = Microsoft.VisualStudio.Modeling.Utilities.ConnectorConnectAction.TopLevelShape(archElemShape2) as SensorShape;
+			RobotShape robotShape = Microsoft.VisualStudio.Modeling.Utilities.ConnectorConnectAction.TopLevelShape(sourceShape) as RobotShape;
+			SensorShape sensorShape = Microsoft.VisualStudio.Modeling.Utilities.ConnectorConnectAction.TopLevelShape(targetShape) as SensorShape;
 			if (robotShape == null || sensorShape == null)
 			{
 				// Retried with the arguments swapped so a drag from sensor to robot is accepted as
 				// well as robot to sensor.
-				robotShape = Microsoft.VisualStudio.Modeling.Utilities.ConnectorConnectAction.TopLevelShape(archElemShape2) as RobotShape;
-				sensorShape = Microsoft.VisualStudio.Modeling.Utilities.ConnectorConnectAction.TopLevelShape(archElemShape1) as SensorShape;
+				robotShape = Microsoft.VisualStudio.Modeling.Utilities.ConnectorConnectAction.TopLevelShape(targetShape) as RobotShape;
+				sensorShape = Microsoft.VisualStudio.Modeling.Utilities.ConnectorConnectAction.TopLevelShape(sourceShape) as SensorShape;
 			}
 			if (robotShape == null || sensorShape == null)
 			{

@@ -93,11 +93,11 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
         /// Shape 1 must resolve to an ActuatorShape and shape 2 to a CnctJointShape, in that order,
         /// or the link is refused with no warning.
         /// </summary>
-        public override bool CanCreateConnection(ShapeElement archElemShape1, ShapeElement archElemShape2, ref string connectionWarning)
+        public override bool CanCreateConnection(ShapeElement sourceShape, ShapeElement targetShape, ref string connectionWarning)
         {///0->1
 
-                ActuatorShape origen = ConnectorConnectAction.TopLevelShape(archElemShape1) as ActuatorShape;
-                CnctJointShape destino = ConnectorConnectAction.TopLevelShape(archElemShape2) as CnctJointShape;
+                ActuatorShape origen = ConnectorConnectAction.TopLevelShape(sourceShape) as ActuatorShape;
+                CnctJointShape destino = ConnectorConnectAction.TopLevelShape(targetShape) as CnctJointShape;
 
                 if (origen == null || destino == null) { return false; }
 

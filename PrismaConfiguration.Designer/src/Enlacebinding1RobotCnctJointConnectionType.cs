@@ -89,11 +89,11 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
         /// Shape 1 must be a RobotShape and shape 2 a CnctJointShape, or the link is refused with
         /// no warning.
         /// </summary>
-        public override bool CanCreateConnection(ShapeElement archElemShape1, ShapeElement archElemShape2, ref string connectionWarning)
+        public override bool CanCreateConnection(ShapeElement sourceShape, ShapeElement targetShape, ref string connectionWarning)
         {///0->1
 
-                RobotShape origen = ConnectorConnectAction.TopLevelShape(archElemShape1) as RobotShape;
-                CnctJointShape destino = ConnectorConnectAction.TopLevelShape(archElemShape2) as CnctJointShape;
+                RobotShape origen = ConnectorConnectAction.TopLevelShape(sourceShape) as RobotShape;
+                CnctJointShape destino = ConnectorConnectAction.TopLevelShape(targetShape) as CnctJointShape;
 
                 if (origen == null || destino == null) { return false; }
 
@@ -102,9 +102,9 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
 
                 IList enlacesOrigen = origenM.GetElementLinks();
 
-                int origenMax, destinoAct;
+                int origenMax, origenAct;
 
-                destinoAct = 0;
+                origenAct = 0;
 
                 // -1 means unlimited, so the check below never refuses, whatever the count.
                 origenMax = -1;
@@ -119,13 +119,13 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
 
                         if (!e.Equals(destinoM))
                         {
-                            destinoAct++;
+                            origenAct++;
                         }
                     }
                 }
 
-                // The check fires only when origenMax is a real limit, and destinoAct reaches it.
-                if (origenMax <= destinoAct && origenMax != -1)
+                // The check fires only when origenMax is a real limit, and origenAct reaches it.
+                if (origenMax <= origenAct && origenMax != -1)
                 {
                     connectionWarning = "" + destinoM.Name + " has raised the maximun number of connections to elements of type Robot_Robot";
                     return false;

@@ -381,8 +381,8 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
 					{
 					  // The Robot end becomes the "from" side and the CnctJoint end the "to" side.
 					  // Swapping the two would reverse how the connector is drawn.
-					  Shape fromShape = FindShape((ModelElement) instance.Robots);
-					  Shape toShape = FindShape((ModelElement) instance.CnctJoints);
+					  Shape fromShape = FindShape(instance.Robots);
+					  Shape toShape = FindShape(instance.CnctJoints);
 
 					  // If either role player has no shape on this diagram yet, the connector
 					  // stays unconnected.
@@ -403,8 +403,8 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
 					if(enlaceactuator_actuator_belongs_robot_robot.FromShape == null)
 					{
 					  // Robot is "from" and Actuator is "to", matching the CnctJoint link above.
-					  Shape fromShape = FindShape((ModelElement) instance.Robots);
-					  Shape toShape = FindShape((ModelElement) instance.Actuators);
+					  Shape fromShape = FindShape(instance.Robots);
+					  Shape toShape = FindShape(instance.Actuators);
 
 					  if (fromShape != null && toShape != null)
 					  {
@@ -423,8 +423,8 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
 					if(enlacesensor_sensor_belongs_robot_robot.FromShape == null)
 					{
 					  // Robot is "from" and Sensor is "to".
-					  Shape fromShape = FindShape((ModelElement) instance.Robots);
-					  Shape toShape = FindShape((ModelElement) instance.Sensors);
+					  Shape fromShape = FindShape(instance.Robots);
+					  Shape toShape = FindShape(instance.Sensors);
 
 					  if (fromShape != null && toShape != null)
 					  {
@@ -443,8 +443,8 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
 					if(enlaceattactjointactuatorcnctjoint.FromShape == null)
 					{
 					  // The Target role is used as "from" and the Source role as "to".
-					  Shape fromShape = FindShape((ModelElement) instance.ArchitecturalElementAtTargetRoleInattActJointActuatorCnctJointClass);
-					  Shape toShape = FindShape((ModelElement) instance.ArchitecturalElementAtSourceRoleInattActJointActuatorCnctJointClass);
+					  Shape fromShape = FindShape(instance.ArchitecturalElementAtTargetRoleInattActJointActuatorCnctJointClass);
+					  Shape toShape = FindShape(instance.ArchitecturalElementAtSourceRoleInattActJointActuatorCnctJointClass);
 
 					  if (fromShape != null && toShape != null)
 					  {
@@ -464,8 +464,8 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
 					{
 					  // The Target role is used as "from" and the Source role as "to", as in the
 					  // attActJoint link.
-					  Shape fromShape = FindShape((ModelElement) instance.ArchitecturalElementBiTargetRoleInbinding1RobotCnctJointClass);
-					  Shape toShape = FindShape((ModelElement) instance.ArchitecturalElementBiSourceRoleInbinding1RobotCnctJointClass);
+					  Shape fromShape = FindShape(instance.ArchitecturalElementBiTargetRoleInbinding1RobotCnctJointClass);
+					  Shape toShape = FindShape(instance.ArchitecturalElementBiSourceRoleInbinding1RobotCnctJointClass);
 
 					  if (fromShape != null && toShape != null)
 					  {
@@ -484,8 +484,8 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
 					if(enlaceattsenjointcnctjointsensor.FromShape == null)
 					{
 					  // The Target role is used as "from" and the Source role as "to".
-					  Shape fromShape = FindShape((ModelElement) instance.ArchitecturalElementAtTargetRoleInAttSenJointCnctJointSensorClass);
-					  Shape toShape = FindShape((ModelElement) instance.ArchitecturalElementAtSourceRoleInAttSenJointCnctJointSensorClass);
+					  Shape fromShape = FindShape(instance.ArchitecturalElementAtTargetRoleInAttSenJointCnctJointSensorClass);
+					  Shape toShape = FindShape(instance.ArchitecturalElementAtSourceRoleInAttSenJointCnctJointSensorClass);
 
 					  if (fromShape != null && toShape != null)
 					  {
@@ -504,8 +504,8 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
 					if(enlacebinding2robotcnctjoint.FromShape == null)
 					{
 					  // The Target role is used as "from" and the Source role as "to".
-					  Shape fromShape = FindShape((ModelElement) instance.ArchitecturalElementBiTargetRoleInbinding2RobotCnctJointClass);
-					  Shape toShape = FindShape((ModelElement) instance.ArchitecturalElementBiSourceRoleInbinding2RobotCnctJointClass);
+					  Shape fromShape = FindShape(instance.ArchitecturalElementBiTargetRoleInbinding2RobotCnctJointClass);
+					  Shape toShape = FindShape(instance.ArchitecturalElementBiSourceRoleInbinding2RobotCnctJointClass);
 
 					  if (fromShape != null && toShape != null)
 					  {

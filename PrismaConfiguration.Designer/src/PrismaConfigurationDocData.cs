@@ -190,7 +190,7 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
 			else
 			{
 				// Otherwise we throw a COMException to stop saving (this is the only way to halt the invocation stack triggered by the save command)
-				throw new COMException( Diagram.Designer_Resource.SaveOperationCancelled, unchecked( (int)0x80004004 ) );
+				throw new COMException( Diagram.Designer_Resource.SaveOperationCancelled, VSConstants.E_ABORT );
 			}
 		}
 
@@ -252,10 +252,10 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
 		private void SetNameAttribute( ElementAddedEventArgs e )
 		{
             //Remove spaces from name
-			NamedElement ne = e.ModelElement as NamedElement;
+			NamedElement namedElement = e.ModelElement as NamedElement;
 			// Leading and trailing spaces are trimmed first, so a name with only outer spaces
 			// yields one part and is not reassigned.
-			string name = ne.Name.Trim();
+			string name = namedElement.Name.Trim();
 			string[] namelist = name.Split(' ');
 			// Inner spaces are removed by splitting and rejoining, e.g. "Main Robot Arm" becomes
 			// "MainRobotArm". Runs of spaces give empty parts, which join to nothing. An empty
@@ -265,7 +265,7 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
 				string newname = "";
 				for( int i = 0; i < namelist.Length; i++ )
 					newname = newname + namelist[i];
-				ne.Name = newname;
+				namedElement.Name = newname;
 			}
 			
 		}
@@ -276,7 +276,7 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
 	{
 		public override void ElementAttributeChanged(ElementAttributeChangedEventArgs e)
 		{
-            NamedElement CnctJoint = e.ModelElement as NamedElement;
+            NamedElement namedElement = e.ModelElement as NamedElement;
             // Only changes to the Name attribute are handled; other attribute changes pass through
             // untouched.
             if (e.MetaAttribute.Id == NamedElement.NameMetaAttributeGuid)
@@ -309,7 +309,7 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
                     // equals the new value, so no further assignment is made and the recursion
                     // stops.
                     if (e.NewValue.ToString() != newfullname)
-                        CnctJoint.Name = fullname;
+                        namedElement.Name = fullname;
                 }
         }
 	}
@@ -409,16 +409,16 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
 			{
 				// The root is looked up in the store, because the link itself does not reference
 				// the ConfigurationModel.
-				IList diaElements = link.Store.ElementDirectory.GetElements( DomainModel.ConfigurationModel.MetaClassGuid );
+				IList configurationModels = link.Store.ElementDirectory.GetElements( DomainModel.ConfigurationModel.MetaClassGuid );
 				// The link is placed on the diagram only when the store holds exactly one
 				// ConfigurationModel. With none or several the rule does nothing, because it
 				// cannot tell which root the link belongs to.
-				if( diaElements.Count == 1 )
+				if( configurationModels.Count == 1 )
 				{
-					DomainModel.ConfigurationModel dslLinkRole = diaElements[0] as DomainModel.ConfigurationModel;
-					if( dslLinkRole != null )
+					DomainModel.ConfigurationModel configurationModel = configurationModels[0] as DomainModel.ConfigurationModel;
+					if( configurationModel != null )
 					{
-						Microsoft.VisualStudio.Modeling.Diagrams.Diagram.FixUpDiagram( dslLinkRole, link );
+						Microsoft.VisualStudio.Modeling.Diagrams.Diagram.FixUpDiagram( configurationModel, link );
 					}
 				}
 			}
@@ -435,13 +435,13 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
 			Actuator_Actuator_Belongs_Robot_Robot link = e.ModelElement as Actuator_Actuator_Belongs_Robot_Robot;
 			if( link != null )
 			{
-				IList diaElements = link.Store.ElementDirectory.GetElements( DomainModel.ConfigurationModel.MetaClassGuid );
-				if( diaElements.Count == 1 )
+				IList configurationModels = link.Store.ElementDirectory.GetElements( DomainModel.ConfigurationModel.MetaClassGuid );
+				if( configurationModels.Count == 1 )
 				{
-					DomainModel.ConfigurationModel dslLinkRole = diaElements[0] as DomainModel.ConfigurationModel;
-					if( dslLinkRole != null )
+					DomainModel.ConfigurationModel configurationModel = configurationModels[0] as DomainModel.ConfigurationModel;
+					if( configurationModel != null )
 					{
-						Microsoft.VisualStudio.Modeling.Diagrams.Diagram.FixUpDiagram( dslLinkRole, link );
+						Microsoft.VisualStudio.Modeling.Diagrams.Diagram.FixUpDiagram( configurationModel, link );
 					}
 				}
 			}
@@ -458,13 +458,13 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
 			Sensor_Sensor_Belongs_Robot_Robot link = e.ModelElement as Sensor_Sensor_Belongs_Robot_Robot;
 			if( link != null )
 			{
-				IList diaElements = link.Store.ElementDirectory.GetElements( DomainModel.ConfigurationModel.MetaClassGuid );
-				if( diaElements.Count == 1 )
+				IList configurationModels = link.Store.ElementDirectory.GetElements( DomainModel.ConfigurationModel.MetaClassGuid );
+				if( configurationModels.Count == 1 )
 				{
-					DomainModel.ConfigurationModel dslLinkRole = diaElements[0] as DomainModel.ConfigurationModel;
-					if( dslLinkRole != null )
+					DomainModel.ConfigurationModel configurationModel = configurationModels[0] as DomainModel.ConfigurationModel;
+					if( configurationModel != null )
 					{
-						Microsoft.VisualStudio.Modeling.Diagrams.Diagram.FixUpDiagram( dslLinkRole, link );
+						Microsoft.VisualStudio.Modeling.Diagrams.Diagram.FixUpDiagram( configurationModel, link );
 					}
 				}
 			}
@@ -481,13 +481,13 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
 			attActJointActuatorCnctJointClass link = e.ModelElement as attActJointActuatorCnctJointClass;
 			if( link != null )
 			{
-				IList diaElements = link.Store.ElementDirectory.GetElements( DomainModel.ConfigurationModel.MetaClassGuid );
-				if( diaElements.Count == 1 )
+				IList configurationModels = link.Store.ElementDirectory.GetElements( DomainModel.ConfigurationModel.MetaClassGuid );
+				if( configurationModels.Count == 1 )
 				{
-					DomainModel.ConfigurationModel dslLinkRole = diaElements[0] as DomainModel.ConfigurationModel;
-					if( dslLinkRole != null )
+					DomainModel.ConfigurationModel configurationModel = configurationModels[0] as DomainModel.ConfigurationModel;
+					if( configurationModel != null )
 					{
-						Microsoft.VisualStudio.Modeling.Diagrams.Diagram.FixUpDiagram( dslLinkRole, link );
+						Microsoft.VisualStudio.Modeling.Diagrams.Diagram.FixUpDiagram( configurationModel, link );
 					}
 				}
 			}
@@ -504,13 +504,13 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
 			binding1RobotCnctJointClass link = e.ModelElement as binding1RobotCnctJointClass;
 			if( link != null )
 			{
-				IList diaElements = link.Store.ElementDirectory.GetElements( DomainModel.ConfigurationModel.MetaClassGuid );
-				if( diaElements.Count == 1 )
+				IList configurationModels = link.Store.ElementDirectory.GetElements( DomainModel.ConfigurationModel.MetaClassGuid );
+				if( configurationModels.Count == 1 )
 				{
-					DomainModel.ConfigurationModel dslLinkRole = diaElements[0] as DomainModel.ConfigurationModel;
-					if( dslLinkRole != null )
+					DomainModel.ConfigurationModel configurationModel = configurationModels[0] as DomainModel.ConfigurationModel;
+					if( configurationModel != null )
 					{
-						Microsoft.VisualStudio.Modeling.Diagrams.Diagram.FixUpDiagram( dslLinkRole, link );
+						Microsoft.VisualStudio.Modeling.Diagrams.Diagram.FixUpDiagram( configurationModel, link );
 					}
 				}
 			}
@@ -527,13 +527,13 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
 			AttSenJointCnctJointSensorClass link = e.ModelElement as AttSenJointCnctJointSensorClass;
 			if( link != null )
 			{
-				IList diaElements = link.Store.ElementDirectory.GetElements( DomainModel.ConfigurationModel.MetaClassGuid );
-				if( diaElements.Count == 1 )
+				IList configurationModels = link.Store.ElementDirectory.GetElements( DomainModel.ConfigurationModel.MetaClassGuid );
+				if( configurationModels.Count == 1 )
 				{
-					DomainModel.ConfigurationModel dslLinkRole = diaElements[0] as DomainModel.ConfigurationModel;
-					if( dslLinkRole != null )
+					DomainModel.ConfigurationModel configurationModel = configurationModels[0] as DomainModel.ConfigurationModel;
+					if( configurationModel != null )
 					{
-						Microsoft.VisualStudio.Modeling.Diagrams.Diagram.FixUpDiagram( dslLinkRole, link );
+						Microsoft.VisualStudio.Modeling.Diagrams.Diagram.FixUpDiagram( configurationModel, link );
 					}
 				}
 			}
@@ -550,13 +550,13 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
 			binding2RobotCnctJointClass link = e.ModelElement as binding2RobotCnctJointClass;
 			if( link != null )
 			{
-				IList diaElements = link.Store.ElementDirectory.GetElements( DomainModel.ConfigurationModel.MetaClassGuid );
-				if( diaElements.Count == 1 )
+				IList configurationModels = link.Store.ElementDirectory.GetElements( DomainModel.ConfigurationModel.MetaClassGuid );
+				if( configurationModels.Count == 1 )
 				{
-					DomainModel.ConfigurationModel dslLinkRole = diaElements[0] as DomainModel.ConfigurationModel;
-					if( dslLinkRole != null )
+					DomainModel.ConfigurationModel configurationModel = configurationModels[0] as DomainModel.ConfigurationModel;
+					if( configurationModel != null )
 					{
-						Microsoft.VisualStudio.Modeling.Diagrams.Diagram.FixUpDiagram( dslLinkRole, link );
+						Microsoft.VisualStudio.Modeling.Diagrams.Diagram.FixUpDiagram( configurationModel, link );
 					}
 				}
 			}

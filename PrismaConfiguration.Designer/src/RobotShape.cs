@@ -185,15 +185,15 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
 			Debug.Assert(base.Store.TransactionManager.InTransaction, "Must be in transaction");
 			// Each toolbox item carries a fresh robot element; the prototype built from it is what
 			// gets copied onto the diagram when the user drops the item.
-			Robot model = TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.Robot_Robot.CreateRobot_Robot(this.Store);
+			Robot robot = TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.Robot_Robot.CreateRobot_Robot(this.Store);
 			// A null robot leaves the prototype null, and the method returns null instead of an
 			// empty group.
-			if (model != null)
+			if (robot != null)
 			{
 				// AddGraph pulls the robot and its embedded children into the group, so the
 				// prototype reproduces the whole element tree, not just the root.
-				group.AddGraph(model);
-                prototype = group.CreatePrototype(model);
+				group.AddGraph(robot);
+                prototype = group.CreatePrototype(robot);
 			}
 			return prototype;
 		}

@@ -193,7 +193,7 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
 					// afterwards. Each name is emitted as a typeof expression, so the generated
 					// code only compiles if every type resolves through the references and imports
 					// added below.
-					string[] assembly = new string[] {
+					string[] domainModelTypeNames = new string[] {
 						"Microsoft.VisualStudio.Modeling.Diagrams.CoreDesignSurface",
 						"Microsoft.VisualStudio.Modeling.Utilities.UtilitiesModel",
 						"TORRADOR.DALLARIA.PrismaConfiguration.Designer.PrismaConfigurationDesigner",
@@ -209,14 +209,14 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
 					
 					using (StringWriter writer = new StringWriter(codeBuffer, CultureInfo.InvariantCulture))
 					{
-						foreach (string s in assembly)
+						foreach (string typeName in domainModelTypeNames)
 						{
 							CodeExpressionStatement initStatement = new CodeExpressionStatement(
 								new CodeMethodInvokeExpression(
 								new CodeMethodReferenceExpression(
 									new CodeThisReferenceExpression(), "AddDomainModel"),
 									new CodeExpression[] { 
-										new CodeTypeOfExpression(s) 
+										new CodeTypeOfExpression(typeName) 
 									}));
 
 							languageProvider.GenerateCodeFromStatement(initStatement, writer, opts);							
@@ -256,7 +256,7 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
 						// "ConfigurationModel" becomes "configurationmodelValue". The two must
 						// stay in step or the generated assignment names a field that does not
 						// exist.
-						CodeAssignStatement assignSample = new CodeAssignStatement(
+						CodeAssignStatement assignLoadedModel = new CodeAssignStatement(
 							new CodeFieldReferenceExpression(new CodeThisReferenceExpression(), providesArguments["ConfigurationModel"].ToLower(CultureInfo.InvariantCulture) + "Value"),
 						callLoad);
 					
@@ -267,7 +267,7 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
 					opts.BracingStyle = "C";
 					using (StringWriter writer = new StringWriter(codeBuffer, CultureInfo.InvariantCulture))
 					{
-						languageProvider.GenerateCodeFromStatement(assignSample, writer, opts);
+						languageProvider.GenerateCodeFromStatement(assignLoadedModel, writer, opts);
 					}
 				}
 			}

@@ -404,7 +404,7 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.DomainModel
 		{
 			// Elements are created in the given partition with initial attributes from the bag;
 			// this is the creator used for Actuator_Actuator.
-			return new global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.Actuator_Actuator(partition, (global::Microsoft.VisualStudio.Modeling.ModelDataBag)bag);
+			return new global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.Actuator_Actuator(partition, bag);
 		}
 		#endregion The concrete specific creation method
 
@@ -454,7 +454,7 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.DomainModel
 		/// <param name="store"> The Store where the new element is to be created </param>
 		/// <param name="bag"> The PropertyBag containing attributes for the new element </param>
 		public Sensor_Sensor(global::Microsoft.VisualStudio.Modeling.Store store, global::Microsoft.VisualStudio.Modeling.ModelDataBag bag)
-			: base(store.DefaultPartition, (global::Microsoft.VisualStudio.Modeling.ModelDataBag)bag)
+			: base(store.DefaultPartition, bag)
 		{
 		}
 		/// <summary>
@@ -488,7 +488,7 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.DomainModel
 		/// <param name="partition">The store partition where the new element is to be created </param>
 		/// <param name="bag">The PropertyBag containing attributes for the new element </param>
 		public Sensor_Sensor(global::Microsoft.VisualStudio.Modeling.Partition partition, global::Microsoft.VisualStudio.Modeling.ModelDataBag bag)
-			: base(partition, (global::Microsoft.VisualStudio.Modeling.ModelDataBag)bag)
+			: base(partition, bag)
 		{
 		}
 		/// <summary>
@@ -1049,7 +1049,7 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.DomainModel
 		{
 			// Creates Sensor_Sensor elements in the given partition using the bag's initial
 			// attributes.
-			return new global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.Sensor_Sensor(partition, (global::Microsoft.VisualStudio.Modeling.ModelDataBag)bag);
+			return new global::TORRADOR.DALLARIA.PrismaConfiguration.DomainModel.Sensor_Sensor(partition, bag);
 		}
 		#endregion The concrete specific creation method
 

@@ -112,10 +112,10 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.DomainModel
 						{
 							continue;
 						}
-						ConfigurationModel testRolePlayer = (linkToOldRolePlayer.GetRolePlayer(roleInfo) as ConfigurationModel);
+						ConfigurationModel linkedModel = (linkToOldRolePlayer.GetRolePlayer(roleInfo) as ConfigurationModel);
 						// Assigning the model already linked keeps the existing link and raises no
 						// link events.
-						if (testRolePlayer != null && (ReferenceEquals(testRolePlayer, value)))
+						if (linkedModel != null && (ReferenceEquals(linkedModel, value)))
 						{
 							existingLinkFound = true;
 							break;
@@ -159,10 +159,10 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.DomainModel
 						{
 							continue;
 						}
-						Robot_Robot testRolePlayer = (linkToOldRolePlayer.GetRolePlayer(roleInfo) as Robot_Robot);
+						Robot_Robot linkedRobot = (linkToOldRolePlayer.GetRolePlayer(roleInfo) as Robot_Robot);
 						// Comparison is by reference. An equal but distinct robot instance still
 						// replaces the link.
-						if (testRolePlayer != null && (ReferenceEquals(testRolePlayer, value)))
+						if (linkedRobot != null && (ReferenceEquals(linkedRobot, value)))
 						{
 							existingLinkFound = true;
 							break;

@@ -285,9 +285,7 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.DomainModel
 		/// </summary>
 		public int Add(binding1RobotCnctJointClass value)
 		{
-			// The cast here does nothing, because value already has the element type. The type
-			// check still happens in IList.Add.
-			return ((global::System.Collections.IList)this).Add((binding1RobotCnctJointClass)value);
+			return ((global::System.Collections.IList)this).Add(value);
 		}
 		#endregion // Strongly-typed Add
 		#region Strongly-typed Clear
@@ -918,8 +916,7 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.DomainModel
 		/// </summary>
 		public int Add(AttSenJointCnctJointSensorClass value)
 		{
-			// The redundant cast has no effect. The type check happens in IList.Add.
-			return ((global::System.Collections.IList)this).Add((AttSenJointCnctJointSensorClass)value);
+			return ((global::System.Collections.IList)this).Add(value);
 		}
 		#endregion // Strongly-typed Add
 		#region Strongly-typed Clear

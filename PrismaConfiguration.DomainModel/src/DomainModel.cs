@@ -256,11 +256,11 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.DomainModel
 
 			if ( String.IsNullOrEmpty( template ) )
 			{
-				string resourceType2 = GetType().Namespace + ".Properties.Resources";
-				Type resources2 = System.Reflection.Assembly.GetAssembly( GetType() ).GetType( resourceType2, false );
-				if ( resources2 != null )
+				string projectResourcesTypeName = GetType().Namespace + ".Properties.Resources";
+				Type projectResourcesType = System.Reflection.Assembly.GetAssembly( GetType() ).GetType( projectResourcesTypeName, false );
+				if ( projectResourcesType != null )
 				{
-					System.Reflection.PropertyInfo nameProperty = resources2.GetProperty( "NewConceptName", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Instance );
+					System.Reflection.PropertyInfo nameProperty = projectResourcesType.GetProperty( "NewConceptName", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Instance );
 					if ( nameProperty != null )
 						template = nameProperty.GetValue( null, new object[] { } ) as string;
 				}
@@ -781,11 +781,11 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.DomainModel
 			// yields a null or empty string. It looks for NewConceptName on Properties.Resources.
 			if ( String.IsNullOrEmpty( template ) )
 			{
-				string resourceType2 = GetType().Namespace + ".Properties.Resources";
-				Type resources2 = System.Reflection.Assembly.GetAssembly( GetType() ).GetType( resourceType2, false );
-				if ( resources2 != null )
+				string projectResourcesTypeName = GetType().Namespace + ".Properties.Resources";
+				Type projectResourcesType = System.Reflection.Assembly.GetAssembly( GetType() ).GetType( projectResourcesTypeName, false );
+				if ( projectResourcesType != null )
 				{
-					System.Reflection.PropertyInfo nameProperty = resources2.GetProperty( "NewConceptName", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Instance );
+					System.Reflection.PropertyInfo nameProperty = projectResourcesType.GetProperty( "NewConceptName", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Instance );
 					if ( nameProperty != null )
 						template = nameProperty.GetValue( null, new object[] { } ) as string;
 				}

@@ -80,21 +80,21 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.DomainModel
 		{
 			// Takes every link this element plays a role in, of any relationship type. The loop
 			// below keeps only the AttSenJointCnctJointSensorClass links.
-			System.Collections.IList tmpLinks = GetElementLinks();
-			int nNoOfLinksPointingToModelElements = 0;
+			System.Collections.IList allLinks = GetElementLinks();
+			int attachmentLinkCount = 0;
 			// A minimum of -1 would turn the check off. The fixed 1 means a sensor needs at least
 			// one attachment link before it can be saved.
 			int minimum = 1; // There must be a inequal cardinality check: minimum != -1.
-			for (int i = 0; i < tmpLinks.Count; i++)
+			for (int i = 0; i < allLinks.Count; i++)
 			{
-				if (tmpLinks[i] is AttSenJointCnctJointSensorClass)
+				if (allLinks[i] is AttSenJointCnctJointSensorClass)
 				{
-					nNoOfLinksPointingToModelElements++;
+					attachmentLinkCount++;
 				}
 			}
 			// With minimum 1, a sensor with 0 attachment links logs one error and 1 or more log
 			// nothing. The error is logged on the context and does not throw.
-			if (minimum > nNoOfLinksPointingToModelElements && minimum != -1)
+			if (minimum > attachmentLinkCount && minimum != -1)
 			{
 				// The message uses Name as it stands, so a null or empty name still yields a
 				// message, just without the element name.

@@ -106,7 +106,7 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.DomainModel
 		/// Gets or sets the <see cref="CnctJoint_CnctJoint"/> that plays the <c>ArchitecturalElementBiSourceRoleInbinding2RobotCnctJointClass</c> DomainRole.
 		/// </summary>
 		[Microsoft.VisualStudio.Modeling.MetaObjectAttribute("366fca31-a5c6-0eba-32cb-a3c1c1a87cc4", "binding2RobotCnctJointClass.ArchitecturalElementBiSourceRoleInbinding2RobotCnctJointClass"),
-		 Microsoft.VisualStudio.Modeling.MetaRoleAttribute(IsOptional = true, IsOrdered = true, IsAggregate = false, IsNavigableFrom = true, PropagateRemove = false, PropagateCopy = false, Cardinality = ((Microsoft.VisualStudio.Modeling.Cardinality)(2147483647)))]
+		 Microsoft.VisualStudio.Modeling.MetaRoleAttribute(IsOptional = true, IsOrdered = true, IsAggregate = false, IsNavigableFrom = true, PropagateRemove = false, PropagateCopy = false, Cardinality = Microsoft.VisualStudio.Modeling.Cardinality.Many)]
 		public CnctJoint_CnctJoint ArchitecturalElementBiSourceRoleInbinding2RobotCnctJointClass
 		{
 			get
@@ -134,7 +134,7 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.DomainModel
 		/// Gets or sets the <see cref="Robot_Robot"/> that plays the <c>ArchitecturalElementBiTargetRoleInbinding2RobotCnctJointClass</c> DomainRole.
 		/// </summary>
 		[Microsoft.VisualStudio.Modeling.MetaObjectAttribute("5dee5088-e98d-a5b9-009c-d6a3a8afacbd", "binding2RobotCnctJointClass.ArchitecturalElementBiTargetRoleInbinding2RobotCnctJointClass"),
-		 Microsoft.VisualStudio.Modeling.MetaRoleAttribute(IsOptional = true, IsOrdered = true, IsAggregate = false, IsNavigableFrom = true, PropagateRemove = false, PropagateCopy = false, Cardinality = ((Microsoft.VisualStudio.Modeling.Cardinality)(2147483647)))]
+		 Microsoft.VisualStudio.Modeling.MetaRoleAttribute(IsOptional = true, IsOrdered = true, IsAggregate = false, IsNavigableFrom = true, PropagateRemove = false, PropagateCopy = false, Cardinality = Microsoft.VisualStudio.Modeling.Cardinality.Many)]
 		public Robot_Robot ArchitecturalElementBiTargetRoleInbinding2RobotCnctJointClass
 		{
 			get
@@ -170,18 +170,18 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.DomainModel
 				// Setter that keeps at most one ConfigurationModel link for this element. It
 				// reuses the first live link if it already points at the given value, and
 				// otherwise removes that link and creates a new one.
-				bool set = false;
+				bool alreadyLinked = false;
 				// The links are looked up from this element's side of the shortcut relationship,
 				// so each returned link joins this element to some ConfigurationModel.
-				System.Collections.IList oppositeRolePlayers = GetElementLinks(ConfigurationModelHasbinding2RobotCnctJoint.binding2RobotCnctJointsMetaRoleGuid);
+				System.Collections.IList links = GetElementLinks(ConfigurationModelHasbinding2RobotCnctJoint.binding2RobotCnctJointsMetaRoleGuid);
 				// With no existing links the loop is skipped, and a non-null value always gets a
 				// new link below.
-				if (oppositeRolePlayers.Count > 0)
+				if (links.Count > 0)
 				{
 					// The opposite role info is resolved once before the loop because each link is
 					// asked for the player in that role.
 					Microsoft.VisualStudio.Modeling.MetaRoleInfo oppositeRoleInfo = Partition.MetaDataDirectory.FindMetaRole(ConfigurationModelHasbinding2RobotCnctJoint.ConfigurationModelMetaRoleGuid);
-					foreach (Microsoft.VisualStudio.Modeling.ElementLink link in oppositeRolePlayers)
+					foreach (Microsoft.VisualStudio.Modeling.ElementLink link in links)
 					{
 						// If this link is being deleted, skip it
 						if (link.IsRemoved)
@@ -195,7 +195,7 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.DomainModel
 						// ConfigurationModel instance counts as already set.
 						if (rolePlayer != null && object.ReferenceEquals(rolePlayer, value))
 						{
-							set = true;
+							alreadyLinked = true;
 						}
 						else
 						{
@@ -211,7 +211,7 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.DomainModel
 				}
 				// A new link is created only when no matching link was found and a value was
 				// given. A null value never creates one.
-				if (!set && value != null)
+				if (!alreadyLinked && value != null)
 				{
 					Microsoft.VisualStudio.Modeling.RoleAssignment[] assignments = new Microsoft.VisualStudio.Modeling.RoleAssignment[2];
 					// Both role players are passed explicitly: the given model in the
