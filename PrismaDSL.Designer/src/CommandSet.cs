@@ -50,7 +50,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
             MenuCommand cmd = new CommandContextBoundMenuCommand(
                 sp,
                 new EventHandler(this.OnMenuViewModelExplorer),
-                new CommandID(GuidList.guidPrismaDSLCmdSet, 0x0100),
+                new CommandID(GuidList.guidPrismaDSLCmdSet, (int)PackageCommandIdList.cmdIdViewExplorer),
                 GuidList.guidEditorFactory
                 );
             commandList.Add(cmd);
@@ -61,110 +61,110 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
             cmd = new DynamicStatusMenuCommand(
                 new EventHandler(this.OnStatusVerificationRules),
                 new EventHandler(this.OnMenuVerificationRules),
-                new CommandID(GuidList.guidPrismaDSLCmdSet, 0x0419)
+                new CommandID(GuidList.guidPrismaDSLCmdSet, (int)CustomCommandIdList.cmdIdVerificationRules)
                 );
             commandList.Add(cmd);
 
             cmd = new DynamicStatusMenuCommand(
                 new EventHandler(this.OnStatusInterfaceVerification),
                 new EventHandler(this.OnMenuInterfaceVerification),
-                new CommandID(GuidList.guidPrismaDSLCmdSet, 0x0400)
+                new CommandID(GuidList.guidPrismaDSLCmdSet, (int)CustomCommandIdList.cmdIdInterfaceVerification)
                 );
             commandList.Add(cmd);
             cmd = new DynamicStatusMenuCommand(
                 new EventHandler(this.OnStatusAspectVerification),
                 new EventHandler(this.OnMenuAspectVerification),
-                new CommandID(GuidList.guidPrismaDSLCmdSet, 0x0401)
+                new CommandID(GuidList.guidPrismaDSLCmdSet, (int)CustomCommandIdList.cmdIdAspectVerification)
                 );
             commandList.Add(cmd);
             cmd = new DynamicStatusMenuCommand(
                 new EventHandler(this.OnStatusComponentVerification),
                 new EventHandler(this.OnMenuComponentVerification),
-                new CommandID(GuidList.guidPrismaDSLCmdSet, 0x0402)
+                new CommandID(GuidList.guidPrismaDSLCmdSet, (int)CustomCommandIdList.cmdIdComponentVerification)
                 );
             commandList.Add(cmd);
             cmd = new DynamicStatusMenuCommand(
                 new EventHandler(this.OnStatusConnectorVerification),
                 new EventHandler(this.OnMenuConnectorVerification),
-                new CommandID(GuidList.guidPrismaDSLCmdSet, 0x0403)
+                new CommandID(GuidList.guidPrismaDSLCmdSet, (int)CustomCommandIdList.cmdIdConnectorVerification)
                 );
             commandList.Add(cmd);
             cmd = new DynamicStatusMenuCommand(
                 new EventHandler(this.OnStatusSystemVerification),
                 new EventHandler(this.OnMenuSystemVerification),
-                new CommandID(GuidList.guidPrismaDSLCmdSet, 0x0404)
+                new CommandID(GuidList.guidPrismaDSLCmdSet, (int)CustomCommandIdList.cmdIdSystemVerification)
                 );
             commandList.Add(cmd);
             cmd = new DynamicStatusMenuCommand(
                 new EventHandler(this.OnStatusOneInterfaceVerification),
                 new EventHandler(this.OnMenuOneInterfaceVerification),
-                new CommandID(GuidList.guidPrismaDSLCmdSet, 0x0405)
+                new CommandID(GuidList.guidPrismaDSLCmdSet, (int)CustomCommandIdList.cmdIdOneInterfaceVerification)
                 );
             commandList.Add(cmd);
             cmd = new DynamicStatusMenuCommand(
                 new EventHandler(this.OnStatusOneAspectVerification),
                 new EventHandler(this.OnMenuOneAspectVerification),
-                new CommandID(GuidList.guidPrismaDSLCmdSet, 0x0406)
+                new CommandID(GuidList.guidPrismaDSLCmdSet, (int)CustomCommandIdList.cmdIdOneAspectVerification)
                 );
             commandList.Add(cmd);
             cmd = new DynamicStatusMenuCommand(
                 new EventHandler(this.OnStatusOneComponentVerification),
                 new EventHandler(this.OnMenuOneComponentVerification),
-                new CommandID(GuidList.guidPrismaDSLCmdSet, 0x0407)
+                new CommandID(GuidList.guidPrismaDSLCmdSet, (int)CustomCommandIdList.cmdIdOneComponentVerification)
                 );
             commandList.Add(cmd);
             cmd = new DynamicStatusMenuCommand(
                 new EventHandler(this.OnStatusOneConnectorVerification),
                 new EventHandler(this.OnMenuOneConnectorVerification),
-                new CommandID(GuidList.guidPrismaDSLCmdSet, 0x0408)
+                new CommandID(GuidList.guidPrismaDSLCmdSet, (int)CustomCommandIdList.cmdIdOneConnectorVerification)
                 );
             commandList.Add(cmd);
             cmd = new DynamicStatusMenuCommand(
                 new EventHandler(this.OnStatusOneSystemVerification),
                 new EventHandler(this.OnMenuOneSystemVerification),
-                new CommandID(GuidList.guidPrismaDSLCmdSet, 0x0409)
+                new CommandID(GuidList.guidPrismaDSLCmdSet, (int)CustomCommandIdList.cmdIdOneSystemVerification)
                 );
             commandList.Add(cmd);
             cmd = new DynamicStatusMenuCommand(
                 new EventHandler(this.OnStatusOneWeavingVerification),
                 new EventHandler(this.OnMenuOneWeavingVerification),
-                new CommandID(GuidList.guidPrismaDSLCmdSet, 0x0411)
+                new CommandID(GuidList.guidPrismaDSLCmdSet, (int)CustomCommandIdList.cmdIdOneWeavingVerification)
                 );
             commandList.Add(cmd);
             cmd = new DynamicStatusMenuCommand(
                 new EventHandler(this.OnStatusAttachmentVerification),
                 new EventHandler(this.OnMenuAttachmentVerification),
-                new CommandID(GuidList.guidPrismaDSLCmdSet, 0x0412)
+                new CommandID(GuidList.guidPrismaDSLCmdSet, (int)CustomCommandIdList.cdmIdAttachmentVerification)
                 );
             commandList.Add(cmd);
             cmd = new DynamicStatusMenuCommand(
                 new EventHandler(this.OnStatusOneAttachmentVerification),
                 new EventHandler(this.OnMenuOneAttachmentVerification),
-                new CommandID(GuidList.guidPrismaDSLCmdSet, 0x0413)
+                new CommandID(GuidList.guidPrismaDSLCmdSet, (int)CustomCommandIdList.cdmIdOneAttachmentVerification)
                 );
             commandList.Add(cmd);
             cmd = new DynamicStatusMenuCommand(
                 new EventHandler(this.OnStatusVerificateModel),
                 new EventHandler(this.OnMenuVerificateModel),
-                new CommandID(GuidList.guidPrismaDSLCmdSet, 0x0414)
+                new CommandID(GuidList.guidPrismaDSLCmdSet, (int)CustomCommandIdList.cmdIdVerificateModel)
                 );
             commandList.Add(cmd);
             cmd = new DynamicStatusMenuCommand(
                 new EventHandler(this.OnStatusPrismaNet),
                 new EventHandler(this.OnMenuPrismaNet),
-                new CommandID(GuidList.guidPrismaDSLCmdSet, 0x0415)
+                new CommandID(GuidList.guidPrismaDSLCmdSet, (int)CustomCommandIdList.cmdIdPrismaNetLaunch)
                 );
             commandList.Add(cmd);
             cmd = new DynamicStatusMenuCommand(
                 new EventHandler(this.OnStatusRemoveModel),
                 new EventHandler(this.OnMenuRemoveModel),
-                new CommandID(GuidList.guidPrismaDSLCmdSet, 0x0416)
+                new CommandID(GuidList.guidPrismaDSLCmdSet, (int)CustomCommandIdList.cmdIdRemoveModel)
                 );
             commandList.Add(cmd);
             cmd = new DynamicStatusMenuCommand(
                 new EventHandler(this.OnStatusPrismaConfiguration),
                 new EventHandler(this.OnMenuPrismaConfiguration),
-                new CommandID(GuidList.guidPrismaDSLCmdSet, 0x0418)
+                new CommandID(GuidList.guidPrismaDSLCmdSet, (int)CustomCommandIdList.cmdIdPrismaConfiguration)
                 );
             commandList.Add(cmd);
             // This reuses the modeling SDK's standard Validate Model command rather than defining

@@ -203,7 +203,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                 // E_ABORT tells the shell the save was cancelled and not that it failed, and the
                 // file on disk is left as it was.
                 throw new System.Runtime.InteropServices.COMException(Designer_Resource.SaveOperationCancelled,
-                    unchecked((int)0x80004004) /* E_ABORT */);
+                    Microsoft.VisualStudio.VSConstants.E_ABORT);
             }
         }
         #endregion
