@@ -52,7 +52,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                             // match in another interface.
                             IServiceModifier.setService(imput.Name + "From" + imput.Interface.Name);
                             // Stores the old-name key so that, when the rule fires again for this
-                            // service, the check at line 205 skips it.
+                            // service, the check on the renamed keys in the cascaded branch skips it.
                             IServiceModifier.addIService(e.OldValue.ToString() + "From" + imput.Interface.Name);
 
                             foreach (Interface interfaz in imput.Interface.ArchitecturalModel.Interfaces)
@@ -160,8 +160,8 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                                                         foreach (global::TORRADOR.DALLARIA.PrismaDSL.DomainModel.AService aserv in aspect.AServices)
                                                         {
                                                             // serv has been renamed by now, so this key holds
-                                                            // the new name, unlike the old-name keys stored at
-                                                            // line 124.
+                                                            // the new name, unlike the old-name keys stored
+                                                            // above.
                                                             visitedService = serv.Name + "From" + serv.Interface.Name;
                                                             if (aserv.Name == e.OldValue.ToString())
                                                             {
@@ -384,7 +384,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                         InvolvedArguments.setInvolvedArguments(involvedArguments);
                     }
                     // Once the modifier reports the chain is complete, its state is cleared so the
-                    // next user rename starts fresh at line 43.
+                    // next user rename starts a new chain.
                     if (IServiceModifier.isItAllFolks())
                     {
                         IServiceModifier.reset();
