@@ -9,7 +9,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 	/// <summary>
 	/// AddRule: typeof(ComponentShape)
 	/// Rule for inclusion of component in a system when the component figure is shown.
-	/// FiresTime = TopLevelTransactionCommit.
+	/// FireTime = TimeToFire.TopLevelCommit.
 	/// </summary>
 	[RuleOn(typeof(ComponentShape), FireTime = TimeToFire.TopLevelCommit)]
 	public sealed class ComponentShapeAddRule : AddRule

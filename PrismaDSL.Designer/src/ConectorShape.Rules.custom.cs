@@ -9,7 +9,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
     /// <summary>
     /// AddRule: typeof(ConectorShape)
     /// Rule for inclusion of connector in a system when the connector figure is shown.
-    /// FiresTime = TopLevelTransactionCommit.
+    /// FireTime = TimeToFire.TopLevelCommit.
     /// </summary>
     [RuleOn(typeof(ConectorShape), FireTime = TimeToFire.TopLevelCommit)]
     public sealed class ConectorShapeAddRule : AddRule

@@ -32,7 +32,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 		/// Constructor.
 		/// </summary>
 		/// <param name="store">Store in which element is to be created.</param>
-		/// <param name="bag">MDA bag.</param>
+		/// <param name="bag">ModelDataBag.</param>
 		public Integration_AspectShape(Store store, ModelDataBag bag)
 			: base(store.DefaultPartition, bag)
 		{
@@ -58,7 +58,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 		/// Constructor.
 		/// </summary>
 		/// <param name="partition">Partition in which element is to be created.</param>
-		/// <param name="bag">MDA bag.</param>
+		/// <param name="bag">ModelDataBag.</param>
 		public Integration_AspectShape(Partition partition, ModelDataBag bag)
 			: base(partition, bag)
 		{
@@ -390,7 +390,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 		/// Constructor.
 		/// </summary>
 		/// <param name="store">Store in which element is to be created.</param>
-		/// <param name="bag">MDA bag.</param>
+		/// <param name="bag">ModelDataBag.</param>
 		public ComponentShape(Store store, ModelDataBag bag)
 			: base(store.DefaultPartition, bag)
 		{
@@ -416,7 +416,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 		/// Constructor.
 		/// </summary>
 		/// <param name="partition">Partition in which element is to be created.</param>
-		/// <param name="bag">MDA bag.</param>
+		/// <param name="bag">ModelDataBag.</param>
 		public ComponentShape(Partition partition, ModelDataBag bag)
 			: base(partition, bag)
 		{

@@ -39,7 +39,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 		/// </summary>
 		/// <remarks>
 		/// Constructing an instance based on a Partition and a ModelDataBag implies that the instance 
-		/// has not previously been set up, and the PropertyDataBag contains a combination of 
+		/// has not previously been set up, and the ModelDataBag contains a combination of 
 		/// properties to set as well as members that have previously been serialized.
 		/// </remarks>
 		/// <param name="store">Store where new element is to be created</param>
@@ -82,7 +82,7 @@ public static new global::TORRADOR.DALLARIA.PrismaDSL.Designer.InitialStateShape
 /// <remarks>
 /// Constructing an instance with a Partition suggests that this is a newly created instance and was not previously set up as an instance.
 /// Constructing an instance based on a Partition and a ModelDataBag implies that the instance 
-/// has not previously been set up, and the PropertyDataBag contains a combination of 
+/// has not previously been set up, and the ModelDataBag contains a combination of 
 /// properties to set as well as members that have previously been serialized.
 /// </remarks>
 /// <param name="partition">Partition for element</param>

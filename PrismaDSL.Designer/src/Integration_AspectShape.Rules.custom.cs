@@ -10,7 +10,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 	/// <summary>
 	/// ChangeRule: typeof(Integration_AspectShape)
 	/// Moves the state shapes of an aspect along with it and fixes its Z Order.
-	/// FiresTime = TopLevelTransactionCommit.
+	/// FireTime = TimeToFire.TopLevelCommit.
 	/// </summary>
 	[RuleOn(typeof(Integration_AspectShape), FireTime = TimeToFire.TopLevelCommit)]
 	public sealed class Integration_AspectShapeChangesRule : ChangeRule

@@ -5,7 +5,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
     using Microsoft.VisualStudio.Modeling.Diagrams;
     
     /// <summary>
-    /// PropertyChangeRule: typeof(StateHasState), FireTime=LocalCommit;
+    /// ChangeRule: typeof(StateHasState), FireTime=LocalCommit;
     /// Responds to changes of the aspect played role.
     /// </summary>
     [RuleOn(typeof(global::TORRADOR.DALLARIA.PrismaDSL.DomainModel.StateHasState), FireTime=TimeToFire.LocalCommit)]

@@ -9,7 +9,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 	/// <summary>
 	/// AddRule: typeof(SystemShape)
 	/// Rule for inclusion of system in another system when the system figure is shown.
-	/// FiresTime = TopLevelTransactionCommit.
+	/// FireTime = TimeToFire.TopLevelCommit.
 	/// </summary>
 	[RuleOn(typeof(SystemShape), FireTime = TimeToFire.TopLevelCommit)]
 	public sealed class SystemShapeAddRule : AddRule

@@ -401,7 +401,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// Creates a new instance of TORRADOR.DALLARIA.PrismaDSL.DomainModel.ArchitecturalModel in the default partition of the store.
 		/// </summary>
 		/// <param name="store">Store where the element is to be created.</param>
-		/// <param name="assignments">An array of ElementPropertyAssignment instances which specify
+		/// <param name="assignments">An array of AttributeAssignment instances which specify
 		/// the values of properties to be assigned upon creation.</param>
 		/// <returns>The newly created ArchitecturalModel instance.</returns>
 		public static ArchitecturalModel CreateAndInitializeArchitecturalModel(Store store, params AttributeAssignment[] assignments)
@@ -431,7 +431,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// Creates a new instance of TORRADOR.DALLARIA.PrismaDSL.DomainModel.ArchitecturalModel in the given partition.
 		/// </summary>
 		/// <param name="partition">Partition where the element is to be created.</param>
-		/// <param name="assignments">An array of ElementPropertyAssignment instances which specify
+		/// <param name="assignments">An array of AttributeAssignment instances which specify
 		/// the values of properties to be assigned upon creation.</param>
 		/// <returns>The newly created ArchitecturalModel instance.</returns>
 		public static ArchitecturalModel CreateAndInitializeArchitecturalModel(Partition partition, params AttributeAssignment[] assignments)

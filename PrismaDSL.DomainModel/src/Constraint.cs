@@ -579,7 +579,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
     #region ConstraintElementFactoryCreator
 
     /// <summary>
-    /// Element factory creator class attribute; must implement IElementFactoryCreator
+    /// Element factory creator class attribute; must derive from ElementFactoryCreator
     /// </summary>
     [ElementFactoryCreatorFor(typeof(Constraint))]
     public sealed class ConstraintElementFactoryCreator : ElementFactoryCreator
@@ -782,7 +782,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
     #region InterfaceElementFactoryCreator
 
     /// <summary>
-    /// Element factory creator class attribute; must implement IElementFactoryCreator
+    /// Element factory creator class attribute; must derive from ElementFactoryCreator
     /// </summary>
     [ElementFactoryCreatorFor(typeof(Interface))]
     public sealed class InterfaceElementFactoryCreator : ElementFactoryCreator
@@ -820,7 +820,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
     #region ServiceElementFactoryCreator
 
     /// <summary>
-    /// Element factory creator class attribute; must implement IElementFactoryCreator
+    /// Element factory creator class attribute; must derive from ElementFactoryCreator
     /// </summary>
     [ElementFactoryCreatorFor(typeof(Service))]
     public sealed class ServiceElementFactoryCreator : ElementFactoryCreator

@@ -32,7 +32,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// Constructs a new SubState (used with MetaModelingStore.ModelingDomainModel.GetNewElement).
 		/// </summary>
 		/// <param name="store">The Store in which the new object is to live.</param>
-		/// <param name="bag">The ModelData object which will initialize this object.</param>
+		/// <param name="bag">The ModelDataBag which will initialize this object.</param>
 		public SubState(Store store, ModelDataBag bag)
 			: base(store.DefaultPartition, bag)
 		{
@@ -71,7 +71,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// Constructs a new SubState (used by ElementFactory).
 		/// </summary>
 		/// <param name="partition">The desired partition for this element.</param>
-		/// <param name="bag">The ModelData object which will initialize this object.</param>
+		/// <param name="bag">The ModelDataBag which will initialize this object.</param>
 		public SubState(Partition partition, ModelDataBag bag)
 			: base(partition, bag)
 		{
@@ -201,7 +201,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// Constructs a new InitialState (used with MetaModelingStore.ModelingDomainModel.GetNewElement).
 		/// </summary>
 		/// <param name="store">The Store in which the new object is to live.</param>
-		/// <param name="bag">The ModelData object which will initialize this object.</param>
+		/// <param name="bag">The ModelDataBag which will initialize this object.</param>
 		public InitialState(Store store, ModelDataBag bag)
 			: base(store.DefaultPartition, bag)
 		{
@@ -240,7 +240,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// Constructs a new InitialState (used by ElementFactory).
 		/// </summary>
 		/// <param name="partition">The desired partition for this element.</param>
-		/// <param name="bag">The ModelData object which will initialize this object.</param>
+		/// <param name="bag">The ModelDataBag which will initialize this object.</param>
 		public InitialState(Partition partition, ModelDataBag bag)
 			: base(partition, bag)
 		{
@@ -364,7 +364,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// Constructs a new FinalState (used with MetaModelingStore.ModelingDomainModel.GetNewElement).
 		/// </summary>
 		/// <param name="store">The Store in which the new object is to live.</param>
-		/// <param name="bag">The ModelData object which will initialize this object.</param>
+		/// <param name="bag">The ModelDataBag which will initialize this object.</param>
 		public FinalState(Store store, ModelDataBag bag)
 			: base(store.DefaultPartition, bag)
 		{
@@ -403,7 +403,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// Constructs a new FinalState (used by ElementFactory).
 		/// </summary>
 		/// <param name="partition">The desired partition for this element.</param>
-		/// <param name="bag">The ModelData object which will initialize this object.</param>
+		/// <param name="bag">The ModelDataBag which will initialize this object.</param>
 		public FinalState(Partition partition, ModelDataBag bag)
 			: base(partition, bag)
 		{

@@ -553,7 +553,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		#region ArchElemPlayedRolePropertyHandler
 
 		/// <summary>
-		/// Implements TypedDomainPropertyValueHandler for ArchElemPlayedRole.
+		/// Implements TypedModelElementInlineFieldHandler for ArchElemPlayedRole.
 		/// </summary>
 		[global::System.CLSCompliant(false)]
 		public sealed class PortArchElemPlayedRoleFieldHandler : global::Microsoft.VisualStudio.Modeling.TypedModelElementInlineFieldHandler<global::TORRADOR.DALLARIA.PrismaDSL.DomainModel.Port, string>
@@ -622,7 +622,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		#region ArchElemInterfacesPropertyHandler
 
 		/// <summary>
-		/// Implements TypedDomainPropertyValueHandler for ArchElemInterfaces.
+		/// Implements TypedModelElementInlineFieldHandler for ArchElemInterfaces.
 		/// </summary>
 		[global::System.CLSCompliant(false)]
 		public sealed class PortArchElemInterfacesFieldHandler : global::Microsoft.VisualStudio.Modeling.TypedModelElementInlineFieldHandler<global::TORRADOR.DALLARIA.PrismaDSL.DomainModel.Port, string>
