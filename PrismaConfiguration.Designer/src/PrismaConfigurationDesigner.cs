@@ -56,7 +56,7 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.Designer
 		/// <summary>
 		/// Metamodel Guid for the PrismaConfiguration Language
 		/// </summary>
-		public static readonly Guid MetaModelGuid = new Guid(0xdb5d826a, 0xcb2f, 0x4b12, 0xb4, 0x43, 0x45, 0x35, 0xd8, 0x74, 0xae, 0xdf);
+		public static readonly Guid MetaModelGuid = new Guid(MetaModelGuidString);
 		
 		/// <summary>
 		/// The name of the resource manager name. Required by Domain Model inheritance.

@@ -25,7 +25,7 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.DomainModel
 		/// <summary>
 		/// MetaClassGuid: 2fc3adcd-c83f-cbdf-b57a-663d7a3cc8a6
 		/// </summary>
-		public new static readonly System.Guid MetaClassGuid = new System.Guid(0x2fc3adcd, 0xc83f, 0xcbdf, 0xb5, 0x7a, 0x66, 0x3d, 0x7a, 0x3c, 0xc8, 0xa6);
+		public new static readonly System.Guid MetaClassGuid = new System.Guid(MetaClassGuidString);
 
 		/// <summary>
 		/// Creates a Actuator_Actuator in the default partition of the store.

@@ -524,7 +524,7 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.DomainModel
 		/// <summary>
 		/// ArchitecturalElementAtSourceRoleInAttSenJointCnctJointSensorClass Guid: ea70bd83-1e39-e0bc-962a-3cfef29a1ed1.
 		/// </summary>
-		public static readonly global::System.Guid ArchitecturalElementAtSourceRoleInAttSenJointCnctJointSensorClassMetaRoleGuid = new global::System.Guid(0xea70bd83, 0x1e39, 0xe0bc, 0x96, 0x2a, 0x3c, 0xfe, 0xf2, 0x9a, 0x1e, 0xd1);
+		public static readonly global::System.Guid ArchitecturalElementAtSourceRoleInAttSenJointCnctJointSensorClassMetaRoleGuid = new global::System.Guid(ArchitecturalElementAtSourceRoleInAttSenJointCnctJointSensorClassMetaRoleGuidString);
 		/// <summary>
 		/// ArchitecturalElementAtTargetRoleInAttSenJointCnctJointSensorClass Guid: 10f043da-6200-77bb-64fa-6fe0daa14dca.
 		/// </summary>
@@ -532,7 +532,7 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.DomainModel
 		/// <summary>
 		/// ArchitecturalElementAtTargetRoleInAttSenJointCnctJointSensorClass Guid: 10f043da-6200-77bb-64fa-6fe0daa14dca.
 		/// </summary>
-		public static readonly global::System.Guid ArchitecturalElementAtTargetRoleInAttSenJointCnctJointSensorClassMetaRoleGuid = new global::System.Guid(0x10f043da, 0x6200, 0x77bb, 0x64, 0xfa, 0x6f, 0xe0, 0xda, 0xa1, 0x4d, 0xca);
+		public static readonly global::System.Guid ArchitecturalElementAtTargetRoleInAttSenJointCnctJointSensorClassMetaRoleGuid = new global::System.Guid(ArchitecturalElementAtTargetRoleInAttSenJointCnctJointSensorClassMetaRoleGuidString);
 
 		#endregion
 		#region Role Properties

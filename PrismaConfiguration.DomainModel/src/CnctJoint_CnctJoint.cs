@@ -27,7 +27,7 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.DomainModel
 		/// <summary>
 		/// MetaClassGuid: a905569d-db07-3ae3-63a0-322750a4a3bd
 		/// </summary>
-		public new static readonly System.Guid MetaClassGuid = new System.Guid(0xa905569d, 0xdb07, 0x3ae3, 0x63, 0xa0, 0x32, 0x27, 0x50, 0xa4, 0xa3, 0xbd);
+		public new static readonly System.Guid MetaClassGuid = new System.Guid(MetaClassGuidString);
 
 		/// <summary>
 		/// Creates a CnctJoint_CnctJoint in the default partition of the store.
@@ -147,7 +147,7 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.DomainModel
 		}
 		private static CnctJoint_CnctJointCoordinationCoordJoint_halfStepsFieldHandler cnctJoint_CnctJointCoordinationCoordJoint_halfStepsFieldHandler = CnctJoint_CnctJointCoordinationCoordJoint_halfStepsFieldHandler.Instance;
 		public const string CoordinationCoordJoint_halfStepsMetaAttributeGuidString = "fe988849-d630-438f-b730-e0ad8d371dc0";
-		public static readonly Guid CoordinationCoordJoint_halfStepsMetaAttributeGuid = new Guid(0xfe988849, 0xd630, 0x438f, 0xb7, 0x30, 0xe0, 0xad, 0x8d, 0x37, 0x1d, 0xc0);
+		public static readonly Guid CoordinationCoordJoint_halfStepsMetaAttributeGuid = new Guid(CoordinationCoordJoint_halfStepsMetaAttributeGuidString);
 
 		#region Storage and default value handling for CoordinationCoordJoint_halfSteps
 

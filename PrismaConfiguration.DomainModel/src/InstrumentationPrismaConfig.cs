@@ -29,17 +29,17 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.DomainModel
 		public const string ArchitecturalElementAtTargetRoleInattActJointActuatorCnctJointClassMetaRoleGuidString = "76f2297e-53e4-1bbf-2bb7-a1593c858fe5";
 
 		/// <summary>The <see cref="Guid"/> for <c>attActJointActuatorCnctJointClass</c>'s metaclass.</summary>
-		public static readonly Guid MetaClassGuid = new Guid(0x893e69dd, 0x2a3d, 0x1ad5, 0xf5, 0xd1, 0x35, 0x2b, 0x9c, 0x7c, 0x73, 0x69);
+		public static readonly Guid MetaClassGuid = new Guid(MetaClassGuidString);
 		
 		/// <summary>The <see cref="Guid"/> for <c>attActJointActuatorCnctJointClass</c>'s metarelationship.</summary>
 		public static readonly Guid MetaRelationshipGuid = attActJointActuatorCnctJointClass.MetaClassGuid;
 
         /// <summary>The <see cref="Guid"/> for the metaclass of <c>attActJointActuatorCnctJointClass</c>'s metarole named <c>ArchitecturalElementAtSourceRoleInattActJointActuatorCnctJointClass</c>.</summary>
-		public static readonly Guid ArchitecturalElementAtSourceRoleInattActJointActuatorCnctJointClassMetaRoleGuid = new Guid(0x5073a227, 0x0f1d, 0x84c1, 0x5d, 0xe7, 0x6e, 0x78, 0x55, 0x7e, 0x60, 0xec);
+		public static readonly Guid ArchitecturalElementAtSourceRoleInattActJointActuatorCnctJointClassMetaRoleGuid = new Guid(ArchitecturalElementAtSourceRoleInattActJointActuatorCnctJointClassMetaRoleGuidString);
 		
 		
 		/// <summary>The <see cref="Guid"/> for the metaclass of <c>attActJointActuatorCnctJointClass</c>'s metarole named <c>ArchitecturalElementAtTargetRoleInattActJointActuatorCnctJointClass</c>.</summary>
-		public static readonly Guid ArchitecturalElementAtTargetRoleInattActJointActuatorCnctJointClassMetaRoleGuid = new Guid(0x76f2297e, 0x53e4, 0x1bbf, 0x2b, 0xb7, 0xa1, 0x59, 0x3c, 0x85, 0x8f, 0xe5);
+		public static readonly Guid ArchitecturalElementAtTargetRoleInattActJointActuatorCnctJointClassMetaRoleGuid = new Guid(ArchitecturalElementAtTargetRoleInattActJointActuatorCnctJointClassMetaRoleGuidString);
 		#endregion
 		/// <summary>Convenience constructor for use in factory methods.</summary>
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Usage", "CA2214:DoNotCallOverridableMethodsInConstructors")]

@@ -29,17 +29,17 @@ namespace TORRADOR.DALLARIA.PrismaConfiguration.DomainModel
 		public const string ArchitecturalElementBiTargetRoleInbinding1RobotCnctJointClassMetaRoleGuidString = "c3f1362c-da72-49bd-c759-081c0b93eed8";
 
 		/// <summary>The <see cref="Guid"/> for <c>binding1RobotCnctJointClass</c>'s metaclass.</summary>
-		public static readonly Guid MetaClassGuid = new Guid(0xfcbcfce2, 0xf592, 0xdfd2, 0x60, 0x43, 0xd0, 0xd0, 0x53, 0x91, 0x01, 0x55);
+		public static readonly Guid MetaClassGuid = new Guid(MetaClassGuidString);
 		
 		/// <summary>The <see cref="Guid"/> for <c>binding1RobotCnctJointClass</c>'s metarelationship.</summary>
 		public static readonly Guid MetaRelationshipGuid = binding1RobotCnctJointClass.MetaClassGuid;
 
         /// <summary>The <see cref="Guid"/> for the metaclass of <c>binding1RobotCnctJointClass</c>'s metarole named <c>ArchitecturalElementBiSourceRoleInbinding1RobotCnctJointClass</c>.</summary>
-		public static readonly Guid ArchitecturalElementBiSourceRoleInbinding1RobotCnctJointClassMetaRoleGuid = new Guid(0x9d71b0d5, 0x96ab, 0xb2be, 0xf9, 0x88, 0xd5, 0x3b, 0x24, 0x8c, 0xbf, 0xdf);
+		public static readonly Guid ArchitecturalElementBiSourceRoleInbinding1RobotCnctJointClassMetaRoleGuid = new Guid(ArchitecturalElementBiSourceRoleInbinding1RobotCnctJointClassMetaRoleGuidString);
 		
 		
 		/// <summary>The <see cref="Guid"/> for the metaclass of <c>binding1RobotCnctJointClass</c>'s metarole named <c>ArchitecturalElementBiTargetRoleInbinding1RobotCnctJointClass</c>.</summary>
-		public static readonly Guid ArchitecturalElementBiTargetRoleInbinding1RobotCnctJointClassMetaRoleGuid = new Guid(0xc3f1362c, 0xda72, 0x49bd, 0xc7, 0x59, 0x08, 0x1c, 0x0b, 0x93, 0xee, 0xd8);
+		public static readonly Guid ArchitecturalElementBiTargetRoleInbinding1RobotCnctJointClassMetaRoleGuid = new Guid(ArchitecturalElementBiTargetRoleInbinding1RobotCnctJointClassMetaRoleGuidString);
 		#endregion
 		/// <summary>Convenience constructor for use in factory methods.</summary>
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Usage", "CA2214:DoNotCallOverridableMethodsInConstructors")]

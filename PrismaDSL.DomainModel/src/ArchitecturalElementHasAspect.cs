@@ -36,7 +36,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// <summary>
 		/// ArchitecturalElementHasAspect domain relationship Id.
 		/// </summary>
-		public static readonly System.Guid MetaClassGuid = new System.Guid(0x6dd7fb12, 0xe64b, 0x441a, 0x9e, 0x8d, 0x6f, 0x71, 0xcd, 0x8e, 0x73, 0x9f);
+		public static readonly System.Guid MetaClassGuid = new System.Guid(MetaClassGuidString);
 
 		/// <summary>
 		/// ArchitecturalElementHasAspect domain relationship Id.

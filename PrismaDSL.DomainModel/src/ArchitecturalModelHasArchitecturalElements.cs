@@ -36,7 +36,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// <summary>
 		/// ArchitecturalModelHasArchitecturalElements domain relationship Id.
 		/// </summary>
-		public static readonly System.Guid MetaClassGuid = new System.Guid(0x83c40bda, 0x9ebc, 0x4744, 0x82, 0xcc, 0x4c, 0xe9, 0xc0, 0x78, 0x6a, 0x73);
+		public static readonly System.Guid MetaClassGuid = new System.Guid(MetaClassGuidString);
 
 		/// <summary>
 		/// ArchitecturalModelHasArchitecturalElements domain relationship Id.

@@ -36,7 +36,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// <summary>
 		/// AspectHasAService domain relationship Id.
 		/// </summary>
-		public static readonly System.Guid MetaClassGuid = new System.Guid(0x3da4dc54, 0xdc0b, 0x4591, 0xb3, 0xb3, 0x51, 0x20, 0x95, 0xc6, 0x48, 0x4c);
+		public static readonly System.Guid MetaClassGuid = new System.Guid(MetaClassGuidString);
 
 		/// <summary>
 		/// AspectHasAService domain relationship Id.

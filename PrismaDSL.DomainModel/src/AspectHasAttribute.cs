@@ -36,7 +36,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// <summary>
 		/// AspectHasAttribute domain relationship Id.
 		/// </summary>
-		public static readonly System.Guid MetaClassGuid = new System.Guid(0x540f67c7, 0xcdc3, 0x4906, 0xb4, 0x75, 0x09, 0x79, 0x8f, 0xbe, 0xff, 0xfb);
+		public static readonly System.Guid MetaClassGuid = new System.Guid(MetaClassGuidString);
 
 		/// <summary>
 		/// AspectHasAttribute domain relationship Id.

@@ -25,7 +25,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// elements by this id.
 		/// </summary>
 		public const string MetaClassGuidString = "c974c28b-5b37-4c1d-822c-fd2f0f8660d1";
-		public static readonly global::System.Guid MetaClassGuid = new global::System.Guid(0xc974c28b, 0x5b37, 0x4c1d, 0x82, 0x2c, 0xfd, 0x2f, 0x0f, 0x86, 0x60, 0xd1);
+		public static readonly global::System.Guid MetaClassGuid = new global::System.Guid(MetaClassGuidString);
 		#endregion
 		
 		#region Construction

@@ -154,7 +154,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// <summary>
 		/// DomainClassId for TransformationFunctionHasTransformationArgument.
 		/// </summary>
-		public static readonly System.Guid MetaClassGuid = new System.Guid(0x0c5c3f44, 0xf1ec, 0x4b0d, 0x80, 0xe4, 0xfd, 0x86, 0x1c, 0x04, 0xa5, 0xdc);
+		public static readonly System.Guid MetaClassGuid = new System.Guid(MetaClassGuidString);
 		/// <summary>
 		/// MetaClassGuid for TransformationFunctionHasTransformationArgument.
 		/// </summary>
@@ -165,7 +165,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// <summary>
 		/// TransformationFunctionHasTransformationArgument DomainRelationshipId.
 		/// </summary>
-		public new static readonly System.Guid MetaRelationshipGuid = new System.Guid(0x0c5c3f44, 0xf1ec, 0x4b0d, 0x80, 0xe4, 0xfd, 0x86, 0x1c, 0x04, 0xa5, 0xdc);
+		public new static readonly System.Guid MetaRelationshipGuid = new System.Guid(MetaRelationshipGuidString);
 		/// <summary>
 		/// TransformationFunctionHasTransformationArgument MetaRelationshipGuid.
 		/// </summary>
@@ -173,7 +173,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// <summary>
 		/// TransformationFunctionHasTransformationArgument domain role TransformationArgument.
 		/// </summary>
-		public static readonly System.Guid TransformationArgumentMetaRoleGuid = new System.Guid(0xbc75ad62, 0x1427, 0x481a, 0x83, 0xf3, 0xca, 0x45, 0xda, 0xe1, 0x89, 0x9a);
+		public static readonly System.Guid TransformationArgumentMetaRoleGuid = new System.Guid(TransformationArgumentMetaRoleGuidString);
 		/// <summary>
 		/// TransformationFunctionHasTransformationArgument domain role TransformationArgument.
 		/// </summary>
@@ -181,7 +181,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// <summary>
 		/// TransformationFunctionHasTransformationArgument domain role TransformationFunction.
 		/// </summary>
-		public static readonly System.Guid TransformationFunctionMetaRoleGuid = new System.Guid(0x879c0b17, 0x5c6e, 0x41ce, 0x9c, 0x07, 0xe9, 0x6e, 0xef, 0x73, 0xd6, 0x5a);
+		public static readonly System.Guid TransformationFunctionMetaRoleGuid = new System.Guid(TransformationFunctionMetaRoleGuidString);
 		/// <summary>
 		/// TransformationFunctionHasTransformationArgument domain role TransformationFunction.
 		/// </summary>
@@ -333,7 +333,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// <summary>
 		/// DomainClassId for TransformationArgumentHasDomain.
 		/// </summary>
-		public static new readonly System.Guid MetaClassGuid = new System.Guid(0x5fbfef15, 0x48d9, 0x4423, 0x97, 0x18, 0xa9, 0xb9, 0xc1, 0xb8, 0xca, 0x29);
+		public static new readonly System.Guid MetaClassGuid = new System.Guid(MetaClassGuidString);
 		/// <summary>
 		/// MetaClassGuid for TransformationArgumentHasDomain.
 		/// </summary>
@@ -343,7 +343,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// <summary>
 		/// TransformationArgumentHasDomain DomainRelationshipId.
 		/// </summary>
-		public new static readonly System.Guid MetaRelationshipGuid = new System.Guid(0x5fbfef15, 0x48d9, 0x4423, 0x97, 0x18, 0xa9, 0xb9, 0xc1, 0xb8, 0xca, 0x29);
+		public new static readonly System.Guid MetaRelationshipGuid = new System.Guid(MetaRelationshipGuidString);
 		/// <summary>
 		/// TransformationArgumentHasDomain MetaRelationshipGuid.
 		/// </summary>
@@ -351,7 +351,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// <summary>
 		/// TransformationArgumentHasDomain domain role Domain.
 		/// </summary>
-		public static readonly System.Guid DomainMetaRoleGuid = new System.Guid(0xe5067bca, 0x103f, 0x4667, 0xaf, 0xe7, 0xb6, 0xad, 0xe5, 0x77, 0x67, 0x36);
+		public static readonly System.Guid DomainMetaRoleGuid = new System.Guid(DomainMetaRoleGuidString);
 		/// <summary>
 		/// TransformationArgumentHasDomain domain role Domain.
 		/// </summary>
@@ -359,7 +359,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// <summary>
 		/// TransformationArgumentHasDomain domain role TransformationArgument.
 		/// </summary>
-		public static readonly System.Guid TransformationArgumentMetaRoleGuid = new System.Guid(0x9fc8bcdf, 0x4b83, 0x4095, 0x91, 0x79, 0x16, 0x50, 0xe5, 0x82, 0xdd, 0xc9);
+		public static readonly System.Guid TransformationArgumentMetaRoleGuid = new System.Guid(TransformationArgumentMetaRoleGuidString);
 		/// <summary>
 		/// TransformationArgumentHasDomain domain role TransformationArgument.
 		/// </summary>
@@ -511,7 +511,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// <summary>
 		/// DomainClassId for WeavingHasTransaction_.
 		/// </summary>
-		public static readonly System.Guid MetaClassGuid = new System.Guid(0xf3babc61, 0x4fa8, 0x4058, 0x9f, 0x86, 0xde, 0x5a, 0x6f, 0xea, 0x36, 0xa2);
+		public static readonly System.Guid MetaClassGuid = new System.Guid(MetaClassGuidString);
 		/// <summary>
 		/// MetaClassGuid for WeavingHasTransaction_.
 		/// </summary>
@@ -521,7 +521,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// <summary>
 		/// WeavingHasTransaction_ DomainRelationshipId.
 		/// </summary>
-		public new static readonly System.Guid MetaRelationshipGuid = new System.Guid(0xf3babc61, 0x4fa8, 0x4058, 0x9f, 0x86, 0xde, 0x5a, 0x6f, 0xea, 0x36, 0xa2);
+		public new static readonly System.Guid MetaRelationshipGuid = new System.Guid(MetaRelationshipGuidString);
 		/// <summary>
 		/// WeavingHasTransaction_ MetaRelationshipGuid.
 		/// </summary>
@@ -529,7 +529,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// <summary>
 		/// WeavingHasTransaction_ domain role SourceTransaction.
 		/// </summary>
-		public static readonly System.Guid SourceTransactionMetaRoleGuid = new System.Guid(0x04868d55, 0xfa02, 0x462d, 0xb3, 0x88, 0xf0, 0x7e, 0x11, 0x37, 0x80, 0x80);
+		public static readonly System.Guid SourceTransactionMetaRoleGuid = new System.Guid(SourceTransactionMetaRoleGuidString);
 		/// <summary>
 		/// WeavingHasTransaction_ domain role SourceTransaction.
 		/// </summary>
@@ -537,7 +537,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// <summary>
 		/// WeavingHasTransaction_ domain role Weaving.
 		/// </summary>
-		public static readonly System.Guid WeavingMetaRoleGuid = new System.Guid(0x25b260b1, 0x4b33, 0x4326, 0x8e, 0x07, 0xfd, 0x86, 0x94, 0x3d, 0x23, 0x55);
+		public static readonly System.Guid WeavingMetaRoleGuid = new System.Guid(WeavingMetaRoleGuidString);
 		/// <summary>
 		/// WeavingHasTransaction_ domain role Weaving.
 		/// </summary>
@@ -688,7 +688,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// <summary>
 		/// DomainClassId for WeavingHasTransaction_1.
 		/// </summary>
-		public static new readonly System.Guid MetaClassGuid = new System.Guid(0x940cd4fc, 0xe33d, 0x42d4, 0xaa, 0xc4, 0x48, 0x15, 0x77, 0x18, 0x83, 0x1e);
+		public static new readonly System.Guid MetaClassGuid = new System.Guid(MetaClassGuidString);
 		/// <summary>
 		/// MetaClassGuid for WeavingHasTransaction_1.
 		/// </summary>
@@ -698,7 +698,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// <summary>
 		/// WeavingHasTransaction_1 DomainRelationshipId.
 		/// </summary>
-		public new static readonly System.Guid MetaRelationshipGuid = new System.Guid(0x940cd4fc, 0xe33d, 0x42d4, 0xaa, 0xc4, 0x48, 0x15, 0x77, 0x18, 0x83, 0x1e);
+		public new static readonly System.Guid MetaRelationshipGuid = new System.Guid(MetaRelationshipGuidString);
 		/// <summary>
 		/// WeavingHasTransaction_1 MetaRelationshipGuid.
 		/// </summary>
@@ -706,7 +706,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// <summary>
 		/// WeavingHasTransaction_1 domain role PointcutTransaction.
 		/// </summary>
-		public static readonly System.Guid PointcutTransactionMetaRoleGuid = new System.Guid(0xb2f96cbb, 0x829a, 0x49d8, 0x98, 0x96, 0xc7, 0x06, 0xc7, 0x4a, 0x04, 0xd7);
+		public static readonly System.Guid PointcutTransactionMetaRoleGuid = new System.Guid(PointcutTransactionMetaRoleGuidString);
 		/// <summary>
 		/// WeavingHasTransaction_1 domain role PointcutTransaction.
 		/// </summary>
@@ -714,7 +714,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// <summary>
 		/// WeavingHasTransaction_1 domain role Weaving.
 		/// </summary>
-		public static readonly System.Guid WeavingMetaRoleGuid = new System.Guid(0xe05f99d1, 0x9f84, 0x4809, 0xbb, 0x43, 0xcc, 0xf4, 0x9b, 0x73, 0x5e, 0xf4);
+		public static readonly System.Guid WeavingMetaRoleGuid = new System.Guid(WeavingMetaRoleGuidString);
 		/// <summary>
 		/// WeavingHasTransaction_1 domain role Weaving.
 		/// </summary>
@@ -864,7 +864,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// <summary>
 		/// DomainClassId for ArchitecturalModelHasIntegration_Aspect.
 		/// </summary>
-		public static new readonly System.Guid MetaClassGuid = new System.Guid(0xe17c5ac1, 0x5f34, 0x4e01, 0xb4, 0x73, 0xb4, 0xbd, 0xe3, 0xaf, 0x62, 0xe4);
+		public static new readonly System.Guid MetaClassGuid = new System.Guid(MetaClassGuidString);
 		/// <summary>
 		/// MetaClassGuid for ArchitecturalModelHasIntegration_Aspect.
 		/// </summary>
@@ -874,7 +874,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// <summary>
 		/// ArchitecturalModelHasIntegration_Aspect DomainRelationshipId.
 		/// </summary>
-		public new static readonly System.Guid MetaRelationshipGuid = new System.Guid(0xe17c5ac1, 0x5f34, 0x4e01, 0xb4, 0x73, 0xb4, 0xbd, 0xe3, 0xaf, 0x62, 0xe4);
+		public new static readonly System.Guid MetaRelationshipGuid = new System.Guid(MetaRelationshipGuidString);
 		/// <summary>
 		/// ArchitecturalModelHasIntegration_Aspect MetaRelationshipGuid.
 		/// </summary>
@@ -882,7 +882,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// <summary>
 		/// ArchitecturalModelHasIntegration_Aspect domain role Integration_Aspects.
 		/// </summary>
-		public static readonly System.Guid Integration_AspectsMetaRoleGuid = new System.Guid(0x5aa472ae, 0x0d74, 0x41ec, 0x9f, 0x6c, 0x46, 0x64, 0x84, 0x33, 0x9f, 0xa3);
+		public static readonly System.Guid Integration_AspectsMetaRoleGuid = new System.Guid(Integration_AspectsMetaRoleGuidString);
 		/// <summary>
 		/// ArchitecturalModelHasIntegration_Aspect domain role Integration_Aspects.
 		/// </summary>
@@ -890,7 +890,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// <summary>
 		/// ArchitecturalModelHasIntegration_Aspect domain role ArchitecturalModel.
 		/// </summary>
-		public static readonly System.Guid ArchitecturalModelMetaRoleGuid = new System.Guid(0xc36a3d19, 0xf45f, 0x41f6, 0x89, 0x9b, 0xaa, 0x08, 0x62, 0xa0, 0x09, 0x9f);
+		public static readonly System.Guid ArchitecturalModelMetaRoleGuid = new System.Guid(ArchitecturalModelMetaRoleGuidString);
 		/// <summary>
 		/// ArchitecturalModelHasIntegration_Aspect domain role ArchitecturalModel.
 		/// </summary>

@@ -23,7 +23,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// <summary>
 		/// IA_Protocol domain class Id.
 		/// </summary>
-		public static readonly System.Guid MetaClassGuid = new System.Guid(0x2d0e4757, 0x6f41, 0x4115, 0xa9, 0x7e, 0x8a, 0xd4, 0x79, 0xac, 0x5a, 0xdc);
+		public static readonly System.Guid MetaClassGuid = new System.Guid(MetaClassGuidString);
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Performance", "CA1810:InitializeReferenceTypeStaticFieldsInline")]
 		static IA_Protocol()
 		{

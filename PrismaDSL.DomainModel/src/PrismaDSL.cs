@@ -609,7 +609,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// Domain model Guid constant
 		/// </summary>
 		[SuppressMessage("Microsoft.Naming", "CA1704:IdentifiersShouldBeSpelledCorrectly", MessageId = "protocol")]
-		public static readonly System.Guid MetaModelGuid = new System.Guid(0x741e338c, 0xcfac, 0x45db, 0x96, 0xdc, 0xf3, 0x3c, 0xbe, 0x7b, 0x22, 0x83);
+		public static readonly System.Guid MetaModelGuid = new System.Guid(MetaModelGuidString);
 		#endregion
 
 		#region Private properties, enums and constants

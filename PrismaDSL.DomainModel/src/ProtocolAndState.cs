@@ -1086,7 +1086,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// <summary>
 		/// Metaclass that represents the semantic type of State.
 		/// </summary>
-		public new static readonly Guid MetaClassGuid = new Guid(0x836ecbe6, 0x300c, 0x469f, 0x96, 0x59, 0xa3, 0x30, 0xa9, 0xe0, 0x65, 0x44);
+		public new static readonly Guid MetaClassGuid = new Guid(MetaClassGuidString);
 		
 		#endregion
 	}

@@ -124,12 +124,12 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// <summary>
 		/// States role GUID.
 		/// </summary>
-		public static readonly Guid StatesMetaRoleGuid = new Guid(0xa2154b85,0x61e2,0x47d6,0x9c,0xfd,0x40,0x41,0x35,0xc4,0x1b,0x2d);
+		public static readonly Guid StatesMetaRoleGuid = new Guid(StatesMetaRoleGuidString);
 
 		/// <summary>
 		/// Protocol role GUID.
 		/// </summary>
-		public static readonly Guid ProtocolMetaRoleGuid = new Guid(0xdd5d6c64,0xbdad,0x493e,0x83,0xc8,0x06,0x05,0x87,0x0b,0x29,0x7e);
+		public static readonly Guid ProtocolMetaRoleGuid = new Guid(ProtocolMetaRoleGuidString);
 
 		#endregion
 		#region Properties
@@ -779,12 +779,12 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// <summary>
 		/// PlayedRoles role GUID.
 		/// </summary>
-		public static readonly Guid PlayedRolesMetaRoleGuid = new Guid(0x37924c90,0xd721,0x4250,0x92,0xab,0x49,0xd7,0x55,0x44,0xd6,0x62);
+		public static readonly Guid PlayedRolesMetaRoleGuid = new Guid(PlayedRolesMetaRoleGuidString);
 
 		/// <summary>
 		/// Aspect role GUID.
 		/// </summary>
-		public static readonly Guid AspectMetaRoleGuid = new Guid(0x2d532910,0x5c9f,0x4d07,0xa0,0xc5,0xa5,0xf5,0x77,0x0f,0xb6,0x12);
+		public static readonly Guid AspectMetaRoleGuid = new Guid(AspectMetaRoleGuidString);
 
 		#endregion
 		#region Properties
@@ -982,12 +982,12 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// <summary>
 		/// Interface role GUID.
 		/// </summary>
-		public static readonly Guid InterfaceMetaRoleGuid = new Guid(0xec8f70dd,0xc005,0x4bdc,0xa3,0x71,0xda,0xe3,0x08,0x6a,0xa0,0xfd);
+		public static readonly Guid InterfaceMetaRoleGuid = new Guid(InterfaceMetaRoleGuidString);
 
 		/// <summary>
 		/// PlayedRole role GUID.
 		/// </summary>
-		public static readonly Guid PlayedRoleMetaRoleGuid = new Guid(0x973846da,0x4f80,0x4f34,0xae,0xfd,0x4a,0x59,0x63,0x0d,0x0d,0xa6);
+		public static readonly Guid PlayedRoleMetaRoleGuid = new Guid(PlayedRoleMetaRoleGuidString);
 
 		#endregion
 		#region Properties
@@ -1185,12 +1185,12 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// <summary>
 		/// Ports role GUID.
 		/// </summary>
-		public static readonly Guid PortsMetaRoleGuid = new Guid(0x333d52be,0xe285,0x4a50,0xa2,0xa6,0xea,0xa5,0x61,0x1a,0x3c,0xbe);
+		public static readonly Guid PortsMetaRoleGuid = new Guid(PortsMetaRoleGuidString);
 
 		/// <summary>
 		/// ArchitecturalElement role GUID.
 		/// </summary>
-		public static readonly Guid ArchitecturalElementMetaRoleGuid = new Guid(0xd560dbb8,0xffe5,0x4230,0x95,0x5d,0xe4,0x56,0x70,0x96,0x0b,0xd5);
+		public static readonly Guid ArchitecturalElementMetaRoleGuid = new Guid(ArchitecturalElementMetaRoleGuidString);
 
 		#endregion
 		#region Properties

@@ -44,7 +44,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// <summary>
 		/// Path to the domain class <see cref="TransformationArgument"/>.
 		/// </summary>
-		public static readonly Guid MetaClassGuid = new Guid(0x4dc9bdd9, 0x3511, 0x4d39, 0x96, 0xc2, 0x73, 0xa9, 0x11, 0xd0, 0xab, 0xd0);
+		public static readonly Guid MetaClassGuid = new Guid(MetaClassGuidString);
 		#endregion
 	
 		#region Factory methods
@@ -118,7 +118,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.DomainModel
 		/// <summary>
 		/// Path to <see cref="TransformationArgument.Modifier"/> metadata.
 		///</summary>
-		public static readonly Guid ModifierMetaAttributeGuid = new Guid(0x46c4f4db, 0xad99, 0x40e2, 0xb2, 0x65, 0x52, 0x7a, 0xa3, 0xc3, 0xc6, 0x75);
+		public static readonly Guid ModifierMetaAttributeGuid = new Guid(ModifierMetaAttributeGuidString);
 		#region TransformationArgumentModifierFieldHandler (inline)
 		/// <summary>
 		/// MetaAttribute field handler.
