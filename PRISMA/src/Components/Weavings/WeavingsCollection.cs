@@ -107,7 +107,7 @@ namespace PRISMA.Components.Weavings
 
 			try
 			{
-				int index = GetWeavingListFromAspectType(sourceAspectInstance, out targetWeavingList);
+				GetWeavingListFromAspectType(sourceAspectInstance, out targetWeavingList);
 			}
 			catch (AspectTypeNotWeavedException)
 			{
@@ -186,11 +186,11 @@ namespace PRISMA.Components.Weavings
 			// Sized to the number of arguments, so the final arguments are expected to have the
 			// same length.
 			AsyncResult result = new AsyncResult(args.Length);
-			int index = GetWeavingListFromAspectType(aspect, out origWeavingList);
+			GetWeavingListFromAspectType(aspect, out origWeavingList);
 
 			wn = this.GetWeavingNode(origWeavingList, origMethodName);
 
-			MultiWeaving mw = new MultiWeaving(wn, args, result, playedRoleName, txID );
+			new MultiWeaving(wn, args, result, playedRoleName, txID );
 			return result;
 		}
 
@@ -203,7 +203,6 @@ namespace PRISMA.Components.Weavings
 		/// <returns>Boolean indicando si el método es resuelto o no.</returns>
 		public bool IsWeaved(IAspect origAspect, string origMethod)
 		{
-			WeavingNode wn;
 			ArrayList origWeavingList;
 			
 			//si se produce una excepción al obtener la lista de weaving, devolvemos false, dado que ello 
@@ -222,7 +221,7 @@ namespace PRISMA.Components.Weavings
 
 			try
 			{
-				wn = this.GetWeavingNode(origWeavingList, origMethod);
+				this.GetWeavingNode(origWeavingList, origMethod);
 				return true;
 			}
 			catch(MethodNotWeavedException)
