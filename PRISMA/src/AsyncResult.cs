@@ -26,6 +26,7 @@ namespace PRISMA
 			{
 				parameters=args;
 				hasresults=true;
+				System.Threading.Monitor.PulseAll(this);
 			}
 
 		}
@@ -50,6 +51,7 @@ namespace PRISMA
 					this.exception=ex;
 				
 				hasresults=true; 
+				System.Threading.Monitor.PulseAll(this);
 			}
 		}
 

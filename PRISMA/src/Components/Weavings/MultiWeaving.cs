@@ -124,10 +124,10 @@ namespace PRISMA.Components.Weavings
 							// list, reordered to match it. The full argument array is also passed,
 							// for use by the transformation functions.
 							result = beforeMethod.CallMethod(ParameterMatchingString(beforeMethod.SourceParameters, args, beforeMethod.TarjetParameters, null), args, txID);
-							// When the result is not ready yet, the thread suspends itself and is
-							// resumed from outside once the result has been filled in.
-							if(!result.HasResult())
-								Thread.CurrentThread.Suspend();
+							// When the result is not ready yet, the thread waits on it until it
+							// has been filled in.
+							lock(result) while(!result.HasResult())
+								Monitor.Wait(result);
 						}
 						catch (TargetInvocationException e)
 						{
@@ -178,8 +178,8 @@ namespace PRISMA.Components.Weavings
 						try
 						{
 							result = insteadMethod.CallMethod(ParameterMatchingString(insteadMethod.SourceParameters, args, insteadMethod.TarjetParameters, null), args, txID);
-							if(!result.HasResult())
-								Thread.CurrentThread.Suspend();
+							lock(result) while(!result.HasResult())
+								Monitor.Wait(result);
 						}
 						catch (TargetInvocationException e)
 						{
@@ -209,8 +209,8 @@ namespace PRISMA.Components.Weavings
 			      // The original method is queued on its own aspect under the played role name,
 			      // unlike weaving methods, which are queued with an empty role name.
 			      result = ((IAspect) nodo.Method.Target).EnqueueService(playedRoleName, nodo.Method, txID, args);
-			      if(!result.HasResult())
-					Thread.CurrentThread.Suspend();
+			      lock(result) while(!result.HasResult())
+					Monitor.Wait(result);
 			  }
 			  catch(TargetInvocationException e)
 			  {
@@ -237,8 +237,8 @@ namespace PRISMA.Components.Weavings
 						try
 						  {
 							result = afterMethod.CallMethod(ParameterMatchingString(afterMethod.SourceParameters, args, afterMethod.TarjetParameters, null), args, txID);
-							if(!result.HasResult())
-							    Thread.CurrentThread.Suspend();
+							lock(result) while(!result.HasResult())
+							    Monitor.Wait(result);
 						  }
 						catch(TargetInvocationException e)
 						  {
