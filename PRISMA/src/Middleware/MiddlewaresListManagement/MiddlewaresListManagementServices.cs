@@ -42,7 +42,7 @@ namespace PRISMA.Middleware.MiddlewaresListManagement {
     public MiddlewaresListManagementServices(MiddlewareSystem core){
         this.core = core;
         this.mwURL = new LOC(core.MiddlewareURL);
-        this.middlewaresList = new SortedList();
+        this.middlewaresList = SortedList.Synchronized(new SortedList());
         this.addedUrls = new ArrayList();
         this.deletedUrls = new ArrayList();
         this.timeout = 10000;
@@ -193,11 +193,11 @@ namespace PRISMA.Middleware.MiddlewaresListManagement {
                                 NotifyLeadership(pMiddleware);
                                 middlewaresList.SetByIndex(middlewaresList.IndexOfKey(pMiddleware), RightNow());
                             }catch{
-                                middlewaresList.RemoveAt(middlewaresList.IndexOfKey(pMiddleware));
+                                middlewaresList.Remove(pMiddleware);
                                 deletedUrls.Add(pMiddleware);
                             }
                         }else if (RightNow() - lastDatee > timeout){
-                            middlewaresList.RemoveAt(middlewaresList.IndexOfKey(pMiddleware));
+                            middlewaresList.Remove(pMiddleware);
                             deletedUrls.Add(pMiddleware);
                         }
                 }
