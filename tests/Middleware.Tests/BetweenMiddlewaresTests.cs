@@ -85,6 +85,8 @@ namespace PRISMA.Tests
 			{
 				string probe = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "MwProbe.dll");
 				File.Copy(probe, Path.Combine(net.Dir(2), "Assemblies", "MwProbe.dll"));
+				// An assembly's documentation file beside it is no assembly to search.
+				File.WriteAllText(Path.Combine(net.Dir(2), "Assemblies", "MwProbe.xml"), "<doc/>");
 				net.Start(1);
 				net.Knows(2, Mw1);
 				net.Start(2);

@@ -111,7 +111,7 @@ namespace PRISMA.Middleware.TypeManagement
                 // are, including the loading assembly and the application assembly.
 				Assembly assembly;
                 DirectoryInfo directory = new DirectoryInfo(AppDomain.CurrentDomain.RelativeSearchPath);
-                foreach (FileInfo file in directory.GetFiles())
+                foreach (FileInfo file in directory.GetFiles("*.dll"))
                 {
                     assembly = Assembly.LoadFile(file.DirectoryName + "\\" + file.Name);
 
@@ -267,7 +267,7 @@ namespace PRISMA.Middleware.TypeManagement
 			if (this.functionsAssembly == null)
 			{
                 DirectoryInfo directory = new DirectoryInfo(AppDomain.CurrentDomain.RelativeSearchPath);
-                foreach (FileInfo file in directory.GetFiles())
+                foreach (FileInfo file in directory.GetFiles("*.dll"))
                     if (file.Name.StartsWith("PRISMA"))
                     {
                         this.functionsAssembly = Assembly.LoadFile(file.DirectoryName + "\\" + file.Name);
