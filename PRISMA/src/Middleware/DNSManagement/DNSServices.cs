@@ -13,7 +13,7 @@ namespace PRISMA.Middleware.DNSManagement
 		//references to main class MiddlewareSystem
 		private MiddlewareSystem core;
 		//port that DNS Server to store
-		private static int DNSPORT = 398756;
+		private static int DNSPORT = 39875;
 
 		public static int dnsServerPort
 		{
