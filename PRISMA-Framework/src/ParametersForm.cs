@@ -101,14 +101,13 @@ namespace PRISMA
 			{
 				if(Controls[y].GetType() == typeof(TextBox) || Controls[y].GetType() == typeof(ComboBox) )
 				{
-					// pos counts only input controls, but paramsType still includes by-reference
-					// types that got no field, so pos can drift from the control order when a "&"
-					// type comes before a shown one.
-					if(paramsType[pos].ToString().EndsWith("&"))
+					// By-reference parameters got no field: their slots stay null, and pos moves
+					// past them to the parameter of this control.
+					while(paramsType[pos].ToString().EndsWith("&"))
 					{
 						args[pos] = null;
+						pos++;
 					}
-					else
 					{
 						string parameterText = Controls[y].Text;
 						if(parameterText != "")

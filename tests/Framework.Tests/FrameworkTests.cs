@@ -186,6 +186,24 @@ namespace PRISMA.Tests
 			}
 		}
 
+		class Parameters : IParentParameter
+		{
+			public object[] Args;
+			public void SetParameters(object[] args) { Args = args; }
+		}
+
+		[Fact]
+		public void ParametersFormPassesEachFieldInItsParametersSlot()
+		{
+			Parameters parent = new Parameters();
+			using (ParametersForm form = new ParametersForm(new[] { "balance", "money" }, new[] { typeof(double).MakeByRefType(), typeof(double) }, parent, 1, null))
+			{
+				form.Controls[0].Text = "100";
+				Forms.Click(form, "b_params_Click");
+				Assert.Equal(new object[] { null, 100.0 }, parent.Args);
+			}
+		}
+
 		[Fact]
 		public void KnownMiddlewaresPanelAddsDeletesAndUpdatesAnotherMiddleware()
 		{
