@@ -560,6 +560,8 @@ namespace PRISMA
 		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
+			// Exit disposes the form and lets go of the middleware before Close disposes it again.
+			if (this.middleware != null)
 			try
 			{
 				WriteMWFile();
