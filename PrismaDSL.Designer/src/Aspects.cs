@@ -91,8 +91,9 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 									MessageBox.Show("You must rename or delete the aspect service after join interface and aspect.", "Info");
 									// Answering No rolls back the whole transaction, which undoes
 									// the new link together with any services already added
-									// earlier in this loop.
+									// earlier in this loop, and ends the rule.
 									e.ModelElement.TransactionManager.CurrentTransaction.Rollback();
+									return;
 								}
 								else
 								{

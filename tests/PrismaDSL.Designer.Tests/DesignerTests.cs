@@ -90,6 +90,19 @@ namespace PrismaDSL.Designer.Tests
         }
 
         [Fact]
+        public void AnsweringNoToSharedServiceRollsBackTheLink()
+        {
+            host.Open(Path.Combine(dir, "New.prisma"));
+            Run("drop=PrismaDSLDiagramAspectShape:A", "drop=PrismaDSLDiagramInterfaceShape:I",
+                "add=A.AServices:pay", "add=I.IServices:pay", "add=I.IServices:refund");
+            host.MessageBoxAnswer = DialogResult.No;
+            Run("connect=AspectHasInterfaceConnectorToolBoxItemId:A:I");
+            Aspect aspect = (Aspect)host.Find("A");
+            Assert.Empty(aspect.Interfaces);
+            Assert.DoesNotContain(aspect.AServices.Cast<AService>(), s => s.Name == "refund");
+        }
+
+        [Fact]
         public void PreconditionTextKeepsTheWholeCondition()
         {
             host.Open(Path.Combine(dir, "New.prisma"));
