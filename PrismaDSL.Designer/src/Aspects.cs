@@ -234,18 +234,20 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 				serI = removedLink.IServices;
 				foreach (Aspect A in I.Aspect)
 				{
+					bool EXISTS = false;
 					foreach (Interface intf in A.Interfaces)
 					{
 						if (intf.Equals(I))
 							continue;
 						foreach (IService serX in intf.IServices)
 						{
-							// The return stops the whole rule, so aspects that come later in
-							// I.Aspect are not checked once any aspect shares the name.
+							// An aspect that still imports the name from another interface
+							// keeps its service; the aspects after it are still checked.
 							if (serI.Name == serX.Name)
-								return;
+								EXISTS = true;
 						}
 					}
+					if (!EXISTS)
 					foreach (AService serA in A.AServices)
 					{
 						if (serA.Name == serI.Name)

@@ -85,8 +85,11 @@ namespace PrismaDSL.Designer.Tests
             AService copy = aspect.AServices.Cast<AService>().Single(s => s.Name == "draw");
             Assert.Equal(new[] { "quantity" }, copy.Arguments.Cast<NamedElement>().Select(a => a.Name));
 
-            Run("remove=I/draw");
-            Assert.DoesNotContain(aspect.AServices.Cast<AService>(), s => s.Name == "draw");
+            // A, first of I's aspects, also imports draw from J and keeps it; B loses it.
+            Run("drop=PrismaDSLDiagramAspectShape:B", "drop=PrismaDSLDiagramInterfaceShape:J", "connect=AspectHasInterfaceConnectorToolBoxItemId:B:I",
+                "connect=AspectHasInterfaceConnectorToolBoxItemId:A:J", "add=J.IServices:draw", "remove=I/draw");
+            Assert.Contains(aspect.AServices.Cast<AService>(), s => s.Name == "draw");
+            Assert.DoesNotContain(((Aspect)host.Find("B")).AServices.Cast<AService>(), s => s.Name == "draw");
         }
 
         [Fact]
