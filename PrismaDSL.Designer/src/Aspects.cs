@@ -187,7 +187,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 
 				foreach (IService seraux in fromInterface.IServices)
 				{
-					foreach (AService joinservice in toAspect.AServices)
+					foreach (AService joinservice in new ArrayList(toAspect.AServices))
 					{
 						if (joinservice.Name == seraux.Name)
 						{
