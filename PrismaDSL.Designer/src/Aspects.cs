@@ -248,7 +248,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 						}
 					}
 					if (!EXISTS)
-					foreach (AService serA in A.AServices)
+					foreach (AService serA in new ArrayList(A.AServices))
 					{
 						if (serA.Name == serI.Name)
 						{
