@@ -332,7 +332,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
 					Interface i = ise.Interface;
 					foreach (Aspect a in i.Aspect)
 					{
-						foreach (AService joinpointservice in a.AServices)
+						foreach (AService joinpointservice in new ArrayList(a.AServices))
 						{
 							if (NamedElement.NameMetaAttributeGuid == e.MetaAttribute.Id)
 							{
