@@ -25,7 +25,9 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                 if (e.MetaAttribute.Id == StateHasState.AspectServiceMetaAttributeGuid)
                 {
                     // The service is looked up among the services of the aspect that owns the
-                    // source state's protocol; Source, Protocol and Aspect must all be set.
+                    // source state's protocol, or of the integration aspect that owns its
+                    // IA_Protocol when it has no Protocol.
+                    if (stateHasState.Source.Protocol != null)
                     foreach (AService aservice in stateHasState.Source.Protocol.Aspect.AServices)
                     {
                         
@@ -33,6 +35,9 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                         // link is left unchanged.
                         if (aservice.Name == Convert.ToString(e.NewValue)) stateHasState.Service = aservice;
                     }
+                    else
+                    foreach (Integration_AService aservice in stateHasState.Source.IA_Protocol.Integration_Aspect.AServices)
+                        if (aservice.Name == Convert.ToString(e.NewValue)) stateHasState.Integration_AService = aservice;
                 }
 			}
 		}
