@@ -496,8 +496,8 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                 if (target.ArchitecturalElement != null)
                 {
                     // Compares against the first architectural element of the pointcut aspect
-                    // only.
-                    if (!target.ArchitecturalElement.Equals(sourceApect.ArchitecturalElement[0]))
+                    // only; a pointcut aspect in no architectural element is refused too.
+                    if (sourceApect.ArchitecturalElement.Count == 0 || !target.ArchitecturalElement.Equals(sourceApect.ArchitecturalElement[0]))
                     {
                         MessageBox.Show("Weaving target and source aspect must be in the same architectural element.", "Weaving Error");
                         e.ElementLink.TransactionManager.CurrentTransaction.Rollback();
