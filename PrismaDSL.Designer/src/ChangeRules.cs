@@ -565,7 +565,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                 {
                     if (target.ArchitecturalElement != null)
                     {
-                        if (!target.ArchitecturalElement.Equals(sourceApect.ArchitecturalElement[0]))
+                        if (sourceApect.ArchitecturalElement.Count == 0 || !target.ArchitecturalElement.Equals(sourceApect.ArchitecturalElement[0]))
                         {
                             MessageBox.Show("Weaving target aspect and source aspect must be in the same architectural element.", "Weaving Error");
                             e.ModelElement.TransactionManager.CurrentTransaction.Rollback();
