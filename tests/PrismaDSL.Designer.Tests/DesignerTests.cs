@@ -154,6 +154,18 @@ namespace PrismaDSL.Designer.Tests
             Assert.Equal("deposit", host.Find("A/deposit").Name);
         }
 
+        [Fact]
+        public void WeavingToAspectInNoArchitecturalElementIsRolledBack()
+        {
+            host.Open(Path.Combine(dir, "New.prisma"));
+            Run("drop=PrismaDSLDiagramComponentShape:C", "drop=PrismaDSLDiagramAspectShape:A", "drop=PrismaDSLDiagramAspectShape:B",
+                "connect=ArchitecturalElementHasAspectConnectorToolBoxItemId:C:A", "drop=PrismaDSLDiagramWeavingShape:W",
+                "set=W.ArchitecturalElement:C", "set=W.SourceAspect:A", "set=W.PointcutAspect:B");
+
+            Assert.Contains("Weaving target aspect and source aspect must be in the same architectural element. (Weaving Error)", host.MessageBoxes);
+            Assert.Null(((Weaving)host.Find("W")).PointcutAspect);
+        }
+
         // The validation commands and validation on load, with their messages.
         [Fact]
         public void ValidationCommandsFillErrorList()
