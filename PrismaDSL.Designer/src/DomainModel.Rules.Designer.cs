@@ -22,7 +22,7 @@ namespace TORRADOR.DALLARIA.PrismaDSL.Designer
                 {
                     if (weaving.ArchitecturalElement != null)
                     {
-                        if (!weaving.ArchitecturalElement.Equals(sourceAspect.ArchitecturalElement[0]))
+                        if (sourceAspect.ArchitecturalElement.Count == 0 || !weaving.ArchitecturalElement.Equals(sourceAspect.ArchitecturalElement[0]))
                         {
                             System.Windows.Forms.MessageBox.Show("Weaving target and source aspect must be in the same architectural element.", "Weaving Error");
                             e.ModelElement.TransactionManager.CurrentTransaction.Rollback();

@@ -160,10 +160,13 @@ namespace PrismaDSL.Designer.Tests
             host.Open(Path.Combine(dir, "New.prisma"));
             Run("drop=PrismaDSLDiagramComponentShape:C", "drop=PrismaDSLDiagramAspectShape:A", "drop=PrismaDSLDiagramAspectShape:B",
                 "connect=ArchitecturalElementHasAspectConnectorToolBoxItemId:C:A", "drop=PrismaDSLDiagramWeavingShape:W",
-                "set=W.ArchitecturalElement:C", "set=W.SourceAspect:A", "set=W.PointcutAspect:B");
+                "set=W.ArchitecturalElement:C", "set=W.SourceAspect:A", "set=W.PointcutAspect:B",
+                "drop=PrismaDSLDiagramWeavingShape:V", "set=V.ArchitecturalElement:C", "set=V.PointcutAspect:A", "set=V.SourceAspect:B");
 
             Assert.Contains("Weaving target aspect and source aspect must be in the same architectural element. (Weaving Error)", host.MessageBoxes);
             Assert.Null(((Weaving)host.Find("W")).PointcutAspect);
+            Assert.Contains("Weaving target and source aspect must be in the same architectural element. (Weaving Error)", host.MessageBoxes);
+            Assert.Null(((Weaving)host.Find("V")).SourceAspect);
         }
 
         // The validation commands and validation on load, with their messages.
